@@ -1,0 +1,51 @@
+using System;
+
+namespace Proto
+{
+    public class UserProto007119 : ProtoMessage,IDisposable,IObjectInPool
+		{
+		public UInt32	advanceType;	//幻化进阶类型
+public UInt32	shapeID;	//形象ID
+public UserProto007119():base()
+			{
+				m_field_size=2;
+				init_fields();
+				reset();
+			}
+			public void reset()
+			{
+ProtoField field =  m_field_list[0];
+				field.field_type = 3;
+				field.uint32_value = 0;
+				advanceType = 0;
+field =  m_field_list[1];
+				field.field_type = 3;
+				field.uint32_value = 0;
+				shapeID = 0;
+
+			}
+public void Dispose()
+            {
+                ProtoFactory.Instance().recycle_instance<UserProto007119>("UserProto007119",this);
+            }
+			public override  void Serialize(ProtoWriterStream stream)
+			{
+				m_field_list[0].uint32_value = advanceType;
+				m_field_list[1].uint32_value = shapeID;
+
+            serialize_stream(stream);
+			}
+
+			public override void Deserialize(ProtoReaderStream stream)
+			{
+				reset();
+				unserialize_stream(stream);
+                ProtoField field = null;
+                field = m_field_list[0];
+                advanceType = field.uint32_value;
+                field = m_field_list[1];
+                shapeID = field.uint32_value;
+
+            }
+		}
+}

@@ -1,0 +1,34 @@
+using System;
+namespace Proto
+{
+	public class UserProto013033 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		public UserProto013033()
+		{
+			m_field_size = 0uL;
+			init_fields();
+			reset();
+		}
+
+		public void reset()
+		{
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<UserProto013033>("UserProto013033", this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+			ProtoField protoField = null;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+public class ConfigAdvanceStruct
+{
+    public int id;
+    public int shape_id;
+    public string model_id;
+    public string model_id2;
+}

@@ -1,0 +1,6 @@
+public class ConfigErrorStruct
+{
+    public int error_id;
+    public string content;
+    public int show_tip;
+}

@@ -1,0 +1,7 @@
+using System;
+
+public class ConfigPanelMutexStruct
+{
+    public String[] show_hide;
+    public String[] hide_hide;
+}

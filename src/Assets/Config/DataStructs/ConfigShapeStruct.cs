@@ -1,0 +1,7 @@
+using System;
+
+public class ConfigShapeStruct
+{
+    public ulong id;
+    public String shape_model;
+}

@@ -1,0 +1,7 @@
+public class ConfigTitleStruct
+{
+    public int title_id;
+    public string name;
+    public int type;
+    public string icon;
+}

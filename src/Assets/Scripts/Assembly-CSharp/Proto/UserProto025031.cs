@@ -1,0 +1,39 @@
+using System;
+using ICSharpCode.SharpZipLib.GZip;
+using System.Net.Sockets;
+using Proto;
+
+namespace Proto
+{
+	public class UserProto025031 : ProtoMessage , IDisposable, IObjectInPool {
+		
+
+		public UserProto025031()
+		{
+			m_field_size = 0;
+			init_fields();
+			reset();
+		}
+		
+		public void reset()
+		{
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<UserProto025031>("UserProto025031", this);
+		}
+
+		public override void Serialize (ProtoWriterStream stream)
+		{
+			serialize_stream(stream);
+		}
+
+		public override void Deserialize (ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+			ProtoField field = null;
+		}
+}
+}

@@ -1,0 +1,39 @@
+using System;
+using ICSharpCode.SharpZipLib.GZip;
+using System.Net.Sockets;
+using Proto;
+
+namespace Proto
+{
+	public class UserProto025049 : ProtoMessage , IDisposable, IObjectInPool {
+		
+
+		public UserProto025049()
+		{
+			m_field_size = 0;
+			init_fields();
+			reset();
+		}
+		
+		public void reset()
+		{
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<UserProto025049>("UserProto025049", this);
+		}
+
+		public override void Serialize (ProtoWriterStream stream)
+		{
+			serialize_stream(stream);
+		}
+
+		public override void Deserialize (ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+			ProtoField field = null;
+		}
+}
+}

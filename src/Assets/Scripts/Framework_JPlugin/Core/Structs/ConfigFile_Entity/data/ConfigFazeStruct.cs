@@ -1,0 +1,5 @@
+public class ConfigFazeStruct
+{
+    public ulong faze_id;
+    public string effect_res;
+}

@@ -1,0 +1,55 @@
+using Proto;
+using System;
+
+namespace Proto
+{
+    //S2C-开始匹配通知
+    public class UserProto014043 : Proto.ProtoMessage, IDisposable, IObjectInPool
+    {
+        public UInt32 dungeonID;
+
+        public UserProto014043()
+        {
+            m_field_size = (UInt64)(1);
+            init_fields();
+            reset();
+
+        }
+
+
+        public void reset()
+        {
+            ProtoField temp_field = null;
+            temp_field = m_field_list[0];
+            temp_field.field_type = 3;
+            temp_field.uint32_value = 0;
+
+
+            dungeonID = 0;
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance("UserProto014043", this);
+        }
+
+
+        public override void Serialize(Proto.ProtoWriterStream stream)
+        {
+            m_field_list[0].uint32_value = dungeonID;
+            serialize_stream(stream);;
+
+        }
+
+
+        public override void Deserialize(Proto.ProtoReaderStream stream)
+        {
+            reset();
+            unserialize_stream(stream);
+            ProtoField tempField = null;
+
+            tempField = m_field_list[0];
+            dungeonID = tempField.uint32_value;
+        }
+    }
+}

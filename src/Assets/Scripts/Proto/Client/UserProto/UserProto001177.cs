@@ -1,0 +1,33 @@
+using UnityEngine;
+using System;
+namespace Proto
+{
+	public class UserProto001177 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		public UserProto001177()
+		{
+			m_field_size = 0;
+
+			init_fields();
+			reset();
+		}
+		public void reset()
+		{
+			ProtoField field = null;
+		}
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<UserProto001177>("UserProto001177", this);
+		}
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			serialize_stream(stream);
+		}
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+			ProtoField field = null;
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using UnityEngine;
+using System;
+namespace Proto
+{
+	public class UserProto002015 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		public ulong gatherObjectGuid = (ulong)0;
+		public UserProto002015()
+		{
+			m_field_size = 1;
+
+			init_fields();
+			reset();
+		}
+		public void reset()
+		{
+			ProtoField field = null;
+			field = m_field_list[0];
+			field.field_type = PROTO_TYPE_UINT64;
+			field.uint64_value = (ulong)0;
+			gatherObjectGuid = (ulong)0;
+		}
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<UserProto002015>("UserProto002015", this);
+		}
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].uint64_value = gatherObjectGuid;
+			serialize_stream(stream);
+		}
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+			ProtoField field = null;
+			field = m_field_list[0];
+			gatherObjectGuid = field.uint64_value;
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+namespace Proto {
+public class UserProto002029 : ProtoMessage, System.IDisposable, IObjectInPool {
+    public UserProto002029() {
+        m_field_size  = 0;
+        init_fields();
+        
+        reset();
+    }
+    public void reset() {
+        ProtoField field = null;
+        
+    }
+    public void Dispose() {
+        ProtoFactory.Instance().recycle_instance<UserProto002029>("UserProto002029", this);
+    }
+    public override void Serialize(ProtoWriterStream stream) {
+        serialize_stream(stream);
+    }
+    public override void Deserialize(ProtoReaderStream stream) {
+        reset();
+        unserialize_stream(stream);
+        ProtoField field = null;
+    }
+}
+}

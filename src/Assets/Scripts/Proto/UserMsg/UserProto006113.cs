@@ -1,0 +1,81 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using A3.Bo;
+
+namespace Proto
+{
+	public class UserProto006113 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		/// <summary>
+		/// 英魂物品guid列表
+		/// </summary>
+		public List<UInt64> shenhunItemGuids = new List<UInt64>();
+
+		public UserProto006113()
+		{
+			m_field_size = 1;
+
+			init_fields();
+
+			reset();
+		}
+
+		public void reset()
+		{
+			{
+				var field = m_field_list[ 0 ];
+			field.field_type = 104;
+			this.shenhunItemGuids.Clear();
+			
+			if(field.object_value == null)
+			{
+				field.object_value = this.shenhunItemGuids;
+			}
+			else
+			{
+				(field.object_value as IList).Clear();
+			}
+			
+			}
+
+		}
+
+		/// <summary>
+		/// 对象还池
+		/// </summary>
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<UserProto006113>("UserProto006113", this);
+		}
+
+		/// <summary>
+		/// 序列化对象
+		/// </summary>
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[ 0 ].object_value = this.shenhunItemGuids;
+
+			serialize_stream(stream);
+		}
+
+		/// <summary>
+		/// 反序列化对象
+		/// </summary>
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			// 做成niltable, 方便下次不用分配
+			reset();
+
+			unserialize_stream(stream);
+
+			ProtoField field = null;
+
+			field = m_field_list[ 0 ];
+			this.shenhunItemGuids = field.object_value as List<UInt64>;
+			field.object_value = null;
+
+		}
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+
+namespace Proto
+{
+	// 点击领取首充回馈礼包
+    public class UserProto025088 : ProtoMessage, IDisposable, IObjectInPool
+    {
+		public UserProto025088()
+		{
+			m_field_size = 2;
+            init_fields();
+            reset ();
+		}
+
+		public void reset()
+		{
+			ProtoField field = m_field_list[0];
+
+			field.field_type = (ulong)ProtoField.PROPERTY_TYPE.UINT32;
+			field.uint32_value = 0;
+            panelIndex = 0;
+
+			field = m_field_list[1];
+
+			field.field_type = (ulong)ProtoField.PROPERTY_TYPE.UINT32;
+			field.uint32_value = 0;
+            bonusIndex = 0;
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("UserProto025088", this);
+		}
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+			m_field_list[0].uint32_value = panelIndex;
+			m_field_list[1].uint32_value = bonusIndex;
+            serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            reset();
+            unserialize_stream(stream);
+            ProtoField field = null;
+
+            {
+                field = m_field_list[0];
+                
+                panelIndex = ((uint)field.uint32_value);
+            }
+
+            {
+                field = m_field_list[1];
+                
+                bonusIndex = ((uint)field.uint32_value);
+            }
+        }
+
+		public uint panelIndex;
+		public uint bonusIndex;
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+
+namespace Proto
+{
+	public class tagSingleBuriedTreasureExchangeData : ProtoMessage, IDisposable, IObjectInPool
+    {
+		public tagSingleBuriedTreasureExchangeData()
+		{
+			m_field_size = 2;
+            init_fields();
+            reset ();
+		}
+
+		public void reset()
+		{
+			ProtoField field = m_field_list[0];
+
+			field.field_type = (ulong)ProtoField.PROPERTY_TYPE.UINT32;
+			field.uint32_value = 0;
+            targetItemId = 0;
+
+			field = m_field_list[1];
+
+			field.field_type = (ulong)ProtoField.PROPERTY_TYPE.UINT32;
+			field.uint32_value = 0;
+            hadExchangeTimes = 0;
+        }
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("tagSingleBuriedTreasureExchangeData", this);
+		}
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+			m_field_list[0].uint32_value = this.targetItemId;
+			m_field_list[1].uint32_value = this.hadExchangeTimes;
+            serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            reset();
+            unserialize_stream(stream);
+            ProtoField field = null;
+
+            // targetItemId
+            {
+                field = m_field_list[0];
+                this.targetItemId = ((uint)field.uint32_value);
+            }
+
+            // hadExchangeTimes
+            {
+                field = m_field_list[1];
+                this.hadExchangeTimes = ((uint)field.uint32_value);
+            }
+        }
+
+		public uint targetItemId;
+		public uint hadExchangeTimes;
+    }
+}

@@ -1,0 +1,7 @@
+using Proto;
+
+namespace Proto
+{
+	//system start
+	//system end
+}

@@ -1,0 +1,49 @@
+using UnityEngine;
+using System;
+
+namespace Proto
+{
+public class UserProto008024 : ProtoMessage, IDisposable,IObjectInPool
+{
+	
+	
+	
+
+	public UserProto008024()
+	{
+		m_field_size = 0;
+		init_fields();
+
+		reset();
+	}
+
+	public void reset()
+	{
+		ProtoField field = null;
+		
+	}	
+
+	public void Dispose()
+	{
+				ProtoFactory.Instance().recycle_instance<UserProto008024>("UserProto008024", this);
+	}
+
+	
+	public override void Serialize(ProtoWriterStream stream) 
+	{
+		serialize_stream(stream);
+	}
+	
+	public override void Deserialize(ProtoReaderStream stream)
+	{
+		reset();
+
+		unserialize_stream(stream);
+		
+		ProtoField field = null;
+		
+		
+	}
+
+}
+}

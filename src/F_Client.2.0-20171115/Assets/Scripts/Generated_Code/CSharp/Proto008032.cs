@@ -1,0 +1,69 @@
+using UnityEngine;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Proto
+{
+public class UserProto008032 : ProtoMessage, IDisposable,IObjectInPool
+{
+	public List<uint> taskIDs = new List<uint>();
+	
+	
+
+	public UserProto008032()
+	{
+		m_field_size = 1;
+		init_fields();
+
+		reset();
+	}
+
+	public void reset()
+	{
+		ProtoField field = null;
+		
+		field = m_field_list[0];
+		field.field_type = 103;
+		taskIDs.Clear();
+		if(field.object_value == null)
+		{
+			field.object_value = taskIDs;
+		}
+		else
+		{
+			(field.object_value as System.Collections.IList).Clear();
+		}
+		
+		
+	}	
+
+	public void Dispose()
+	{
+				ProtoFactory.Instance().recycle_instance<UserProto008032>("UserProto008032", this);
+	}
+
+	
+	public override void Serialize(ProtoWriterStream stream) 
+	{
+		m_field_list[0].object_value = taskIDs;
+		serialize_stream(stream);
+	}
+	
+	public override void Deserialize(ProtoReaderStream stream)
+	{
+		reset();
+
+		unserialize_stream(stream);
+		
+		ProtoField field = null;
+		
+		
+		field = m_field_list[0];
+		taskIDs = field.object_value as List<uint>;
+		field.object_value = null;
+		
+	}
+
+}
+}

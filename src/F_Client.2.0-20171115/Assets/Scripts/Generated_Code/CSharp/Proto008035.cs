@@ -1,0 +1,58 @@
+using UnityEngine;
+using System;
+
+namespace Proto
+{
+public class UserProto008035 : ProtoMessage, IDisposable,IObjectInPool
+{
+	public uint stageIndex ;
+	
+	
+
+	public UserProto008035()
+	{
+		m_field_size = 1;
+		init_fields();
+
+		reset();
+	}
+
+	public void reset()
+	{
+		ProtoField field = null;
+		
+		field = m_field_list[0];
+		field.field_type = 3;
+		field.uint32_value = 0;
+		stageIndex = 0;	
+		
+	}	
+
+	public void Dispose()
+	{
+				ProtoFactory.Instance().recycle_instance<UserProto008035>("UserProto008035", this);
+	}
+
+	
+	public override void Serialize(ProtoWriterStream stream) 
+	{
+		m_field_list[0].uint32_value = stageIndex;
+		serialize_stream(stream);
+	}
+	
+	public override void Deserialize(ProtoReaderStream stream)
+	{
+		reset();
+
+		unserialize_stream(stream);
+		
+		ProtoField field = null;
+		
+		
+		field = m_field_list[0];
+		stageIndex = field.uint32_value;
+		
+	}
+
+}
+}

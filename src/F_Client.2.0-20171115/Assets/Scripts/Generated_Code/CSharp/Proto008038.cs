@@ -1,0 +1,86 @@
+using UnityEngine;
+using System;
+
+namespace Proto
+{
+public class UserProto008038 : ProtoMessage, IDisposable,IObjectInPool
+{
+	public uint taskType ;
+	
+	public tagProtoSingleTaskFinishInfo taskFinishInfo = ProtoFactory.Instance().create_instance("tagProtoSingleTaskFinishInfo") as  tagProtoSingleTaskFinishInfo;
+	
+	
+
+	public UserProto008038()
+	{
+		m_field_size = 2;
+		init_fields();
+
+		reset();
+	}
+
+	public void reset()
+	{
+		ProtoField field = null;
+		
+		field = m_field_list[0];
+		field.field_type = 3;
+		field.uint32_value = 0;
+		taskType = 0;	
+		
+		field = m_field_list[1];
+		field.field_type = 8;
+		field.field_type_name = "tagProtoSingleTaskFinishInfo";
+		if(taskFinishInfo != null)
+		{
+			taskFinishInfo.reset();
+		}
+		else
+		{
+			taskFinishInfo = ProtoFactory.Instance().create_instance("tagProtoSingleTaskFinishInfo") as tagProtoSingleTaskFinishInfo;
+	
+		}
+		
+		
+		field.object_value = taskFinishInfo;
+		
+	}	
+
+	public void Dispose()
+	{
+				ProtoFactory.Instance().recycle_instance<UserProto008038>("UserProto008038", this);
+	}
+
+	
+	public override void Serialize(ProtoWriterStream stream) 
+	{
+		m_field_list[0].uint32_value = taskType;
+		m_field_list[1].object_value = taskFinishInfo;
+		serialize_stream(stream);
+	}
+	
+	public override void Deserialize(ProtoReaderStream stream)
+	{
+		reset();
+
+		unserialize_stream(stream);
+		
+		ProtoField field = null;
+		
+		
+		field = m_field_list[0];
+		taskType = field.uint32_value;
+		
+		field = m_field_list[1];
+		if(taskFinishInfo != null)
+		{
+			taskFinishInfo.Dispose();
+		}
+		
+		taskFinishInfo = field.object_value as tagProtoSingleTaskFinishInfo;
+		field.object_value = null;
+		
+	}
+
+}
+}

@@ -1,0 +1,44 @@
+namespace Proto
+{
+    public class UserProto007031 : ProtoMessage, System.IDisposable, IObjectInPool
+    {
+public bool hideFlag;
+
+public UserProto007031()
+{
+m_field_size = 1;
+init_fields();
+reset();
+}
+
+public void reset()
+{
+ProtoField field = m_field_list[0];
+field.field_type = 10;
+field.int32_value = 0;
+hideFlag = false;
+
+}
+
+public void Dispose()
+{
+ProtoFactory.Instance().recycle_instance<UserProto007031>("UserProto007031",this);
+}
+
+public override void Serialize(ProtoWriterStream stream)
+{
+m_field_list[0].int32_value = hideFlag ? 1 : 0;
+serialize_stream(stream);
+}
+
+public override void Deserialize(ProtoReaderStream stream)
+{
+reset();
+unserialize_stream(stream);
+ProtoField field = null;
+field = m_field_list[0];
+hideFlag = (field.int32_value == 0) ? false : true;
+
+}
+    }
+}

@@ -1,0 +1,37 @@
+namespace Proto
+{
+    public class UserProto007041 : ProtoMessage, System.IDisposable, IObjectInPool
+    {
+
+public UserProto007041()
+{
+m_field_size = 0;
+init_fields();
+reset();
+}
+
+public void reset()
+{
+ProtoField field = null;
+
+}
+
+public void Dispose()
+{
+ProtoFactory.Instance().recycle_instance<UserProto007041>("UserProto007041",this);
+}
+
+public override void Serialize(ProtoWriterStream stream)
+{
+serialize_stream(stream);
+}
+
+public override void Deserialize(ProtoReaderStream stream)
+{
+reset();
+unserialize_stream(stream);
+ProtoField field = null;
+
+}
+    }
+}

@@ -1,0 +1,44 @@
+namespace Proto
+{
+    public class UserProto007045 : ProtoMessage, System.IDisposable, IObjectInPool
+    {
+public uint wantIllusionLevel;
+
+public UserProto007045()
+{
+m_field_size = 1;
+init_fields();
+reset();
+}
+
+public void reset()
+{
+ProtoField field = m_field_list[0];
+field.field_type = 3;
+field.uint32_value = 0;
+wantIllusionLevel = 0;
+
+}
+
+public void Dispose()
+{
+ProtoFactory.Instance().recycle_instance<UserProto007045>("UserProto007045",this);
+}
+
+public override void Serialize(ProtoWriterStream stream)
+{
+m_field_list[0].uint32_value = wantIllusionLevel;
+serialize_stream(stream);
+}
+
+public override void Deserialize(ProtoReaderStream stream)
+{
+reset();
+unserialize_stream(stream);
+ProtoField field = null;
+field = m_field_list[0];
+wantIllusionLevel = field.uint32_value;
+
+}
+    }
+}

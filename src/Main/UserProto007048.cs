@@ -1,0 +1,114 @@
+using System.Collections;
+using System.Collections.Generic;
+namespace Proto
+{
+
+    public class UserProto007048 : ProtoMessage, System.IDisposable, IObjectInPool
+    {
+public uint curAdvancedLevel;
+public uint curGrowValue;
+public uint curIllusionLevel;
+public uint aptitudeDanNum;
+public uint flyupDanNum;
+public uint curIntegrateLevel;
+public uint integrateValue;
+public List<uint> skillIDs = new List<uint>();
+
+public UserProto007048()
+{
+m_field_size = 8;
+init_fields();
+reset();
+}
+
+public void reset()
+{
+ProtoField field = m_field_list[0];
+field.field_type = 3;
+field.uint32_value = 0;
+curAdvancedLevel = 0;
+field = m_field_list[1];
+field.field_type = 3;
+field.uint32_value = 0;
+curGrowValue = 0;
+field = m_field_list[2];
+field.field_type = 3;
+field.uint32_value = 0;
+curIllusionLevel = 0;
+field = m_field_list[3];
+field.field_type = 3;
+field.uint32_value = 0;
+aptitudeDanNum = 0;
+field = m_field_list[4];
+field.field_type = 3;
+field.uint32_value = 0;
+flyupDanNum = 0;
+field = m_field_list[5];
+field.field_type = 103;
+skillIDs.Clear();
+if (field.object_value == null)
+{
+
+field.object_value = skillIDs;
+
+}
+else
+{
+
+(field.object_value as IList).Clear();
+
+}
+field = m_field_list[6];
+field.field_type = 3;
+field.uint32_value = 0;
+curIntegrateLevel = 0;
+field = m_field_list[7];
+field.field_type = 3;
+field.uint32_value = 0;
+integrateValue = 0;
+
+}
+
+public void Dispose()
+{
+ProtoFactory.Instance().recycle_instance<UserProto007048>("UserProto007048",this);
+}
+
+public override void Serialize(ProtoWriterStream stream)
+{
+m_field_list[0].uint32_value = curAdvancedLevel;
+m_field_list[1].uint32_value = curGrowValue;
+m_field_list[2].uint32_value = curIllusionLevel;
+m_field_list[3].uint32_value = aptitudeDanNum;
+m_field_list[4].uint32_value = flyupDanNum;
+m_field_list[5].object_value = skillIDs;
+m_field_list[6].uint32_value = curIntegrateLevel;
+m_field_list[7].uint32_value = integrateValue;
+serialize_stream(stream);
+}
+
+public override void Deserialize(ProtoReaderStream stream)
+{
+reset();
+unserialize_stream(stream);
+ProtoField field = null;
+field = m_field_list[0];
+curAdvancedLevel = field.uint32_value;
+field = m_field_list[1];
+curGrowValue = field.uint32_value;
+field = m_field_list[2];
+curIllusionLevel = field.uint32_value;
+field = m_field_list[3];
+aptitudeDanNum = field.uint32_value;
+field = m_field_list[4];
+flyupDanNum = field.uint32_value;
+field = m_field_list[5];
+skillIDs = field.object_value as List<uint>;field.object_value = null;
+field = m_field_list[6];
+curIntegrateLevel = field.uint32_value;
+field = m_field_list[7];
+integrateValue = field.uint32_value;
+
+}
+    }
+}

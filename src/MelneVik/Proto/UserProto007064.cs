@@ -1,0 +1,47 @@
+using System;
+
+namespace Proto
+{
+	// 定义 响应达到幻化进阶，幻化进化, 幻化轮盘无法升到的等级
+	public class UserProto007064 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		public UInt32 curIllusionLevel;
+
+		public UserProto007064()
+		{
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+
+		public void reset()
+		{
+			ProtoField field = m_field_list[0];
+			field.field_type = 3;
+			field.uint32_value = 0;
+			curIllusionLevel = 0;
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("UserProto007064", this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].uint32_value = curIllusionLevel;
+
+			serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+
+			ProtoField field = null;
+			field = m_field_list[0];
+			curIllusionLevel = field.uint32_value;
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+
+namespace Proto
+{
+    public class UserProto019080 : ProtoMessage, IDisposable, IObjectInPool
+    {
+        public UserProto019080()
+        {
+            m_field_size = 0uL;
+            init_fields();
+            reset();
+        }
+
+        public void reset()
+        {
+            ProtoField protoField = null;
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance<UserProto019080>("UserProto019080", this);
+        }
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+            serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            reset();
+            unserialize_stream(stream);
+            ProtoField protoField = null;
+        }
+    }
+}

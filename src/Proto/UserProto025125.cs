@@ -1,0 +1,48 @@
+using System;
+
+namespace Proto
+{
+    // @_@ message define start;
+    public class UserProto025125 : ProtoMessage, IDisposable, IObjectInPool
+    {
+		public UInt32 rewardIndex;
+        public UserProto025125()
+        {
+            // field size;
+            m_field_size = 1;
+            // init_fields
+            init_fields();
+            reset();
+        }
+        public void reset()
+        {
+			ProtoField field = null;
+			field = m_field_list[0];
+			field.field_type = 3;
+			field.uint32_value = 0;
+			rewardIndex = 0;
+        }
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance("UserProto025125", this);
+        }
+        // @_@ serialize function;
+        public override void Serialize(ProtoWriterStream stream)
+        {
+			m_field_list[0].uint32_value = rewardIndex;
+            serialize_stream(stream);
+        }
+        // @_@ deserialize function;
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            // reset;
+            reset();
+            // unserialize;
+            unserialize_stream(stream);
+            ProtoField field = null;
+
+			field = m_field_list[0];
+			rewardIndex = field.uint32_value;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace Proto
+{
+	public class UserProto030007 : ProtoMessage, System.IDisposable, IObjectInPool
+	{
+		public UserProto030007()
+		{
+			this.m_field_size = 0uL;
+			this.init_fields();
+			this.reset();
+		}
+
+		public void reset()
+		{
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<UserProto030007>("UserProto030007", this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			this.serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			this.reset();
+			this.unserialize_stream(stream);
+		}
+	}
+}

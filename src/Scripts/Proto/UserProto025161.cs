@@ -1,0 +1,39 @@
+namespace Proto
+{
+    public class UserProto025161 : ProtoMessage, System.IDisposable, IObjectInPool
+    {
+        public UserProto025161()
+        {
+            {
+                m_field_size = 0;
+            }
+
+            init_fields();
+            reset();
+        }
+
+        public void reset()
+        {
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance<UserProto025161>("UserProto025161", this);
+        }
+
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+            serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            reset();
+            unserialize_stream(stream);
+            {
+                ProtoField field = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+namespace Proto
+{
+    public class UserProto025162 : ProtoMessage, System.IDisposable, IObjectInPool
+    {
+        public uint resultPanelPos;
+
+        public UserProto025162()
+        {
+            {
+                m_field_size = 1;
+            }
+
+            init_fields();
+            reset();
+        }
+
+        public void reset()
+        {
+            {
+                var field = m_field_list[0];
+                field.field_type = 3;
+                field.uint32_value = 0;
+                resultPanelPos = 0;
+            }
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance<UserProto025162>("UserProto025162", this);
+        }
+
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+            m_field_list[0].uint32_value = resultPanelPos;
+            serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            reset();
+            unserialize_stream(stream);
+            {
+                ProtoField field = null;
+                field = m_field_list[0];
+                this.resultPanelPos = field.uint32_value;
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+
+namespace Proto
+{
+	public class UserProto031003 : ProtoMessage, IDisposable, IObjectInPool 
+	{
+		public UserProto031003 () 
+		{
+			m_field_size = 0;
+			init_fields();
+			reset();
+		}
+
+		public void reset()
+		{
+			ProtoField pf;
+			int index=0;
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("UserProto031003",this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			this.serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			this.reset ();
+			this.unserialize_stream(stream);
+			ProtoField pf = null;
+		}
+	}
+}

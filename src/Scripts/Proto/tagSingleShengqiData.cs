@@ -1,0 +1,82 @@
+using System;
+
+namespace Proto
+{
+	public class tagSingleShengqiData : ProtoMessage, IDisposable, IObjectInPool 
+	{
+		/// <summary>
+		/// 圣器id
+		/// </summary>
+		public UInt32 shengqiId;
+		/// <summary>
+		/// 当前强化等级
+		/// </summary>
+		public UInt32 curStrengthLevel;
+		/// <summary>
+		/// 当前铸玉等级
+		/// </summary>
+		public UInt32 curStarLevel;
+		/// <summary>
+		/// 当前附灵等级
+		/// </summary>
+		public UInt32 curFulingLevel;
+
+		public tagSingleShengqiData () 
+		{
+			m_field_size = 4;
+			init_fields();
+			reset();
+		}
+
+		public void reset()
+		{
+			ProtoField pf;
+			int index=0;
+			pf=m_field_list[index++];
+			pf.field_type=MESSAGE_FIELD_TYPE.UINT32;
+			pf.uint32_value = 0;
+			this.shengqiId = 0;
+			pf=m_field_list[index++];
+			pf.field_type=MESSAGE_FIELD_TYPE.UINT32;
+			pf.uint32_value = 0;
+			this.curStrengthLevel = 0;
+			pf=m_field_list[index++];
+			pf.field_type=MESSAGE_FIELD_TYPE.UINT32;
+			pf.uint32_value = 0;
+			this.curStarLevel = 0;
+			pf=m_field_list[index++];
+			pf.field_type=MESSAGE_FIELD_TYPE.UINT32;
+			pf.uint32_value = 0;
+			this.curFulingLevel = 0;
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("tagSingleShengqiData",this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].uint32_value=this.shengqiId;
+			m_field_list[1].uint32_value=this.curStrengthLevel;
+			m_field_list[2].uint32_value=this.curStarLevel;
+			m_field_list[3].uint32_value=this.curFulingLevel;
+			this.serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			this.reset ();
+			this.unserialize_stream(stream);
+			ProtoField pf = null;
+			pf=m_field_list[0];
+			this.shengqiId = pf.uint32_value;
+			pf=m_field_list[1];
+			this.curStrengthLevel = pf.uint32_value;
+			pf=m_field_list[2];
+			this.curStarLevel = pf.uint32_value;
+			pf=m_field_list[3];
+			this.curFulingLevel = pf.uint32_value;
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+
+namespace Proto
+{
+    public class UserProto023004 : ProtoMessage, IDisposable, IObjectInPool
+    {
+        public uint arenaFinishTime;
+
+        public UserProto023004()
+            : base()
+        {
+            m_field_size = 1;
+
+            init_fields();
+
+            reset();
+        }
+
+        public void reset()
+        {
+            ProtoField field = null;
+
+            field = m_field_list[0];
+            field.field_type = 3;
+            field.uint32_value = 0;
+            this.arenaFinishTime = 0;
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance("UserProto023004", this);
+        }
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+            m_field_list[0].uint32_value = this.arenaFinishTime;
+
+            this.serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            this.reset();
+
+            this.unserialize_stream(stream);
+
+
+            ProtoField field = null;
+            field = m_field_list[0];
+            this.arenaFinishTime = field.uint32_value;
+
+
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace Proto
+{
+    using System;
+    public class UserProto001039 : ProtoMessage, IDisposable, IObjectInPool
+    {
+        public UserProto001039()
+        {
+            this.m_field_size = 0L;
+            this.init_fields();
+            this.reset();
+        }
+
+        public void reset()
+        {
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance<UserProto001039>("UserProto001039", this);
+        }
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+            this.serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            this.reset();
+            this.unserialize_stream(stream);
+            ProtoField field = null;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+namespace Proto
+{
+    using System;
+    public class UserProto001068 : ProtoMessage, IDisposable, IObjectInPool
+    {
+        public uint isGetWeekReward;
+        public UserProto001068()
+        {
+            this.m_field_size = 1L;
+            this.init_fields();
+            this.reset();
+        }
+
+        public void reset()
+        {
+            ProtoField protoField = this.m_field_list[0];
+            protoField.field_type = 3L;
+            protoField.uint32_value = 0;
+            this.isGetWeekReward = 0;
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance<UserProto001068>("UserProto001068", this);
+        }
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+            this.m_field_list[0].uint32_value = this.isGetWeekReward;
+            this.serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            this.reset();
+            this.unserialize_stream(stream);
+            ProtoField field = null;
+            field = this.m_field_list[0];
+            this.isGetWeekReward = field.uint32_value;
+        }
+    }
+}

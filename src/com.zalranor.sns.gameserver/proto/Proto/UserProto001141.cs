@@ -1,0 +1,44 @@
+using System;
+
+namespace Proto
+{
+	public class UserProto001141 : ProtoMessage, IDisposable, IObjectInPool
+	{
+	
+		public UserProto001141 () : base()
+		{
+			m_field_size = 0;
+			init_fields();
+			reset();
+		}
+	
+		public void reset()
+		{
+		}
+	
+		// dispose interface
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("UserProto001141", this);
+		}
+	
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			// serialize to stream
+			serialize_stream(stream);
+	
+		}
+	
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			// fields reset
+			reset();
+	
+			// unserialize from stream
+			unserialize_stream(stream);
+	
+			// participate the fileds.
+			ProtoField proto_field = null;
+		}
+	}
+}

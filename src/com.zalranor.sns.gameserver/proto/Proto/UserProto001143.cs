@@ -1,0 +1,55 @@
+using System;
+
+namespace Proto
+{
+	public class UserProto001143 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		// 目标天赋点ID	int	0 代表清空这一加点	
+		public uint dstGeniusID = 0;
+	
+		public UserProto001143 () : base()
+		{
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+	
+		public void reset()
+		{
+			ProtoField proto_field = null;
+			proto_field = m_field_list[0];
+			proto_field.field_type = 3;
+			proto_field.uint32_value = 0;
+			this.dstGeniusID = 0;
+		}
+	
+		// dispose interface
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("UserProto001143", this);
+		}
+	
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].uint32_value = this.dstGeniusID;
+			// serialize to stream
+			serialize_stream(stream);
+	
+		}
+	
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			// fields reset
+			reset();
+	
+			// unserialize from stream
+			unserialize_stream(stream);
+	
+			// participate the fileds.
+			ProtoField proto_field = null;
+			proto_field = m_field_list[0];
+			this.dstGeniusID = proto_field.uint32_value;
+	
+		}
+	}
+}

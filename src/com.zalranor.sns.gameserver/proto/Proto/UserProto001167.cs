@@ -1,0 +1,55 @@
+using System;
+
+namespace Proto
+{
+	public class UserProto001167 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		// bit位的位置	int	$LEN$	
+		public uint bitValueIndex = 0;
+	
+		public UserProto001167 () : base()
+		{
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+	
+		public void reset()
+		{
+			ProtoField proto_field = null;
+			proto_field = m_field_list[0];
+			proto_field.field_type = 3;
+			proto_field.uint32_value = 0;
+			this.bitValueIndex = 0;
+		}
+	
+		// dispose interface
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("UserProto001167", this);
+		}
+	
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].uint32_value = this.bitValueIndex;
+			// serialize to stream
+			serialize_stream(stream);
+	
+		}
+	
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			// fields reset
+			reset();
+	
+			// unserialize from stream
+			unserialize_stream(stream);
+	
+			// participate the fileds.
+			ProtoField proto_field = null;
+			proto_field = m_field_list[0];
+			this.bitValueIndex = proto_field.uint32_value;
+	
+		}
+	}
+}

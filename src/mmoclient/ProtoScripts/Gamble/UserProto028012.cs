@@ -1,0 +1,59 @@
+using System;
+
+#pragma warning disable 1591
+
+namespace Proto {
+/// <summary>
+/// 物品赌坊基本信息 28012
+/// </summary>
+public class UserProto028012 : ProtoMessage, IDisposable, IObjectInPool {
+
+	/// <summary>
+	/// cs:0赌坊一 1:赌坊二
+	/// </summary>
+	public uint gambleType;
+	/// <summary>
+	/// 上次免费抽奖时间
+	/// </summary>
+	public uint lastFreeGambledTime;
+
+	public UserProto028012() {
+		m_field_size = 0x2;
+		init_fields();
+		reset();
+	}
+
+	public void reset() {
+		ProtoField field = m_field_list[0];
+		field.field_type = 0x3;
+		field.uint32_value = 0U;
+		gambleType = 0U;
+		field = m_field_list[1];
+		field.field_type = 0x3;
+		field.uint32_value = 0U;
+		lastFreeGambledTime = 0U;
+	}
+
+	public void Dispose() {
+		ProtoFactory.Instance().recycle_instance<UserProto028012>(
+			"UserProto028012", this);
+	}
+
+	public override void Serialize(ProtoWriterStream stream) {
+		m_field_list[0].uint32_value = gambleType;
+		m_field_list[1].uint32_value = lastFreeGambledTime;
+		serialize_stream(stream);
+	}
+
+	public override void Deserialize(ProtoReaderStream stream) {
+		reset();
+		unserialize_stream(stream);
+		ProtoField field = null;
+		field = m_field_list[0];
+		gambleType = field.uint32_value;
+		field = m_field_list[1];
+		lastFreeGambledTime = field.uint32_value;
+	}
+}
+
+} // namespace Proto

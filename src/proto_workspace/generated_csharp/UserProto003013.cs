@@ -1,0 +1,40 @@
+namespace Proto {
+using System;
+public class UserProto003013:ProtoMessage,IDisposable,IObjectInPool {
+  public UInt32 skillID;
+  public UInt32 geniusID;
+  public UserProto003013(){
+    m_field_size = 2;
+    init_fields();
+    reset();
+  }
+  public void reset(){
+    ProtoField o_field;
+    o_field = m_field_list[0];
+    o_field.field_type = 3;
+    o_field.uint32_value = 0;
+    skillID = 0;
+    o_field = m_field_list[1];
+    o_field.field_type = 3;
+    o_field.uint32_value = 0;
+    geniusID = 0;
+  }
+  public void Dispose(){
+    ProtoFactory.Instance().recycle_instance<UserProto003013>("UserProto003013",this);
+  }
+  public override void Serialize(ProtoWriterStream stream){
+    m_field_list[0].uint32_value = skillID;
+    m_field_list[1].uint32_value = geniusID;
+    serialize_stream(stream);
+  }
+  public override void Deserialize(ProtoReaderStream stream){
+    reset();
+    unserialize_stream(stream);
+    ProtoField o_field = null;
+    o_field = m_field_list[0];
+    skillID = o_field.uint32_value;
+    o_field = m_field_list[1];
+    geniusID = o_field.uint32_value;
+  }
+}
+}

@@ -1,0 +1,85 @@
+using System;
+
+namespace Proto
+{
+	public class ProtoCBRankRecord : ProtoMessage, IDisposable, IObjectInPool
+	{
+		public int rank;
+		public long role_id;
+		public string role_name = string.Empty;
+		public uint score;
+		public uint reward;
+
+		public ProtoCBRankRecord()
+		{
+			m_field_size = 5ul;
+			init_fields();
+			reset();
+		}
+
+		public void reset()
+		{
+			ProtoField field = m_field_list[0];
+			field.field_type = 1ul;
+			field.int32_value = 0;
+			rank = 0;
+
+			field = m_field_list[1];
+			field.field_type = 2ul;
+			field.int64_value = 0L;
+			role_id = 0L;
+
+			field = m_field_list[2];
+			field.field_type = 7ul;
+			field.string_value = string.Empty;
+			role_name = string.Empty;
+
+			field = m_field_list[3];
+			field.field_type = 3ul;
+			field.uint32_value = 0u;
+			score = 0u;
+
+			field = m_field_list[4];
+			field.field_type = 3ul;
+			field.uint32_value = 0u;
+			reward = 0u;
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<ProtoCBRankRecord>("ProtoCBRankRecord", this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].int32_value = rank;
+			m_field_list[1].int64_value = role_id;
+			m_field_list[2].string_value = role_name;
+			m_field_list[3].uint32_value = score;
+			m_field_list[4].uint32_value = reward;
+			serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+			ProtoField field = null;
+
+			field = m_field_list[0];
+			rank = field.int32_value;
+
+			field = m_field_list[1];
+			role_id = field.int64_value;
+
+			field = m_field_list[2];
+			role_name = field.string_value;
+
+			field = m_field_list[3];
+			score = field.uint32_value;
+
+			field = m_field_list[4];
+			reward = field.uint32_value;
+		}
+	}
+}

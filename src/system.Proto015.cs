@@ -1,0 +1,23 @@
+namespace Proto {
+    public class UserProto017021 : ProtoMessage, System.IDisposable, IObjectInPool {
+        public UserProto017021() {
+            m_field_size = 0;
+            this.init_fields();
+            this.reset();
+        }
+        public void reset() {
+        
+        }
+        public void Dispose() {
+            ProtoFactory.Instance().recycle_instance<UserProto017021>("UserProto017021", this);
+        }
+        public override void Serialize(ProtoWriterStream stream) {
+            this.serialize_stream(stream: stream);
+        }
+        public override void Deserialize(ProtoReaderStream stream) {
+            this.reset();
+            this.unserialize_stream(stream: stream);
+        }
+    }
+
+}
