@@ -1,0 +1,4 @@
+// Stand-in for the Unity engine's UnityEngine namespace: only what the built files need.
+namespace UnityEngine
+{
+}
