@@ -136,6 +136,13 @@ namespace Proto {
 		public bool is_array() {
 			return (_field_type / 100 * 100 == 100);
 		}
+
+		public enum PROPERTY_TYPE : ulong {
+			INT32 = 1,
+			UINT32 = 3,
+			UINT64 = 4,
+			OBJECT = 108,
+		}
 	};
 		
 	public class ProtoMessage
@@ -143,6 +150,26 @@ namespace Proto {
 		protected ProtoField[] m_field_list;
 		protected UInt64 m_field_size;
 		protected bool m_is_from_pool = false;
+
+		public const ulong PROTO_TYPE_UINT32 = 3;
+		public const ulong PROTO_TYPE_UINT64 = 4;
+		public const ulong PROTO_TYPE_FLOAT = 5;
+		public const ulong PROTO_TYPE_STRING = 7;
+		public const ulong PROTO_TYPE_MESSAGE_OBJECT = 8;
+		public const ulong PROTO_TYPE_UINT32_LIST = 103;
+		public const ulong PROTO_TYPE_UINT64_LIST = 104;
+		public const ulong PROTO_TYPE_STRING_LIST = 107;
+		public const ulong PROTO_TYPE_MESSAGE_OBJECT_LIST = 108;
+
+		protected static uint UInt32(uint value)
+		{
+			return value;
+		}
+
+		protected static int Int32(int value)
+		{
+			return value;
+		}
 
 		public void init_fields()
 		{

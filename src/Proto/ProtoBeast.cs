@@ -100,7 +100,7 @@ public ProtoBeast()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int64_value = this.beast_id;
     m_field_list[1].int32_value = this.beast_sort;
@@ -121,7 +121,7 @@ public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
     m_field_list[16].int32_value = this.combine;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

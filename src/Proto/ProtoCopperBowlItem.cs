@@ -27,14 +27,14 @@ public ProtoCopperBowlItem()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int32_value = this.box_x;
     m_field_list[1].float_value = this.timeoffset;
     m_field_list[2].int32_value = this.goods_type;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

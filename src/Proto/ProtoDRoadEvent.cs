@@ -35,7 +35,7 @@ public ProtoDRoadEvent()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int32_value = this.type;
     m_field_list[1].int32_value = this.random_type;
@@ -43,7 +43,7 @@ public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
     m_field_list[3].object_value = this.item_vo;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

@@ -35,7 +35,7 @@ public ProtoExpRestore()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int32_value = this.activity_id;
     m_field_list[1].int32_value = this.restore_count;
@@ -44,7 +44,7 @@ public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
     m_field_list[4].int32_value = this.need_money;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

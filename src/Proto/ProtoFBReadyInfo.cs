@@ -23,13 +23,13 @@ public ProtoFBReadyInfo()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int64_value = this.role_id;
     m_field_list[1].int32_value = (this.is_ready ? 1 : 0);
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

@@ -27,14 +27,14 @@ public ProtoFlaunt()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int64_value = this.flaunt_id;
     m_field_list[1].int32_value = this.color;
     m_field_list[2].string_value = this.content;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

@@ -27,14 +27,14 @@ public ProtoLeagueFighter()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].string_value = this.role_name;
     m_field_list[1].int32_value = this.role_sex;
     m_field_list[2].int32_value = this.role_level;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

@@ -39,7 +39,7 @@ public ProtoRankRecord()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int32_value = this.cur_rank;
     m_field_list[1].int32_value = this.last_rank;
@@ -49,7 +49,7 @@ public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
     m_field_list[5].int64_value = this.additional_id;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

@@ -39,7 +39,7 @@ public ProtoSMBattleRankRec()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int64_value = this.role_id;
     m_field_list[1].string_value = this.role_name;
@@ -49,7 +49,7 @@ public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
     m_field_list[5].int32_value = this.kill;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

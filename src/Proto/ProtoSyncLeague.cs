@@ -27,14 +27,14 @@ public ProtoSyncLeague()
     init_fields();
     reset();
 }
-public override void Serialize(ProtoReaderWriter.ProtoWriterStream stream)
+public override void Serialize(ProtoWriterStream stream)
 {
     m_field_list[0].int64_value = this.league_index;
     m_field_list[1].string_value = this.league_name;
     m_field_list[2].int32_value = this.league_level;
     serialize_stream(stream);
 }
-public override void Deserialize(ProtoReaderWriter.ProtoReaderStream stream)
+public override void Deserialize(ProtoReaderStream stream)
 {
     reset();
     unserialize_stream(stream);

@@ -1249,7 +1249,7 @@ namespace Proto
 		
 		public UserProto030046()
         {
-            m_field_size = 1;
+            m_field_size = 3;
 			
             init_fields();
             reset();

@@ -4,7 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-public class tagSingleGuildApplyerInfo : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class tagSingleGuildApplyerInfo : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public ulong applyerGuid = 0;
@@ -25,7 +25,7 @@ public class tagSingleGuildApplyerInfo : global::ProtoMessage, System.IDisposabl
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT64;
@@ -73,7 +73,7 @@ public class tagSingleGuildApplyerInfo : global::ProtoMessage, System.IDisposabl
         ProtoFactory.Instance().recycle_instance("tagSingleGuildApplyerInfo", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint64_value = this.applyerGuid;
         m_field_list[1].string_value = this.applyerName;
@@ -87,12 +87,12 @@ public class tagSingleGuildApplyerInfo : global::ProtoMessage, System.IDisposabl
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.applyerGuid = field.uint64_value;
@@ -122,7 +122,7 @@ public class tagSingleGuildApplyerInfo : global::ProtoMessage, System.IDisposabl
 
 };
 
-public class UserProto013006 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013006 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public uint opType = 0;
@@ -138,7 +138,7 @@ public class UserProto013006 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT32;
@@ -178,7 +178,7 @@ public class UserProto013006 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013006", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint32_value = this.opType;
         m_field_list[1].uint64_value = this.deletedApplyerGuid;
@@ -187,12 +187,12 @@ public class UserProto013006 : global::ProtoMessage, System.IDisposable, IObject
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
         IList listTemp = null;
 
         field = m_field_list[0];
@@ -219,7 +219,7 @@ public class UserProto013006 : global::ProtoMessage, System.IDisposable, IObject
 
 };
 
-public class UserProto013007 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013007 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public UserProto013007()
@@ -231,7 +231,7 @@ public class UserProto013007 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
     }
 
@@ -240,24 +240,24 @@ public class UserProto013007 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013007", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
     }
 
 };
 
-public class tagGuildLogEquipDonateDetail : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class tagGuildLogEquipDonateDetail : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public uint itemID = 0;
@@ -271,7 +271,7 @@ public class tagGuildLogEquipDonateDetail : global::ProtoMessage, System.IDispos
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT32;
@@ -284,19 +284,19 @@ public class tagGuildLogEquipDonateDetail : global::ProtoMessage, System.IDispos
         ProtoFactory.Instance().recycle_instance("tagGuildLogEquipDonateDetail", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint32_value = this.itemID;
 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.itemID = field.uint32_value;
@@ -305,7 +305,7 @@ public class tagGuildLogEquipDonateDetail : global::ProtoMessage, System.IDispos
 
 };
 
-public class tagGuildLogEquipExchangeDetail : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class tagGuildLogEquipExchangeDetail : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public uint itemID = 0;
@@ -319,7 +319,7 @@ public class tagGuildLogEquipExchangeDetail : global::ProtoMessage, System.IDisp
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT32;
@@ -332,19 +332,19 @@ public class tagGuildLogEquipExchangeDetail : global::ProtoMessage, System.IDisp
         ProtoFactory.Instance().recycle_instance("tagGuildLogEquipExchangeDetail", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint32_value = this.itemID;
 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.itemID = field.uint32_value;
@@ -353,7 +353,7 @@ public class tagGuildLogEquipExchangeDetail : global::ProtoMessage, System.IDisp
 
 };
 
-public class tagSingleGuildLogData : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class tagSingleGuildLogData : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public ulong operatorGuid = 0;
@@ -372,7 +372,7 @@ public class tagSingleGuildLogData : global::ProtoMessage, System.IDisposable, I
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT64;
@@ -426,7 +426,7 @@ public class tagSingleGuildLogData : global::ProtoMessage, System.IDisposable, I
         ProtoFactory.Instance().recycle_instance("tagSingleGuildLogData", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint64_value = this.operatorGuid;
         m_field_list[1].string_value = this.operatorName;
@@ -438,12 +438,12 @@ public class tagSingleGuildLogData : global::ProtoMessage, System.IDisposable, I
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.operatorGuid = field.uint64_value;
@@ -476,7 +476,7 @@ public class tagSingleGuildLogData : global::ProtoMessage, System.IDisposable, I
 
 };
 
-public class UserProto013008 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013008 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public uint opType = 0;
@@ -491,7 +491,7 @@ public class UserProto013008 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT32;
@@ -526,7 +526,7 @@ public class UserProto013008 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013008", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint32_value = this.opType;
         m_field_list[1].object_value = this.logList;
@@ -534,12 +534,12 @@ public class UserProto013008 : global::ProtoMessage, System.IDisposable, IObject
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
         IList listTemp = null;
 
         field = m_field_list[0];
@@ -563,7 +563,7 @@ public class UserProto013008 : global::ProtoMessage, System.IDisposable, IObject
 
 };
 
-public class UserProto013009 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013009 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public UserProto013009()
@@ -575,7 +575,7 @@ public class UserProto013009 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
     }
 
@@ -584,24 +584,24 @@ public class UserProto013009 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013009", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
     }
 
 };
 
-public class tagSingleGuildBaseInfo : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class tagSingleGuildBaseInfo : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public ulong guildGuid = 0;
@@ -625,7 +625,7 @@ public class tagSingleGuildBaseInfo : global::ProtoMessage, System.IDisposable, 
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT64;
@@ -688,7 +688,7 @@ public class tagSingleGuildBaseInfo : global::ProtoMessage, System.IDisposable, 
         ProtoFactory.Instance().recycle_instance("tagSingleGuildBaseInfo", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint64_value = this.guildGuid;
         m_field_list[1].string_value = this.guildName;
@@ -705,12 +705,12 @@ public class tagSingleGuildBaseInfo : global::ProtoMessage, System.IDisposable, 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.guildGuid = field.uint64_value;
@@ -749,7 +749,7 @@ public class tagSingleGuildBaseInfo : global::ProtoMessage, System.IDisposable, 
 
 };
 
-public class UserProto013010 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013010 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public tagSingleGuildBaseInfo guildInfo = ProtoFactory.Instance().create_instance("tagSingleGuildBaseInfo") as tagSingleGuildBaseInfo;
@@ -772,7 +772,7 @@ public class UserProto013010 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_STRUCT;
@@ -838,7 +838,7 @@ public class UserProto013010 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013010", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].object_value = this.guildInfo;
         m_field_list[1].uint32_value = this.guildCurExp;
@@ -854,12 +854,12 @@ public class UserProto013010 : global::ProtoMessage, System.IDisposable, IObject
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         if(this.guildInfo != null)        {
@@ -900,7 +900,7 @@ public class UserProto013010 : global::ProtoMessage, System.IDisposable, IObject
 
 };
 
-public class UserProto013011 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013011 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public UserProto013011()
@@ -912,7 +912,7 @@ public class UserProto013011 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
     }
 
@@ -921,24 +921,24 @@ public class UserProto013011 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013011", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
     }
 
 };
 
-public class tagSingleGuildMemberInfo : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class tagSingleGuildMemberInfo : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public ulong plrGuid = 0;
@@ -963,7 +963,7 @@ public class tagSingleGuildMemberInfo : global::ProtoMessage, System.IDisposable
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT64;
@@ -1031,7 +1031,7 @@ public class tagSingleGuildMemberInfo : global::ProtoMessage, System.IDisposable
         ProtoFactory.Instance().recycle_instance("tagSingleGuildMemberInfo", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint64_value = this.plrGuid;
         m_field_list[1].string_value = this.plrName;
@@ -1049,12 +1049,12 @@ public class tagSingleGuildMemberInfo : global::ProtoMessage, System.IDisposable
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.plrGuid = field.uint64_value;
@@ -1096,7 +1096,7 @@ public class tagSingleGuildMemberInfo : global::ProtoMessage, System.IDisposable
 
 };
 
-public class UserProto013012 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013012 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public List<tagSingleGuildMemberInfo > memberList = new List<tagSingleGuildMemberInfo >();
@@ -1110,7 +1110,7 @@ public class UserProto013012 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_LIST;
@@ -1140,19 +1140,19 @@ public class UserProto013012 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013012", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].object_value = this.memberList;
 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
         IList listTemp = null;
 
         field = m_field_list[0];
@@ -1173,7 +1173,7 @@ public class UserProto013012 : global::ProtoMessage, System.IDisposable, IObject
 
 };
 
-public class UserProto013013 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013013 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public ulong targetPlayerGuid = 0;
@@ -1188,7 +1188,7 @@ public class UserProto013013 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT64;
@@ -1206,7 +1206,7 @@ public class UserProto013013 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013013", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint64_value = this.targetPlayerGuid;
         m_field_list[1].string_value = this.targetPlayerName;
@@ -1214,12 +1214,12 @@ public class UserProto013013 : global::ProtoMessage, System.IDisposable, IObject
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.targetPlayerGuid = field.uint64_value;
@@ -1231,7 +1231,7 @@ public class UserProto013013 : global::ProtoMessage, System.IDisposable, IObject
 
 };
 
-public class UserProto013014 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013014 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public uint inviteResult = 0;
@@ -1245,7 +1245,7 @@ public class UserProto013014 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT32;
@@ -1258,19 +1258,19 @@ public class UserProto013014 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013014", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint32_value = this.inviteResult;
 
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.inviteResult = field.uint32_value;
@@ -1279,7 +1279,7 @@ public class UserProto013014 : global::ProtoMessage, System.IDisposable, IObject
 
 };
 
-public class UserProto013015 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013015 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public ulong memberGuid = 0;
@@ -1294,7 +1294,7 @@ public class UserProto013015 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT64;
@@ -1312,7 +1312,7 @@ public class UserProto013015 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013015", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint64_value = this.memberGuid;
         m_field_list[1].uint32_value = this.newRank;
@@ -1320,12 +1320,12 @@ public class UserProto013015 : global::ProtoMessage, System.IDisposable, IObject
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.memberGuid = field.uint64_value;
@@ -1337,7 +1337,7 @@ public class UserProto013015 : global::ProtoMessage, System.IDisposable, IObject
 
 };
 
-public class UserProto013016 : global::ProtoMessage, System.IDisposable, IObjectInPool
+public class UserProto013016 : ProtoMessage, System.IDisposable, IObjectInPool
 
 {    
     public ulong memberGuid = 0;
@@ -1352,7 +1352,7 @@ public class UserProto013016 : global::ProtoMessage, System.IDisposable, IObject
 
     public void reset()
     {
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         field.field_type = (int)ProtoType.TYPE_UINT64;
@@ -1370,7 +1370,7 @@ public class UserProto013016 : global::ProtoMessage, System.IDisposable, IObject
         ProtoFactory.Instance().recycle_instance("UserProto013016", this);
     }        
 
-    public override void Serialize(global::ProtoWriterStream stream)
+    public override void Serialize(ProtoWriterStream stream)
     {            
         m_field_list[0].uint64_value = this.memberGuid;
         m_field_list[1].uint32_value = this.newRank;
@@ -1378,12 +1378,12 @@ public class UserProto013016 : global::ProtoMessage, System.IDisposable, IObject
         serialize_stream(stream);
     }
 
-    public override void Deserialize(global::ProtoReaderStream stream)
+    public override void Deserialize(ProtoReaderStream stream)
     {
         reset();
         unserialize_stream(stream);
 
-        global::ProtoField field = null;
+        ProtoField field = null;
 
         field = m_field_list[0];
         this.memberGuid = field.uint64_value;

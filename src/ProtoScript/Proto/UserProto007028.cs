@@ -10,7 +10,7 @@ namespace Proto
     {
         public UserProto007028()
         {	
-            m_field_size = UInt32(3);
+            m_field_size = UInt32(4);
             init_fields();
             reset();
         }

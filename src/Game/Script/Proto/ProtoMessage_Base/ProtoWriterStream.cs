@@ -6,6 +6,16 @@ namespace Proto
 {
     public class ProtoWriterStream : IObjectInPool,IDisposable
     {
+        public class eType
+        {
+            public const ulong kFT_uint32 = 3;
+            public const ulong kFT_uint64 = 4;
+            public const ulong kFT_float = 5;
+            public const ulong kFT_string = 7;
+            public const ulong kFT_repeated_uint32 = 103;
+            public const ulong kFT_message = 108;
+        }
+
         public ProtoWriterStream()
         {
             reset();

@@ -1173,7 +1173,7 @@ namespace Proto
         public UserProto018036()
             : base()
         {
-            m_field_size = 1;
+            m_field_size = 2;
             init_fields();
             reset();
         }

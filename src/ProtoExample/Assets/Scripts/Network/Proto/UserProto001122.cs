@@ -13,7 +13,7 @@ namespace Proto
 
 		public UserProto001122()
         {
-            m_field_size = 1;
+            m_field_size = 3;
             init_fields();
             reset();
         }

@@ -1,0 +1,22 @@
+namespace Proto {
+using System;
+public class tagPlayerBaseData:ProtoMessage,IDisposable,IObjectInPool {
+  public tagPlayerBaseData(){
+    m_field_size = 0;
+    init_fields();
+    reset();
+  }
+  public void reset(){
+  }
+  public void Dispose(){
+    ProtoFactory.Instance().recycle_instance<tagPlayerBaseData>("tagPlayerBaseData",this);
+  }
+  public override void Serialize(ProtoWriterStream stream){
+    serialize_stream(stream);
+  }
+  public override void Deserialize(ProtoReaderStream stream){
+    reset();
+    unserialize_stream(stream);
+  }
+}
+}

@@ -1,0 +1,22 @@
+namespace Proto {
+using System;
+public class UserProto006071:ProtoMessage,IDisposable,IObjectInPool {
+  public UserProto006071(){
+    m_field_size = 0;
+    init_fields();
+    reset();
+  }
+  public void reset(){
+  }
+  public void Dispose(){
+    ProtoFactory.Instance().recycle_instance<UserProto006071>("UserProto006071",this);
+  }
+  public override void Serialize(ProtoWriterStream stream){
+    serialize_stream(stream);
+  }
+  public override void Deserialize(ProtoReaderStream stream){
+    reset();
+    unserialize_stream(stream);
+  }
+}
+}

@@ -1,0 +1,3 @@
+namespace A3.Bo
+{
+}

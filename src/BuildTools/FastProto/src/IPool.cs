@@ -1,0 +1,7 @@
+namespace Proto
+{
+    public interface IPool
+    {
+        object pop();
+    }
+}
