@@ -1,0 +1,327 @@
+// Stand-in for the game's login server and gateway: answers the client's messages over TCP on loopback.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Proto;
+
+namespace GameServer
+{
+    /// <summary>A message the server received: the port it came on ("login"/"gateway"), its id and decoded body.</summary>
+    public class ReceivedMessage
+    {
+        public string Port;
+        public int MsgId;
+        public ProtoMessage Message;   // null when the id has no registered UserProtoNNNNNN class
+    }
+
+    /// <summary>
+    /// Wire format (client Socket.EncodeSocket / ByteArrayBuffer), little-endian:
+    /// client → server [int32 bodyLen][int32 seq][int32 msgId][int32 0] + body;
+    /// server → client [int32 bodyLen][int32 msgId][int32 code] + body; body = the project's protobuf messages.
+    /// </summary>
+    public class LoginGateway : IDisposable
+    {
+        // 001002.authResult: the values of the client's `LoginResult { Sucess, Fail }` (LoginModule.OnGetGateway).
+        public const uint AUTH_SUCCESS = 0;
+        public const uint AUTH_FAIL = 1;
+        public const uint PLAYER_TYPE = 1;      // RoleManager.CreateRole: objectType 1 = player
+
+        private class Session
+        {
+            public string port;
+            public TcpClient client;
+            public NetworkStream stream;
+            public uint loginType;
+            public Role role;
+        }
+
+        private class Role
+        {
+            public string account;
+            public ulong guid;
+            public uint createTime;
+            public uint firstLoadedSceneTime;
+        }
+
+        private readonly TcpListener loginListener;
+        private readonly TcpListener gatewayListener;
+        private readonly World world;
+        private readonly Action<string> log;
+        private readonly List<Session> sessions = new List<Session>();
+        private readonly List<ReceivedMessage> received = new List<ReceivedMessage>();
+        private readonly Dictionary<string, string> keys = new Dictionary<string, string>();   // gate/relogin key → account
+        private readonly Dictionary<string, Role> roles = new Dictionary<string, Role>();      // account → its role
+        private ulong nextGuid = 10001;
+
+        /// <summary>When set, 001001 is answered with authResult = AUTH_FAIL and this errorDesc.</summary>
+        public string LoginFailDesc;
+
+        /// <summary>Raised on the connection's thread for each message received.</summary>
+        public event Action<ReceivedMessage> MessageReceived;
+
+        public int LoginPort { get { return ((IPEndPoint)loginListener.LocalEndpoint).Port; } }
+        public int GatewayPort { get { return ((IPEndPoint)gatewayListener.LocalEndpoint).Port; } }
+        public World World { get { return world; } }
+
+        public ReceivedMessage[] Received
+        {
+            get { lock (received) return received.ToArray(); }
+        }
+
+        public LoginGateway(IPAddress address, int loginPort, int gatewayPort, World world, Action<string> log)
+        {
+            ProtoFactory.Instance();            // its lazy creation is not thread-safe: create it here, once
+            this.world = world;
+            this.log = log ?? (s => { });
+            loginListener = new TcpListener(address, loginPort);
+            gatewayListener = new TcpListener(address, gatewayPort);
+            loginListener.Start();
+            gatewayListener.Start();
+            Task.Run(() => AcceptLoop(loginListener, "login"));
+            Task.Run(() => AcceptLoop(gatewayListener, "gateway"));
+        }
+
+        private async Task AcceptLoop(TcpListener listener, string port)
+        {
+            while (true)
+            {
+                TcpClient client;
+                try { client = await listener.AcceptTcpClientAsync(); }
+                catch (Exception) { return; }
+                Session session = new Session { port = port, client = client, stream = client.GetStream() };
+                lock (sessions) sessions.Add(session);
+                log("[" + port + "] client connected");
+                _ = Task.Run(() => ReadLoop(session));
+            }
+        }
+
+        private void ReadLoop(Session session)
+        {
+            byte[] header = new byte[16];
+            try
+            {
+                while (ReadFully(session.stream, header, 16))
+                {
+                    int bodyLen = BitConverter.ToInt32(header, 0);
+                    int msgId = BitConverter.ToInt32(header, 8);
+                    // [msgId][0][body]: ProtoFactory.Deserialize reads the body from offset 8
+                    byte[] packet = new byte[8 + bodyLen];
+                    Array.Copy(header, 8, packet, 0, 8);
+                    if (!ReadFully(session.stream, packet, bodyLen, 8)) break;
+                    string typeName = "UserProto" + msgId.ToString("D6");
+                    ProtoMessage msg = ProtoFactory.Instance().create_instance(typeName) == null ? null
+                        : ProtoFactory.Instance().Deserialize(new MemoryStream(packet, 0, packet.Length, false, true), typeName);
+                    ReceivedMessage entry = new ReceivedMessage { Port = session.port, MsgId = msgId, Message = msg };
+                    lock (received) received.Add(entry);
+                    log("[" + session.port + "] received " + msgId.ToString("D6") + " " + Describe(msg));
+                    MessageReceived?.Invoke(entry);
+                    if (session.port == "login") OnLoginMessage(session, msgId, msg);
+                    else OnGatewayMessage(session, msgId, msg);
+                }
+            }
+            catch (Exception e)
+            {
+                log("[" + session.port + "] " + e.GetType().Name + ": " + e.Message);
+            }
+            lock (sessions) sessions.Remove(session);
+            session.client.Close();
+            log("[" + session.port + "] client disconnected");
+        }
+
+        private static bool ReadFully(Stream stream, byte[] buffer, int count, int offset = 0)
+        {
+            int read = 0;
+            while (read < count)
+            {
+                int n = stream.Read(buffer, offset + read, count - read);
+                if (n <= 0) return false;
+                read += n;
+            }
+            return true;
+        }
+
+        private void OnLoginMessage(Session session, int msgId, ProtoMessage msg)
+        {
+            if (msgId != 1001) { log("[login] not answered: " + msgId.ToString("D6")); return; }
+            UserProto001001 req = (UserProto001001)msg;
+            UserProto001002 rsp = new UserProto001002();
+            if (LoginFailDesc != null)
+            {
+                rsp.authResult = AUTH_FAIL;
+                rsp.errorDesc = LoginFailDesc;
+            }
+            else
+            {
+                rsp.authResult = AUTH_SUCCESS;
+                rsp.gateServerIP = ((IPEndPoint)gatewayListener.LocalEndpoint).Address.ToString();
+                rsp.gateServerPort = GatewayPort;
+                rsp.gateServerAuthKey = NewKey(req.accountName);
+            }
+            Send(session, 1002, 0, rsp);
+        }
+
+        private void OnGatewayMessage(Session session, int msgId, ProtoMessage msg)
+        {
+            uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            switch (msgId)
+            {
+                case 1003:
+                    UserProto001003 login = (UserProto001003)msg;
+                    string account;
+                    lock (keys) keys.TryGetValue(login.gateServerAuthKey, out account);
+                    if (account != login.accountName)
+                    {
+                        Send(session, 1004, 100401, null);     // a key the login server did not give this account
+                        return;
+                    }
+                    session.loginType = login.loginType;
+                    lock (roles)
+                    {
+                        if (!roles.TryGetValue(account, out session.role))
+                        {
+                            session.role = new Role { account = account, guid = nextGuid++, createTime = now };
+                            roles.Add(account, session.role);
+                        }
+                    }
+                    Send(session, 1004, 0, new UserProto001004 { reloginKey = NewKey(account) });
+                    Send(session, 1008, 0, new UserProto001008 { roleGuid = session.role.guid, roleName = account,
+                        career = world.master.career, level = world.master.level, roleCreateTime = session.role.createTime });
+                    break;
+                case 1009:
+                    if (session.role == null || ((UserProto001009)msg).chooseRoleGuid != session.role.guid)
+                    {
+                        log("[gateway] 001009 for a role not offered: not answered");
+                        return;
+                    }
+                    World.Master m = world.master;
+                    Send(session, 1010, 0, new UserProto001010 { loginType = session.loginType, roleGuid = session.role.guid,
+                        roleName = session.role.account, career = m.career, level = m.level, curExp = m.exp, curHP = m.hp,
+                        maxHp = m.maxHp, mapID = world.mapID, curPosX = m.posX, curPosY = m.posY, curPosHeight = m.height,
+                        serverUnixTime = now, firstLoadedSceneTime = session.role.firstLoadedSceneTime });
+                    break;
+                case 1011:
+                    Send(session, 1012, 0, new UserProto001012 { pingSendTime = ((UserProto001011)msg).pingSendTime,
+                        pingRecvTime = (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });
+                    break;
+                case 2001:
+                    if (session.role == null) { log("[gateway] 002001 before a role was chosen: not answered"); return; }
+                    if (session.role.firstLoadedSceneTime == 0) session.role.firstLoadedSceneTime = now;
+                    Send(session, 2002, 0, new UserProto002002 { playerCreationData = MasterData(session.role) });
+                    UserProto002008 others = new UserProto002008();
+                    foreach (World.Role role in world.roles)
+                    {
+                        tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, role.posX, role.posY, role.height, role.props);
+                        data.monsterData.monsterName = role.name;
+                        others.createObjectList.Add(data);
+                    }
+                    Send(session, 2008, 0, others);
+                    Send(session, 1044, 0, new UserProto001044 { serverUnixTime = now });
+                    break;
+                case 2003:
+                    break;
+                default:
+                    log("[gateway] not answered: " + msgId.ToString("D6"));
+                    break;
+            }
+        }
+
+        private tagProtoSingleObjectCreationData MasterData(Role role)
+        {
+            World.Master m = world.master;
+            Dictionary<uint, ulong> props = new Dictionary<uint, ulong>(m.props);
+            props[3] = m.level;         // RolePropertyType.LEVEL
+            props[6] = m.maxHp;         // MAX_HP
+            props[7] = m.hp;            // CUR_HP
+            props[18] = m.career;       // PlayerPropertyType.CAREER
+            props[19] = m.exp;          // CUR_EXP
+            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, m.posX, m.posY, m.height, props);
+            data.plrData.plrName = role.account;
+            return data;
+        }
+
+        private static tagProtoSingleObjectCreationData Creation(ulong guid, uint type, float x, float y, float height, Dictionary<uint, ulong> props)
+        {
+            tagProtoSingleObjectCreationData data = new tagProtoSingleObjectCreationData();
+            data.objectGuid = guid;
+            data.objectType = type;
+            data.curPosX = x;
+            data.curPosY = y;
+            data.curPosHeight = height;
+            data.propList.Add(new tagProtoObjectSinglePropData { propIndex = 0, propValue = guid });   // RolePropertyType.GUID
+            data.propList.Add(new tagProtoObjectSinglePropData { propIndex = 1, propValue = type });   // TYPE
+            foreach (KeyValuePair<uint, ulong> prop in props)
+            {
+                data.propList.Add(new tagProtoObjectSinglePropData { propIndex = prop.Key, propValue = prop.Value });
+            }
+            return data;
+        }
+
+        private string NewKey(string account)
+        {
+            string key = Guid.NewGuid().ToString("N");
+            lock (keys) keys[key] = account;
+            return key;
+        }
+
+        /// <summary>Sends a reply with any id and code (body may be null) to every connected client.</summary>
+        public void SendToClients(int msgId, int code, ProtoMessage body = null)
+        {
+            Session[] all;
+            lock (sessions) all = sessions.ToArray();
+            foreach (Session session in all) Send(session, msgId, code, body);
+        }
+
+        private void Send(Session session, int msgId, int code, ProtoMessage body)
+        {
+            byte[] bytes = new byte[0];
+            if (body != null)
+            {
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    ProtoFactory.Instance().Serialize(ms, body);
+                    bytes = ms.ToArray();
+                }
+            }
+            byte[] packet = new byte[12 + bytes.Length];
+            BitConverter.GetBytes(bytes.Length).CopyTo(packet, 0);
+            BitConverter.GetBytes(msgId).CopyTo(packet, 4);
+            BitConverter.GetBytes(code).CopyTo(packet, 8);
+            bytes.CopyTo(packet, 12);
+            try
+            {
+                lock (session) session.stream.Write(packet, 0, packet.Length);
+                log("[" + session.port + "] sent " + msgId.ToString("D6") + " code " + code + " " + Describe(body));
+            }
+            catch (Exception e)
+            {
+                log("[" + session.port + "] send " + msgId.ToString("D6") + " failed: " + e.Message);
+            }
+        }
+
+        private static string Describe(ProtoMessage msg)
+        {
+            if (msg == null) return string.Empty;
+            List<string> fields = new List<string>();
+            foreach (System.Reflection.FieldInfo field in msg.GetType().GetFields())
+            {
+                if (field.DeclaringType != msg.GetType()) continue;
+                object value = field.GetValue(msg);
+                fields.Add(field.Name + "=" + (value is ProtoMessage ? Describe((ProtoMessage)value)
+                    : value is System.Collections.ICollection ? "[" + ((System.Collections.ICollection)value).Count + "]" : value));
+            }
+            return "{" + string.Join(", ", fields) + "}";
+        }
+
+        public void Dispose()
+        {
+            loginListener.Stop();
+            gatewayListener.Stop();
+            Session[] all;
+            lock (sessions) all = sessions.ToArray();
+            foreach (Session session in all) session.client.Close();
+        }
+    }
+}

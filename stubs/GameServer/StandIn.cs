@@ -1,0 +1,38 @@
+// Stand-in for the game's servers: starts the CDN, login server and gateway stand-ins on loopback and stops them.
+using System;
+using System.Net;
+
+namespace GameServer
+{
+    public class StandIn : IDisposable
+    {
+        public Cdn Cdn { get; private set; }                    // null when no CdnRoot was given
+        public LoginGateway Server { get; private set; }
+
+        public static StandIn Start(StandInOptions options)
+        {
+            IPAddress address = IPAddress.Parse(options.Address);
+            StandIn standIn = new StandIn();
+            standIn.Server = new LoginGateway(address, options.LoginPort, options.GatewayPort, World.Load(options.WorldFile), options.Log);
+            standIn.Server.LoginFailDesc = options.LoginFailDesc;
+            if (options.CdnRoot != null)
+            {
+                standIn.Cdn = new Cdn(options.CdnRoot, address, options.CdnPort, options.Log);
+            }
+            options.Log?.Invoke("[stand-in] login " + options.Address + ":" + standIn.Server.LoginPort + ", gateway " + standIn.Server.GatewayPort
+                + (standIn.Cdn != null ? ", cdn " + standIn.Cdn.Url + " serving " + options.CdnRoot : string.Empty));
+            return standIn;
+        }
+
+        public void Stop()
+        {
+            Server?.Dispose();
+            Cdn?.Dispose();
+        }
+
+        public void Dispose()
+        {
+            Stop();
+        }
+    }
+}
