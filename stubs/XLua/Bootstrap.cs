@@ -23,22 +23,25 @@ function H.wrap(f)
 end
 import = H.wrap(import)
 
-function H.obj_index(methods, getters, base)
+function H.obj_index(methods, getters, base, reflect)
     return function(o, k)
         local v = methods[k]
         if v ~= nil then return v end
         v = getters[k]
         if v ~= nil then return v(o) end
-        if base ~= nil then return base(o, k) end
+        if base ~= nil then
+            v = base(o, k)
+            if v ~= nil then return v end
+        end
+        return reflect(o, k)
     end
 end
 
-function H.obj_newindex(setters, base)
+function H.obj_newindex(setters, reflect)
     return function(o, k, v)
         local s = setters[k]
         if s ~= nil then return s(o, v) end
-        if base ~= nil then return base(o, k, v) end
-        error('no member to set: ' .. tostring(k), 2)
+        return reflect(o, k, v)
     end
 end
 

@@ -57,7 +57,7 @@ namespace XLua
 
         static bool IsNumeric(Type t)
         {
-            return (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr) && t != typeof(UIntPtr)) || t == typeof(decimal);
+            return (t.IsPrimitive && t != typeof(bool) && t != typeof(char) && t != typeof(IntPtr) && t != typeof(UIntPtr)) || t == typeof(decimal);
         }
 
         static bool IsCollection(Type t, out Type element)

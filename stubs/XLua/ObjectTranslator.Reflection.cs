@@ -109,14 +109,18 @@ namespace XLua
             return type.GetProperties(flags).FirstOrDefault(p => p.Name == name && p.GetIndexParameters().Length == 0);
         }
 
-        /// <summary>Calls the first overload whose parameters take the Lua arguments from start on.</summary>
+        /// <summary>
+        /// Calls the first overload whose parameters take the Lua arguments from start on; a first pass wants
+        /// Lua integers for int/long and Lua floats for double/float, a second pass takes any numeric parameter.
+        /// </summary>
         int Invoke(IntPtr L, MethodBase[] candidates, object target, int start, string name)
         {
             int count = Native.lua_gettop(L) - start + 1;
-            foreach (MethodBase m in candidates)
+            MethodBase m = candidates.FirstOrDefault(c => Matches(L, c.GetParameters(), start, count, true))
+                        ?? candidates.FirstOrDefault(c => Matches(L, c.GetParameters(), start, count, false));
+            if (m != null)
             {
                 ParameterInfo[] ps = m.GetParameters();
-                if (!Matches(L, ps, start, count)) continue;
                 object[] args = new object[ps.Length];
                 for (int i = 0; i < ps.Length; i++)
                     args[i] = i < count ? GetObject(L, start + i, ps[i].ParameterType) : ps[i].DefaultValue;
@@ -137,13 +141,20 @@ namespace XLua
             return LuaAPI.luaL_error(L, "invalid arguments to " + name);
         }
 
-        bool Matches(IntPtr L, ParameterInfo[] ps, int start, int count)
+        bool Matches(IntPtr L, ParameterInfo[] ps, int start, int count, bool strict)
         {
             if (count > ps.Length) return false;
             for (int i = 0; i < ps.Length; i++)
             {
+                Type t = ps[i].ParameterType;
                 if (i >= count) { if (!ps[i].IsOptional) return false; }
-                else if (ps[i].ParameterType.IsByRef || !Assignable(L, start + i, ps[i].ParameterType)) return false;
+                else if (t.IsByRef || !Assignable(L, start + i, t)) return false;
+                else if (strict && Native.lua_type(L, start + i) == (int)LuaTypes.LUA_TNUMBER)
+                {
+                    Type u = Nullable.GetUnderlyingType(t) ?? t;
+                    bool integer = Native.lua_isinteger(L, start + i) != 0;
+                    if (integer ? !(u == typeof(int) || u == typeof(long) || u.IsEnum) : !(u == typeof(double) || u == typeof(float))) return false;
+                }
             }
             return true;
         }

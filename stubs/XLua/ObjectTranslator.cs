@@ -318,7 +318,10 @@ namespace XLua
             Native.lua_pop(L, 1);
         }
 
-        /// <summary>Utils.EndObjectRegister: meta, methods, getters, setters are on top.</summary>
+        /// <summary>
+        /// Utils.EndObjectRegister: meta, methods, getters, setters are on top. Lookups go to the wrapper's methods and
+        /// getters, then the base type's metatable, then reflection on the type; writes to setters, then reflection.
+        /// </summary>
         internal void EndObjectMeta(IntPtr L, Type type)
         {
             int top = Native.lua_gettop(L), meta = top - 3;
@@ -326,11 +329,12 @@ namespace XLua
             Native.lua_pushvalue(L, top - 2);
             Native.lua_pushvalue(L, top - 1);
             PushBaseField(L, type.BaseType, "__index");
-            Native.PCall(L, 3, 1, 0);
+            PushCSFunction(L, InstanceIndex(type));
+            Native.PCall(L, 4, 1, 0);
             SetField(L, meta, "__index");
             Native.lua_rawgeti(L, REG, objNewIndexRef);
             Native.lua_pushvalue(L, top);
-            PushBaseField(L, type.BaseType, "__newindex");
+            PushCSFunction(L, InstanceNewIndex(type));
             Native.PCall(L, 2, 1, 0);
             SetField(L, meta, "__newindex");
             FinishMeta(L, meta);
