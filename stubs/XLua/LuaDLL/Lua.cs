@@ -8,7 +8,7 @@ namespace XLua.LuaDLL
     public static class Lua
     {
         /// <summary>What luaL_error returns: the trampoline sees it and the Lua side raises the recorded message.</summary>
-        public const int ErrorMarker = -1;
+        internal const int ErrorMarker = -1;
 
         [ThreadStatic] internal static string pendingError;
 
