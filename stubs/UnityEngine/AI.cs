@@ -1,0 +1,141 @@
+// Stand-in for the Unity engine (UnityEngine.dll, UnityEngine.AI): a flat walkable world; agents walk straight to their destination.
+using System.Collections.Generic;
+
+namespace UnityEngine.AI
+{
+    public enum NavMeshPathStatus { PathComplete, PathPartial, PathInvalid }
+    public enum ObstacleAvoidanceType { NoObstacleAvoidance, LowQualityObstacleAvoidance, MedQualityObstacleAvoidance, GoodQualityObstacleAvoidance, HighQualityObstacleAvoidance }
+    public enum NavMeshObstacleShape { Capsule, Box }
+
+    public struct NavMeshHit
+    {
+        public Vector3 position { get; set; }
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+        public bool hit { get; set; }
+    }
+
+    public struct OffMeshLinkData
+    {
+        public Vector3 startPos { get; internal set; }
+        public Vector3 endPos { get; internal set; }
+        public bool valid { get; internal set; }
+    }
+
+    public sealed class NavMeshPath
+    {
+        public Vector3[] corners { get; internal set; } = new Vector3[0];
+        public NavMeshPathStatus status { get; internal set; }
+        public void ClearCorners() { corners = new Vector3[0]; }
+    }
+
+    public static class NavMesh
+    {
+        public const int AllAreas = -1;
+        public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
+        {
+            hit = new NavMeshHit { position = sourcePosition, normal = Vector3.up, hit = true };
+            return true;
+        }
+        public static bool Raycast(Vector3 sourcePosition, Vector3 targetPosition, out NavMeshHit hit, int areaMask)
+        {
+            hit = new NavMeshHit { position = targetPosition, normal = Vector3.up, distance = Vector3.Distance(sourcePosition, targetPosition) };
+            return false;
+        }
+    }
+
+    public sealed class NavMeshAgent : Behaviour
+    {
+        internal static readonly List<NavMeshAgent> agents = new List<NavMeshAgent>();
+        public NavMeshAgent() { agents.Add(this); }
+        Vector3 dest;
+        bool moving;
+
+        public float speed { get; set; } = 3.5f;
+        public float angularSpeed { get; set; } = 120f;
+        public float acceleration { get; set; } = 8f;
+        public float stoppingDistance { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2f;
+        public float baseOffset { get; set; }
+        public bool updatePosition { get; set; } = true;
+        public bool updateRotation { get; set; } = true;
+        public bool autoRepath { get; set; } = true;
+        public bool autoBraking { get; set; } = true;
+        public bool autoTraverseOffMeshLink { get; set; } = true;
+        public ObstacleAvoidanceType obstacleAvoidanceType { get; set; }
+        public int avoidancePriority { get; set; } = 50;
+        public int areaMask { get; set; } = -1;
+        public bool isStopped { get; set; }
+        public bool pathPending { get { return false; } }
+        public bool hasPath { get; private set; }
+        public bool isOnNavMesh { get { return isActiveAndEnabled; } }
+        public bool isOnOffMeshLink { get { return false; } }
+        public OffMeshLinkData currentOffMeshLinkData { get { return new OffMeshLinkData(); } }
+        public NavMeshPath path { get; private set; } = new NavMeshPath();
+        public NavMeshPathStatus pathStatus { get { return path.status; } }
+        public float remainingDistance { get; private set; }
+        public Vector3 velocity { get; set; }
+        public Vector3 nextPosition { get { return transform.position; } set { } }
+        public Vector3 destination { get { return dest; } set { SetDestination(value); } }
+
+        public bool SetDestination(Vector3 target)
+        {
+            if (!isOnNavMesh) { Debug.LogError("\"SetDestination\" can only be called on an active agent that has been placed on a NavMesh."); return false; }
+            dest = target;
+            hasPath = true;
+            path = new NavMeshPath { corners = new[] { transform.position, target }, status = NavMeshPathStatus.PathComplete };
+            float d = Vector3.Distance(transform.position, target);
+            moving = d > stoppingDistance;
+            remainingDistance = moving ? d : stoppingDistance;
+            return true;
+        }
+        public void ResetPath() { hasPath = moving = false; remainingDistance = 0; velocity = Vector3.zero; path = new NavMeshPath(); }
+        public void Move(Vector3 offset) { transform.position += offset; }
+        public bool Warp(Vector3 newPosition) { transform.position = newPosition; ResetPath(); return true; }
+        public void Stop() { isStopped = true; }
+        public void Resume() { isStopped = false; }
+        public void CompleteOffMeshLink() { }
+
+        // Straight walk at speed; on arrival remainingDistance is exactly stoppingDistance.
+        void Step(float dt)
+        {
+            if (!moving || isStopped) { velocity = Vector3.zero; return; }
+            Vector3 pos = transform.position, to = dest - pos;
+            float d = to.magnitude, step = speed * dt;
+            if (d - step <= stoppingDistance)
+            {
+                step = d - stoppingDistance;
+                moving = false;
+                remainingDistance = stoppingDistance;
+            }
+            else remainingDistance = d - step;
+            Vector3 dir = d > 0 ? to / d : Vector3.zero;
+            velocity = moving ? dir * speed : Vector3.zero;
+            if (updatePosition && step > 0) transform.position = pos + dir * step;
+            if (updateRotation && dir.sqrMagnitude > 0 && (dir.x != 0 || dir.z != 0)) transform.rotation = Quaternion.LookRotation(new Vector3(dir.x, 0, dir.z));
+            if (path.corners.Length > 1) path.corners[0] = transform.position;
+        }
+        internal static void MoveAll(float dt)
+        {
+            agents.RemoveAll(a => a.destroyed);
+            foreach (NavMeshAgent a in agents.ToArray()) if (!a.go.isAsset && a.isActiveAndEnabled) a.Step(dt);
+        }
+    }
+
+    public sealed class NavMeshObstacle : Behaviour
+    {
+        public NavMeshObstacleShape shape { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2f;
+        public bool carving { get; set; }
+    }
+    public sealed class OffMeshLink : Behaviour
+    {
+        public Transform startTransform { get; set; }
+        public Transform endTransform { get; set; }
+        public bool activated { get; set; } = true;
+    }
+}

@@ -1,0 +1,105 @@
+// Stand-in for the Unity player (the host that runs the engine): settings, the frame loop and a reset between runs.
+// This class is not Unity API: the example and the tests use it to play Unity's part.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace UnityEngine.Hosting
+{
+    public static class Host
+    {
+        // Settings (set by the host before it starts the game).
+        public static string DataPath = Path.Combine(AppContext.BaseDirectory, "Data");
+        public static string StreamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+        public static string PersistentDataPath = Path.Combine(Path.GetTempPath(), "standin-persistent");
+        public static string TemporaryCachePath = Path.Combine(Path.GetTempPath(), "standin-cache");
+        public static string ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
+        public static string PlayerPrefsFile;
+        public static int ScreenWidth = 1280, ScreenHeight = 720;
+        public static RuntimePlatform Platform = RuntimePlatform.WindowsPlayer;
+        public static bool IsEditor;
+        public static string Version = "1.0.0", Identifier = "com.standin.game", ProductName = "Game";
+        public static NetworkReachability Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        // Seconds each frame advances; 0 follows the real clock (frames paced at 60 a second).
+        public static float FrameDelta = 1f / 30f;
+        public static Action<LogType, object> Logger = (type, message) => Console.WriteLine((type == LogType.Log ? "" : "[" + type + "] ") + message);
+
+        // Device input fed by the host.
+        public static readonly List<Touch> Touches = new List<Touch>();
+        public static Vector3 MousePosition;
+        public static readonly bool[] MouseButtons = new bool[3];
+        public static readonly HashSet<KeyCode> Keys = new HashSet<KeyCode>();
+        public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
+        internal static bool[] lastMouse = new bool[3];
+        internal static HashSet<KeyCode> lastKeys = new HashSet<KeyCode>();
+
+        public static bool QuitRequested;
+        internal static float levelLoadTime;
+        static readonly Stopwatch clock = Stopwatch.StartNew();
+        static double lastReal;
+
+        internal static void Log(LogType type, object message) { Logger?.Invoke(type, message); }
+        internal static float RealTime() { return FrameDelta > 0 ? Time.unscaledTime : (float)clock.Elapsed.TotalSeconds; }
+
+        // One frame, in Unity's order: FixedUpdate, triggers, Start, Update, coroutines, agents, LateUpdate, end of frame, destroys.
+        public static void Frame()
+        {
+            float dt = FrameDelta;
+            if (dt <= 0)
+            {
+                double wait = lastReal + 1.0 / 60 - clock.Elapsed.TotalSeconds;
+                if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
+                double now = clock.Elapsed.TotalSeconds;
+                dt = (float)Math.Min(now - lastReal, 0.333);
+                lastReal = now;
+            }
+            Time.frameCount++;
+            Time.unscaledDeltaTime = dt;
+            Time.unscaledTime += dt;
+            Time.deltaTime = dt * Time.timeScale;
+            Time.time += Time.deltaTime;
+            World.Tick("FixedUpdate");
+            Coroutines.Run(Coroutines.Phase.Fixed);
+            Physics.CheckTriggers();
+            World.Tick("Update");
+            Coroutines.Run(Coroutines.Phase.Update);
+            AI.NavMeshAgent.MoveAll(Time.deltaTime);
+            World.Tick("LateUpdate");
+            Coroutines.Run(Coroutines.Phase.EndOfFrame);
+            World.FlushDestroys();
+            SceneManagement.SceneManager.FinishLoad();
+            Array.Copy(MouseButtons, lastMouse, 3);
+            lastKeys = new HashSet<KeyCode>(Keys);
+        }
+
+        public static void RunFrames(int count) { for (int i = 0; i < count && !QuitRequested; i++) Frame(); }
+        public static void RunFor(float seconds) { float end = Time.unscaledTime + seconds; while (Time.unscaledTime < end && !QuitRequested) Frame(); }
+        // Runs frames until the condition holds (true) or the game time runs out (false).
+        public static bool RunUntil(Func<bool> condition, float maxSeconds)
+        {
+            float end = Time.unscaledTime + maxSeconds;
+            while (!condition()) { if (Time.unscaledTime >= end || QuitRequested) return false; Frame(); }
+            return true;
+        }
+        // Runs until Application.Quit.
+        public static void Run() { while (!QuitRequested) Frame(); World.Broadcast("OnApplicationQuit", null); PlayerPrefs.Save(); }
+
+        // Destroys every object and clears time, coroutines, input, scene state and its subscribers, so a new run starts clean.
+        public static void Reset()
+        {
+            World.Reset();
+            Coroutines.Reset();
+            SceneManagement.SceneManager.Reset();
+            AI.NavMeshAgent.agents.Clear();
+            Physics.Reset();
+            PlayerPrefs.Reset();
+            Time.time = Time.deltaTime = Time.unscaledTime = Time.unscaledDeltaTime = 0;
+            Time.timeScale = 1; Time.frameCount = 0;
+            Touches.Clear(); Keys.Clear(); Axes.Clear(); Array.Clear(MouseButtons, 0, 3);
+            QuitRequested = false; levelLoadTime = 0;
+            lastReal = clock.Elapsed.TotalSeconds;
+        }
+    }
+}
