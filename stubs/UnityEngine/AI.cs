@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace UnityEngine.AI
 {
     public enum NavMeshPathStatus { PathComplete, PathPartial, PathInvalid }
-    public enum ObstacleAvoidanceType { NoObstacleAvoidance, LowQualityObstacleAvoidance, MedQualityObstacleAvoidance, GoodQualityObstacleAvoidance, HighQualityObstacleAvoidance }
     public enum NavMeshObstacleShape { Capsule, Box }
 
     public struct NavMeshHit
@@ -19,19 +18,16 @@ namespace UnityEngine.AI
     {
         public Vector3 startPos { get; internal set; }
         public Vector3 endPos { get; internal set; }
-        public bool valid { get; internal set; }
     }
 
     public sealed class NavMeshPath
     {
         public Vector3[] corners { get; internal set; } = new Vector3[0];
         public NavMeshPathStatus status { get; internal set; }
-        public void ClearCorners() { corners = new Vector3[0]; }
     }
 
     public static class NavMesh
     {
-        public const int AllAreas = -1;
         public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
         {
             hit = new NavMeshHit { position = sourcePosition, normal = Vector3.up, hit = true };
@@ -57,14 +53,10 @@ namespace UnityEngine.AI
         public float stoppingDistance { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public float baseOffset { get; set; }
         public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
         public bool autoRepath { get; set; } = true;
-        public bool autoBraking { get; set; } = true;
         public bool autoTraverseOffMeshLink { get; set; } = true;
-        public ObstacleAvoidanceType obstacleAvoidanceType { get; set; }
-        public int avoidancePriority { get; set; } = 50;
         public int areaMask { get; set; } = -1;
         public bool isStopped { get; set; }
         public bool pathPending { get { return false; } }
@@ -76,7 +68,6 @@ namespace UnityEngine.AI
         public NavMeshPathStatus pathStatus { get { return path.status; } }
         public float remainingDistance { get; private set; }
         public Vector3 velocity { get; set; }
-        public Vector3 nextPosition { get { return transform.position; } set { } }
         public Vector3 destination { get { return dest; } set { SetDestination(value); } }
 
         public bool SetDestination(Vector3 target)
@@ -92,10 +83,7 @@ namespace UnityEngine.AI
         }
         public void ResetPath() { hasPath = moving = false; remainingDistance = 0; velocity = Vector3.zero; path = new NavMeshPath(); }
         public void Move(Vector3 offset) { transform.position += offset; }
-        public bool Warp(Vector3 newPosition) { transform.position = newPosition; ResetPath(); return true; }
         public void Stop() { isStopped = true; }
-        public void Resume() { isStopped = false; }
-        public void CompleteOffMeshLink() { }
 
         // Straight walk at speed; on arrival remainingDistance is exactly stoppingDistance.
         void Step(float dt)
@@ -134,8 +122,5 @@ namespace UnityEngine.AI
     }
     public sealed class OffMeshLink : Behaviour
     {
-        public Transform startTransform { get; set; }
-        public Transform endTransform { get; set; }
-        public bool activated { get; set; } = true;
     }
 }

@@ -33,7 +33,6 @@ namespace UnityEngine
     {
         internal Object[] results = new Object[0];
         public Object asset { get { return results.Length > 0 ? results[0] : null; } }
-        public Object[] allAssets { get { return results; } }
     }
     public class AssetBundleCreateRequest : AsyncOperation { internal AssetBundle bundle; public AssetBundle assetBundle { get { return bundle; } } }
 
@@ -62,7 +61,6 @@ namespace UnityEngine
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
         public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type) { var r = new ResourceRequest { result = Load(path, type) }; AssetLoader.CompleteLater(r); return r; }
-        public static void UnloadAsset(Object assetToUnload) { }
         public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); AssetLoader.CompleteLater(op); return op; }
         internal static void Reset() { cache.Clear(); }
     }
@@ -72,12 +70,10 @@ namespace UnityEngine
         readonly List<Object> assets = new List<Object>();
         internal readonly Dictionary<string, string[]> dependencies = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
         public Object mainAsset { get { return assets.FirstOrDefault(); } }
-        public bool isStreamedSceneAssetBundle { get { return false; } }
 
         public static AssetBundle LoadFromFile(string path) { return FromBytes(File.Exists(path) ? File.ReadAllBytes(path) : null, path); }
         public static AssetBundle LoadFromMemory(byte[] binary) { return FromBytes(binary, "memory"); }
         public static AssetBundleCreateRequest LoadFromFileAsync(string path) { var r = new AssetBundleCreateRequest { bundle = LoadFromFile(path) }; AssetLoader.CompleteLater(r); return r; }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { var r = new AssetBundleCreateRequest { bundle = LoadFromMemory(binary) }; AssetLoader.CompleteLater(r); return r; }
         internal static AssetBundle FromBytes(byte[] data, string path)
         {
             var b = new AssetBundle { name = Path.GetFileName(path) };
@@ -114,8 +110,6 @@ namespace UnityEngine
         public Object[] LoadAllAssets() { return assets.ToArray(); }
         public T[] LoadAllAssets<T>() where T : Object { return assets.OfType<T>().ToArray(); }
         public Object[] LoadAllAssets(Type type) { return assets.Where(type.IsInstanceOfType).ToArray(); }
-        public AssetBundleRequest LoadAllAssetsAsync() { var r = new AssetBundleRequest { results = LoadAllAssets() }; AssetLoader.CompleteLater(r); return r; }
-        public string[] GetAllAssetNames() { return assets.Select(a => a.name.ToLowerInvariant()).ToArray(); }
         public bool Contains(string name) { return assets.Any(a => string.Equals(a.name, Path.GetFileNameWithoutExtension(name), StringComparison.OrdinalIgnoreCase)); }
         public void Unload(bool unloadAllLoadedObjects) { if (unloadAllLoadedObjects) foreach (Object a in assets) a.destroyed = true; destroyed = true; }
     }
@@ -124,8 +118,6 @@ namespace UnityEngine
     {
         internal AssetBundle bundle;
         public string[] GetAllDependencies(string assetBundleName) { return bundle.dependencies.TryGetValue(assetBundleName, out string[] d) ? d : new string[0]; }
-        public string[] GetDirectDependencies(string assetBundleName) { return GetAllDependencies(assetBundleName); }
-        public string[] GetAllAssetBundles() { return bundle.dependencies.Keys.ToArray(); }
     }
 
     internal static class AssetLoader

@@ -41,7 +41,6 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t) { if (Alive(obj)) World.ScheduleDestroy(obj, t); }
         public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { if (Alive(obj)) World.DestroyNow(obj); }
-        public static void DestroyObject(Object obj) { Destroy(obj); }
 
         public static void DontDestroyOnLoad(Object target)
         {

@@ -37,9 +37,7 @@ namespace UnityEngine
     public class PolygonCollider2D : Collider2D
     {
         public Vector2[] points { get; set; } = new Vector2[0];
-        public int pathCount { get; set; } = 1;
         public Vector2[] GetPath(int index) { return points; }
-        public void SetPath(int index, Vector2[] points) { this.points = points; }
         public bool OverlapPoint(Vector2 point)
         {
             bool inside = false;
@@ -57,10 +55,7 @@ namespace UnityEngine
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
         public Vector3 velocity { get; set; }
-        public float mass { get; set; } = 1f;
-        public RigidbodyConstraints constraints { get; set; }
     }
-    public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
 
     public static class Physics
     {

@@ -14,11 +14,8 @@ namespace UnityEngine
         public static float unscaledTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime { get { return time; } }
         public static int frameCount { get; internal set; }
         public static float realtimeSinceStartup { get { return Host.RealTime(); } }
-        public static float timeSinceLevelLoad { get { return time - Host.levelLoadTime; } }
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
@@ -28,7 +25,6 @@ namespace UnityEngine
         public static bool isDebugBuild { get { return true; } }
         public static void Log(object message) { Host.Log(LogType.Log, message); }
         public static void Log(object message, Object context) { Host.Log(LogType.Log, message); }
-        public static void LogFormat(string format, params object[] args) { Host.Log(LogType.Log, string.Format(format, args)); }
         public static void LogWarning(object message) { Host.Log(LogType.Warning, message); }
         public static void LogWarning(object message, Object context) { Host.Log(LogType.Warning, message); }
         public static void LogError(object message) { Host.Log(LogType.Error, message); }
@@ -49,12 +45,9 @@ namespace UnityEngine
         public static RuntimePlatform platform { get { return Host.Platform; } }
         public static bool isEditor { get { return Host.IsEditor; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return Host.Platform == RuntimePlatform.Android || Host.Platform == RuntimePlatform.IPhonePlayer; } }
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static string version { get { return Host.Version; } }
-        public static string identifier { get { return Host.Identifier; } }
-        public static string productName { get { return Host.ProductName; } }
         public static NetworkReachability internetReachability { get { return Host.Reachability; } }
         public static void Quit() { Host.QuitRequested = true; }
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
@@ -64,10 +57,7 @@ namespace UnityEngine
     {
         public static int width { get { return Host.ScreenWidth; } }
         public static int height { get { return Host.ScreenHeight; } }
-        public static float dpi { get { return 96f; } }
         public static int sleepTimeout { get; set; }
-        public static Rect safeArea { get { return new Rect(0, 0, width, height); } }
-        public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
         public static void SetResolution(int width, int height, bool fullscreen) { Host.ScreenWidth = width; Host.ScreenHeight = height; }
     }
     public struct Resolution { public int width { get; set; } public int height { get; set; } public int refreshRate { get; set; } }
@@ -76,11 +66,9 @@ namespace UnityEngine
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
-        public int tapCount { get; set; }
     }
     public enum KeyCode
     {
@@ -94,7 +82,6 @@ namespace UnityEngine
         public static Vector3 mousePosition { get { return Host.MousePosition; } }
         public static int touchCount { get { return Host.Touches.Count; } }
         public static Touch[] touches { get { return Host.Touches.ToArray(); } }
-        public static bool multiTouchEnabled { get; set; }
         public static Touch GetTouch(int index) { return index < Host.Touches.Count ? Host.Touches[index] : new Touch(); }
         public static bool GetMouseButton(int button) { return Host.MouseButtons[button]; }
         public static bool GetMouseButtonDown(int button) { return Host.MouseButtons[button] && !Host.lastMouse[button]; }
@@ -108,7 +95,6 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static string deviceModel { get { return "StandIn"; } }
-        public static string deviceUniqueIdentifier { get { return "standin-device"; } }
         public static string graphicsDeviceName { get { return "StandIn"; } }
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
         public static int systemMemorySize { get { return 4096; } }

@@ -53,7 +53,6 @@ namespace UnityEngine
         public string error { get { return isDone ? failure : null; } }
         public byte[] bytes { get { return isDone && task.Result != null ? task.Result : new byte[0]; } }
         public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
-        public int bytesDownloaded { get { return bytes.Length; } }
         public Texture2D texture { get { return new Texture2D(2, 2); } }
         public AssetBundle assetBundle { get { return bundle ?? (bundle = AssetBundle.FromBytes(bytes, url)); } }
         public void Dispose() { }
