@@ -8,8 +8,9 @@
 //     "children": [ { "name": "Fill", ... } ] }
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
 // game's); use the full name when a short one is ambiguous. "fields" sets public or [SerializeField] fields and properties:
-// numbers, strings, booleans, enum names, arrays of 2-4 numbers for vectors and colours, and for engine objects a path
-// ("a/b", "" for the root) to a GameObject of the same description, giving it or its component of the field's type.
+// numbers, strings, booleans, enum names, arrays of 2-4 numbers for vectors and colours, arrays; for a GameObject or a
+// component a path ("a/b", "" for the root) inside the same description; for another engine object (controller, clip,
+// sprite, ...) its name, or { "name": "story1", "length": 2.5 } to set its fields too.
 //
 // Where descriptions are looked up:
 //   Resources.Load("UI/HotfixPanel")   -> <Host.ResourcesPath>/UI/HotfixPanel.json (an extension on the path is dropped);
@@ -191,7 +192,7 @@ namespace UnityEngine
             return types[n] = t;
         }
 
-        static void Set(Component c, string member, JsonElement v, GameObject root)
+        static void Set(object c, string member, JsonElement v, GameObject root)
         {
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             for (Type t = c.GetType(); t != null; t = t.BaseType)
@@ -222,11 +223,17 @@ namespace UnityEngine
                 for (int i = 0; i < items.Length; i++) arr.SetValue(Convert(items[i], type.GetElementType(), root), i);
                 return arr;
             }
-            if (typeof(Object).IsAssignableFrom(type) && v.ValueKind == JsonValueKind.String)
+            if ((type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)) && v.ValueKind == JsonValueKind.String)
             {
                 Transform t = v.GetString() == "" ? root.transform : root.transform.Find(v.GetString());
-                if (t == null) return null;
-                return type == typeof(GameObject) ? t.gameObject : typeof(Component).IsAssignableFrom(type) ? t.GetComponent(type) : (object)Make(null, v.GetString(), type);
+                return t == null ? null : type == typeof(GameObject) ? t.gameObject : (object)t.GetComponent(type);
+            }
+            // Other engine objects (controllers, clips, sprites, ...) are blank placeholders: "name" or { "name": ..., other fields }.
+            if (typeof(Object).IsAssignableFrom(type))
+            {
+                Object o = Make(null, v.ValueKind == JsonValueKind.String ? v.GetString() : Str(v, "name"), type);
+                if (v.ValueKind == JsonValueKind.Object) foreach (JsonProperty p in v.EnumerateObject()) if (p.Name != "name") Set(o, p.Name, p.Value, root);
+                return o;
             }
             return JsonSerializer.Deserialize(v.GetRawText(), type, new JsonSerializerOptions { IncludeFields = true });
         }

@@ -16,12 +16,6 @@ namespace UnityEngine
         public bool MoveNext() { return keepWaiting; }
         public void Reset() { }
     }
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting { get { return !predicate(); } }
-    }
 
     public sealed class Coroutine : YieldInstruction
     {

@@ -34,8 +34,6 @@ namespace UnityEngine
         {
             get { for (Transform t = transform; t != null; t = t.parentT) if (!t.go.activeSelfFlag) return false; return !destroyed; }
         }
-        public bool isStatic { get; set; }
-        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
         public void SetActive(bool value)
         {

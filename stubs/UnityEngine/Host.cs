@@ -20,9 +20,8 @@ namespace UnityEngine.Hosting
         public static int ScreenWidth = 1280, ScreenHeight = 720;
         public static RuntimePlatform Platform = RuntimePlatform.WindowsPlayer;
         public static bool IsEditor;
-        public static string Version = "1.0.0", Identifier = "com.standin.game", ProductName = "Game";
         public static NetworkReachability Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        // Seconds each frame advances; 0 follows the real clock (frames paced at 60 a second).
+        // Seconds each frame advances; 0 follows the real clock (frames paced at Application.targetFrameRate, else 60 a second).
         public static float FrameDelta = 1f / 30f;
         public static Action<LogType, object> Logger = (type, message) => Console.WriteLine((type == LogType.Log ? "" : "[" + type + "] ") + message);
 
@@ -36,7 +35,6 @@ namespace UnityEngine.Hosting
         internal static HashSet<KeyCode> lastKeys = new HashSet<KeyCode>();
 
         public static bool QuitRequested;
-        internal static float levelLoadTime;
         static readonly Stopwatch clock = Stopwatch.StartNew();
         static double lastReal;
 
@@ -49,7 +47,7 @@ namespace UnityEngine.Hosting
             float dt = FrameDelta;
             if (dt <= 0)
             {
-                double wait = lastReal + 1.0 / 60 - clock.Elapsed.TotalSeconds;
+                double wait = lastReal + 1.0 / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60) - clock.Elapsed.TotalSeconds;
                 if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
                 double now = clock.Elapsed.TotalSeconds;
                 dt = (float)Math.Min(now - lastReal, 0.333);
@@ -95,10 +93,11 @@ namespace UnityEngine.Hosting
             AI.NavMeshAgent.agents.Clear();
             Physics.Reset();
             PlayerPrefs.Reset();
+            Resources.Reset();
             Time.time = Time.deltaTime = Time.unscaledTime = Time.unscaledDeltaTime = 0;
             Time.timeScale = 1; Time.frameCount = 0;
             Touches.Clear(); Keys.Clear(); Axes.Clear(); Array.Clear(MouseButtons, 0, 3);
-            QuitRequested = false; levelLoadTime = 0;
+            QuitRequested = false;
             lastReal = clock.Elapsed.TotalSeconds;
         }
     }

@@ -11,6 +11,7 @@ namespace UnityEngine
     public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, ETC_RGB4 = 34, ETC2_RGBA8 = 47 }
     public class Texture2D : Texture
     {
+        internal Texture2D() : this(2, 2) { }
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height) { format = textureFormat; }
         public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
@@ -43,6 +44,7 @@ namespace UnityEngine
     public class Material : Object
     {
         readonly System.Collections.Generic.Dictionary<string, object> props = new System.Collections.Generic.Dictionary<string, object>();
+        internal Material() { }
         public Material(Shader shader) { this.shader = shader; }
         public Material(Material source) { shader = source?.shader; if (source != null) foreach (var kv in source.props) props[kv.Key] = kv.Value; }
         public Shader shader { get; set; }
@@ -66,6 +68,7 @@ namespace UnityEngine
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, RGB565 = 4, Default = 7, R8 = 16 }
     public class RenderTexture : Texture
     {
+        internal RenderTexture() : this(2, 2, 0) { }
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { this.format = format; }
         public static RenderTexture active { get; set; }

@@ -47,7 +47,6 @@ namespace UnityEngine
         public static bool isPlaying { get { return true; } }
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
-        public static string version { get { return Host.Version; } }
         public static NetworkReachability internetReachability { get { return Host.Reachability; } }
         public static void Quit() { Host.QuitRequested = true; }
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }

@@ -11,32 +11,33 @@ namespace UnityEngine
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<KeyValuePair<Object, float>> pending = new List<KeyValuePair<Object, float>>();
-        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
         internal static void Add(GameObject g) { objects.Add(g); }
         internal static GameObject[] Objects() { return objects.ToArray(); }
         internal static List<GameObject> Roots() { return objects.FindAll(g => g.transform.parentT == null); }
 
-        internal static MethodInfo Find(Type t, string name)
+        // A message method: the most derived one with that name taking the message's argument (or none), private ones too.
+        static MethodInfo Find(Type t, string name, int args)
         {
-            if (methods.TryGetValue((t, name), out MethodInfo m)) return m;
+            if (methods.TryGetValue((t, name, args), out MethodInfo m)) return m;
             for (Type b = t; m == null && b != null && b != typeof(MonoBehaviour); b = b.BaseType)
                 foreach (MethodInfo mi in b.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (mi.Name == name && mi.GetParameters().Length <= 1 && !mi.IsGenericMethod) { m = mi; break; }
-            return methods[(t, name)] = m;
+                    if (mi.Name == name && mi.GetParameters().Length == args && !mi.IsGenericMethod) { m = mi; break; }
+            return methods[(t, name, args)] = m;
         }
 
         // Calls a message method if the behaviour has one; an exception is logged, as Unity does, and the frame goes on.
         internal static void Send(MonoBehaviour mb, string name, object arg)
         {
-            MethodInfo m = Find(mb.GetType(), name);
+            MethodInfo m = Find(mb.GetType(), name, arg == null ? 0 : 1) ?? (arg == null ? null : Find(mb.GetType(), name, 0));
             if (m == null) return;
             try
             {
                 object r = m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { arg });
                 if (r is IEnumerator e && !mb.destroyed && mb.gameObject.activeInHierarchy) Coroutines.Start(mb, e);
             }
-            catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); }
+            catch (Exception ex) { Debug.LogException(ex is TargetInvocationException t ? t.InnerException : ex); }
         }
 
         internal static void Wake(Component c)
@@ -192,7 +193,7 @@ namespace UnityEngine
                 bool engine = t.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly || f.IsNotSerialized || (t == typeof(Transform) && f.Name != "lp" && f.Name != "lr" && f.Name != "ls")) continue;
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute)) || (t == typeof(Transform) && f.Name != "lp" && f.Name != "lr" && f.Name != "ls")) continue;
                     if (!engine && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
                     if (Copyable(f.FieldType)) f.SetValue(to, Remap(f.GetValue(from), map));
                 }
