@@ -277,7 +277,7 @@ public class CameraController : MonoBehaviour {
                 }
             }
         }
-        else if (Input.GetTouch(0).phase == TouchPhase.Moved && !Global.isOper)
+        else if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved && !Global.isOper)
         {
             //UI区不可转动相机
             if (Util.IsPointerOverGameObject())

@@ -2,6 +2,7 @@ using XLua;
 
 [LuaCallCSharp(XLua.GenFlag.No)]
 public class CameraType {
+    public const int Default = 0;
     public const int Normal = 0;
     public const int Animation = 1;
     public const int RotateAround = 2;

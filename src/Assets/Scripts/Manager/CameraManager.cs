@@ -10,6 +10,14 @@ using XLua;
 [LuaCallCSharp(GenFlag.No)]
 public class CameraManager : Singleton<CameraManager>
 {
+    // 剧情相机模式: 动画接管时相机不跟随(Animation), 结束后回到跟随(Normal)
+    public static class CameraType
+    {
+        public const int IDLE = global::CameraType.Animation;
+        public const int OTHER = global::CameraType.Animation;
+        public const int STORYJUMP = global::CameraType.Animation;
+        public const int TARGET = global::CameraType.Normal;
+    }
 
     public CameraController controller;
 
@@ -40,6 +48,8 @@ public class CameraManager : Singleton<CameraManager>
         {
             cameraObject = ObjectUtil.CreateGameObject("Cameras/MainCamera.prefab", sceneRoot, "MainCamera");
         }
+        else
+            cameraObject = cameras.gameObject;
 
         // 当前场景配置表
         curMapInfo = ConfigUtil.Get<ConfigMapInfoStruct>(Global.mapID.ToString());
@@ -147,7 +157,7 @@ public class CameraManager : Singleton<CameraManager>
     /// <summary>
     /// 摄像机开始（动画播放结束）
     /// </summary>
-    public void CameraStart(Action callBack)
+    public void CameraStart(Action callBack = null)
     {
         SetRoleVisible(true);
         UIManager.Instance.SetUIVisible(curMapInfo, true);

@@ -375,6 +375,11 @@ public class EffectManager : SingletonMono<EffectManager>
             asyncTrans.localPosition = Vector3.zero;
             asyncTrans.localRotation = Quaternion.identity;
             asyncTrans.localScale = Vector3.one;
+            if (parent == null)
+            {
+                asyncTrans.position = position;
+                asyncTrans.rotation = rotation;
+            }
 
             LoaderDelgate callback_load = delegate (bool isOk, object asset)
             {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using DG.Tweening;
 using XLua;
 
 public class SplashPanel : UIPanel

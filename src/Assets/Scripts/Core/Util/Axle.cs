@@ -1,0 +1,11 @@
+using XLua;
+
+/// <summary>
+/// 坐标轴
+/// </summary>
+[LuaCallCSharp(GenFlag.No)]
+public enum Axle {
+	X,
+	Y,
+	Z
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// 相机效果类型
+/// </summary>
+public enum CameraEffect
+{
+    WaterWaveEffect = 1,    //水波效果
+}
