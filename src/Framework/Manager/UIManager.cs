@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
@@ -222,9 +223,10 @@ public class UIManager : Singleton<UIManager>
         {
             throw new Exception("can't find the GraphicRaycaster!");
         }
-        DontDestroyOnLoad(this.cameraObject);
+        UnityEngine.Object.DontDestroyOnLoad(this.cameraObject);
         lua_IsOpen = (param) => { return true; };
         lua_GetOrder = (param) => { return -1; };
+        lua_IsDestroy = (param) => { return false; };
         lua_IsElseQueuePanel = (param) => { return false; };
         lua_IsShowDownLoadPanel = (param) => { return false; };
         lua_IsAsync = (param) => { return false; };
@@ -352,7 +354,7 @@ public class UIManager : Singleton<UIManager>
                 }
                 else
                 {
-                    CreateAndShowPanel(panelName, param);
+                    panel = CreateAndShowPanel(panelName, param);
                 }
             }
         }

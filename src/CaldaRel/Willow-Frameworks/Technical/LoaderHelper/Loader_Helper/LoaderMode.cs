@@ -1,0 +1,8 @@
+/// <summary>
+/// 加载模式
+/// </summary>
+public enum LoaderMode
+{
+    Async,
+    Sync,
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// 资源路径优先级
+/// </summary>
+public enum ResourcePathPriorityType
+{
+    Invalid,
+    StreamAssetsPathPriority,
+    PersistentDataPathPriority,
+}

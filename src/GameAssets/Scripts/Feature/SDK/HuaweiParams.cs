@@ -1,0 +1,8 @@
+/// <summary>
+/// SDK登录/支付返回的数据
+/// </summary>
+[System.Serializable]
+public class HuaweiParams
+{
+    public string playerId;
+}

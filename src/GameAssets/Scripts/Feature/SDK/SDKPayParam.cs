@@ -1,0 +1,9 @@
+/// <summary>
+/// SDK登录/支付返回的数据
+/// </summary>
+[System.Serializable]
+public class SDKPayParam
+{
+    public string amount;
+    public string callbackInfos;
+}

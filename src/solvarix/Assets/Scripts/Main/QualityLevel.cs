@@ -1,0 +1,9 @@
+/// <summary>
+/// 画质等级
+/// </summary>
+public enum QualityLevel
+{
+    Low,
+    Normal,
+    High,
+}
