@@ -1,0 +1,3 @@
+return {
+    ["1"] = { id = 1, shape_model = "shape_001" },
+}

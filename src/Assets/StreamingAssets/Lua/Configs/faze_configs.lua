@@ -1,0 +1,3 @@
+return {
+    ["1"] = { faze_id = 1, effect_res = "faze_001" },
+}

@@ -1,0 +1,3 @@
+return {
+    ["1001"] = { map_id = 1001, preload_monster_array = { "10001" } },
+}

@@ -1,0 +1,4 @@
+-- 场景包大小 (KB), LoadingModule 按 unity_scene 取
+return {
+    map1001 = { size = 5138 },
+}

@@ -1,0 +1,4 @@
+-- 随机聊天气泡: roleID = 怪物 id (伙伴为 1)
+return {
+    ["1"] = { id = 1, desc = { "今天天气不错" }, mapIDs = { 1001 }, min_lv = 1, max_lv = 100, roleID = 10001 },
+}

@@ -1,0 +1,12 @@
+-- 命令 (GameCommand 与 SDKInterface 调)
+local Command = {}
+
+function Command.QuitGameAlert() CS.UnityEngine.Application.Quit() end
+function Command.UpdateBind(key) end
+function Command.GetShieldPrecent() return 0 end
+function Command.GetNPCStateByNPC(npcID) return 0 end
+function Command.IsEscorting() return false end
+function Command.CallMount(isMount, isForce) end
+function Command.ExecuteCommand(command, ...) end
+
+return Command

@@ -1,0 +1,14 @@
+-- UI 命令 (GameCommand.CallUICommandMethod, MathU.FormatTime)
+local UICommand = {}
+
+function UICommand.TimeFormat(time)
+    return string.format("%02d:%02d:%02d", time // 3600, time % 3600 // 60, time % 60)
+end
+function UICommand.SetMainPanelEvent(visible) return true end
+function UICommand.IsEmptyBuildingPoint(posIndex) return false end
+function UICommand.IsDefTower(id) return false end
+function UICommand.ShowPlayerTip2(player) end
+function UICommand.OnRelogin() CS.ModuleManager.Install(CS.ModuleType.ReLoginModule) end
+function UICommand.InItSettingData() end
+
+return UICommand
