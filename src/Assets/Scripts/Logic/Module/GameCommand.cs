@@ -70,15 +70,11 @@ public class GameCommand
     }
 
     /// <summary>
-    /// 弹窗 (热更时 Lua 还没起来, 用 C# 的 AlertSimplePanel)
+    /// 弹窗: AlertSimplePanel 的数据为 { 内容, 确定回调, 取消回调 }
     /// </summary>
     public static void Alert(string content, Action confirm, Action cancel)
     {
-        AlertSimpleStruct data = new AlertSimpleStruct();
-        data.content = content;
-        data.confirm = confirm;
-        data.cancel = cancel;
-        Singleton<UIManager>.Instance.ShowPanel("AlertSimplePanel", data);
+        Singleton<UIManager>.Instance.ShowPanel("AlertSimplePanel", new object[] { content, confirm, cancel });
     }
 
     public static void QuitGame()

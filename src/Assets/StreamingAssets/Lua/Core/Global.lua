@@ -4,8 +4,4 @@ local Global = {}
 -- 关闭进场景时打开的界面后继续; 返回是否还有界面要关
 function Global.ClosePanelAndGoOn(param) return false end
 
--- 进场景要弹的界面列表 (GameCommand.CallLuaGlobalMethod)
-function SetEnterMapList() return false end
-function SetEnterMapList2() return false end
-
 return Global
