@@ -8,7 +8,7 @@ function UICommand.SetMainPanelEvent(visible) return true end
 function UICommand.IsEmptyBuildingPoint(posIndex) return false end
 function UICommand.IsDefTower(id) return false end
 function UICommand.ShowPlayerTip2(player) end
-function UICommand.OnRelogin() CS.ModuleManager.Install(CS.ModuleType.ReLoginModule) end
+function UICommand.OnRelogin() CS.ConnectionManager.Instance:ReLogin() end
 function UICommand.InItSettingData() end
 
 return UICommand
