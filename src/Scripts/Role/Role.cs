@@ -1,15 +1,31 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using Logic;
-using DataMaster;
-using Serializable;
 using XLua;
 
 public interface IRole
 {
     Transform transform { get; }
     GameObject gameObject { get; }
+    int roleType { get; }
+    ulong uuid { get; }
+    ulong state { get; }
+    int behaviour { get; set; }
+    RoleStruct roleData { get; set; }
+    Vector3 position { get; set; }
+    Quaternion rotation { get; set; }
+    Vector3 middlePosition { get; }
+    Transform body { get; }
+    IRoleLogic GetLogic(int type);
+    bool GetState(ulong stateType);
+    bool Idle();
+    bool MoveTo(Vector3 target);
+    void PlayAction(string action);
+    bool UseSkill(uint skilID, object param = null);
+    Vector3 Rush(Vector3 target, float delay);
+    bool Dead();
+    bool Strike();
+    bool Attack(uint index = 1);
 }
 
 /// <summary>
@@ -337,7 +353,7 @@ public abstract class Role : MonoBehaviour, IRole
 		}
 
 		direction = roleData.direction;
-		var canvas = GetLogic(RoleLogic.CANVAS) as CanvasBaseLogic;
+		var canvas = GetLogic(LogicType.CANVAS) as CanvasBaseLogic;
 		if (canvas != null)
 		{
 			canvas.Call("SetCanvasPosition");
@@ -1086,7 +1102,7 @@ public class Teleporter : Role
 
 	public Teleporter()
 	{
-        roleType = RoleType.TRANSFER_POINT;
+        roleType = RoleType.TELEPORTER;
 	}
 
 	protected override void OnInit()
@@ -1256,7 +1272,7 @@ public class UIRole : Player
 
 	protected override void OnInit()
 	{
-		AddLogic(RoleLogic.CANVAS, canvasLogic = new CanvasUIRoleLogic());
+		AddLogic(LogicType.CANVAS, canvasLogic = new CanvasUIRoleLogic());
     }
 	public override void CreateBody()
 	{

@@ -16,4 +16,24 @@ public class LogicType {
   public const int PARTNER_ATTACK = 11;
   public const int ANGEL = 12;
   public const int LEAPING = 13;
+  public const int TITLE = 14;
+
+  // 其他文件使用的别名
+  public const int Move = MOVE;
+  public const int Movement = MOVE;
+  public const int Role = MOVE;
+  public const int Attack = ATTACK;
+  public const int Skill = SKILL;
+  public const int Canvas = CANVAS;
+  public const int CANVAS_BUBBLE = CANVAS;
+  public const int Mount = MOUNT;
+  public const int Wing = WING;
+  public const int Weapon = WEAPON;
+  public const int Hang = HANG;
+  public const int Follow = FOLLOW;
+  public const int Talisman = TALISMAN;
+  public const int Cloak = CLOAK;
+  public const int Crit = PARTNER_ATTACK;
+  public const int Angel = ANGEL;
+  public const int Leap = LEAPING;
 }

@@ -14,4 +14,21 @@ public class RoleType {
   public const int PARTNER = 10;
   public const int MASTER = 11;
   public const int END = 12;
+
+  // 其他文件使用的别名
+  public const int Player = PLAYER;
+  public const int Other = PLAYER;
+  public const int Monster = MONSTER;
+  public const int Pet = 3;
+  public const int Npc = NPC;
+  public const int Drop = DROP;
+  public const int Robot = ROBOT;
+  public const int Escort = ESCORT;
+  public const int Entrust = ESCORT;
+  public const int Partner = PARTNER;
+  public const int OtherPlayer = PARTNER;
+  public const int Master = MASTER;
+  public const int MY = MASTER;
+  public const int PLAYS_BOSS = 13;
+  public const int UI_BOSS = 14;
 }

@@ -25,6 +25,10 @@ public class StateType {
 	public const ulong BOSS_POWER_CHARGED = 262144;
   public const ulong KUANG_BAO = 524288;
 
+  public const ulong Dizzy = DIZZY;
+  // 定身特效在 ALL_EFFECTS 中的下标
+  public const int Plant = 2;
+
   public static List<ulong> ALL_STATES;
 	public static List<string> ALL_EFFECTS;
 

@@ -81,7 +81,7 @@ public class RoleManager : Singleton<RoleManager>
 
     // 当地图bg还未初始化,而主角数据由服务器返回,会造成角色点在地图外,进而摄像机的坐标异常
     public void UpdateMasterData(tagProtoSingleObjectCreationData data) {
-        if (data !=null && data.curPosHeight == 0) {
+        if (data == null || data.curPosHeight == 0) {
             return;
         }
         if (master != null)

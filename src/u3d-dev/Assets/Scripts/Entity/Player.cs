@@ -1,8 +1,5 @@
-using Com.Game.Data;
 using UnityEngine;
 using XLua;
-using Com.Game.Manager;
-using Com.Game.Module;
 
 [LuaCallCSharp(GenFlag.No)]
 [Hotfix(HotfixFlag.Stateless)]

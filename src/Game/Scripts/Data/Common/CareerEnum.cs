@@ -1,0 +1,3 @@
+// Career 的别名
+public class CareerEnum : Career {
+}

@@ -1,0 +1,3 @@
+// LogicType 的别名
+public class RoleLogicType : LogicType {
+}

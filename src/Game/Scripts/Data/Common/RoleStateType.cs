@@ -1,0 +1,4 @@
+// 状态位（StateType）的别名
+public class RoleStateType {
+  public const ulong Assaulting = StateType.BATTLE;
+}

@@ -1,0 +1,3 @@
+// MapType 的别名
+public class SceneEnum : MapType {
+}

@@ -1,0 +1,4 @@
+// 面板名
+public class UIModuleName {
+  public const string GATHER = "GatherPanel";
+}
