@@ -463,7 +463,7 @@ public class MountLogic : RoleLogic
 
     private void RemoveMount(UITweenerBase tween)
     {
-        if (isMaster && Singleton<RoleManager>.Instance.master.behaviour == (ulong)EntityBehaviour.Behaviour_Move)
+        if (isMaster && Singleton<RoleManager>.Instance.master.behaviour == BehaviourType.MOVING)
         {
             Singleton<RoleManager>.Instance.master.PlayAction("run");
         }

@@ -1231,7 +1231,7 @@ public class UIAnimatorRole : Role
 	}
 
 	string effectPath = string.Empty;
-	private int delayLoadOrCreateCoroutine;
+	private int delayLoadOrCreateCoroutine = -1;
 
 	//播放Idle
 	public override bool Idle()

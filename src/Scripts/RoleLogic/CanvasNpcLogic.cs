@@ -81,6 +81,7 @@ public class CanvasNpcLogic : CanvasBaseLogic
 
 	protected override void OnExit()
 	{
+		base.OnExit();
 		EventManager.Instance.RemoveEventListener(GlobalEvent.Get("TASK_MODIFY"), UpdateNpcTip);
 		if (!Global.isApplicationQuit)
 			TimeManager.Instance.RemoveDelay(UpdateNpcNameTick);

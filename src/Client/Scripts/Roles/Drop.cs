@@ -210,6 +210,7 @@ public class Drop : Role
 
     protected override void OnDestroy()
     {
+        base.OnDestroy();
         if (!Global.isApplicationQuit)
         {
             SingletonMono<TimeManager>.Instance.RemoveDelay(PlayBoxAnimation);

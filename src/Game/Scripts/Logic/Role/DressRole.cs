@@ -19,7 +19,7 @@ public abstract class DressRole : Role {
 
 	public DressRoleStruct dressData {
 		get { return (DressRoleStruct)roleData; }
-		set { dressData = value; }
+		set { roleData = value; }
 	}
 
 	public bool hasMount {

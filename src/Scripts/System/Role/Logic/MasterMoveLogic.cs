@@ -130,7 +130,7 @@ public class MasterMoveLogic : MoveLogic
             DressRole drRole = role as DressRole;
             if (drRole.hasMount==false)
             {
-                PlayerData data = (role as Master).playerData;
+                PlayerStruct data = (role as Master).playerData;
                 SingletonMono<AudioManager>.Instance.Play(SingletonMono<AudioManager>.Instance.GetSoundByCareer("run.mp3", data.career));
             }
             runSoundDeltaTime = 0;

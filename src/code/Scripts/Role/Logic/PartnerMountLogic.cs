@@ -99,7 +99,7 @@ public class PartnerMountLogic : RoleLogic
         var bodyGo = AssetLoader.GetCache<GameObject>(modelUrl);
         if (bodyGo == null)
         {
-            AssetLoader.LoadGameObject(modelUrl, OnResLoaded, priority: AssetLoadPriority.Mid, parent: parent, ignoreHideFlags: true);
+            AssetLoader.LoadGameObject(modelUrl, OnResLoaded, AssetLoadPriority.Mid, parent, true);
         }
         else
         {

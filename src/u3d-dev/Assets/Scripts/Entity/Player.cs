@@ -25,8 +25,8 @@ public class Player : DressRole
 
     private UIPanel gatherPanel;
 
-    private int delayCreatePartnerCoroutine;
-    private int delayCreateDailyEffectCoroutine;
+    private int delayCreatePartnerCoroutine = -1;
+    private int delayCreateDailyEffectCoroutine = -1;
 
     public Player()
     {

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+// 场景剧情触发区（由 Lua 使用）
+[XLua.LuaCallCSharp]
+public class StoryTrigger : MonoBehaviour
+{
+}
