@@ -12,7 +12,7 @@ public class CommandStruct
 
     static CommandStruct()
     {
-        ConfigUtil.GetTable<ConfigTeleporterStruct>().ForEach(InitTeleporterInfo);
+        ConfigUtil.GetTable<ConfigTeleporterStruct>().ForEach<string, ConfigTeleporterStruct>(InitTeleporterInfo);
     }
 
 

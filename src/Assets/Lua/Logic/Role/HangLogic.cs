@@ -266,7 +266,7 @@ public class HangLogic : RoleLogic
                 if (mapInfoCfg.hang_type == 1 || (mapInfoCfg.hang_type == 2 && sqrDistance <= POSTION_HANG_DISTANCE))
                 {
                     priority = 10000 - sqrDistance;
-                    if (enemyList[i].roleType == Role.BOSS)
+                    if (enemyList[i] is Monster && (enemyList[i] as Monster).isBoss)
                     {
                         priority += 10000f;
                     }
