@@ -1,8 +1,5 @@
-using Com.Game.Data;
 using UnityEngine;
 using XLua;
-using Com.Game.Manager;
-using Com.Game.Module;
 
 [LuaCallCSharp(GenFlag.No)]
 [Hotfix(HotfixFlag.Stateless)]
@@ -28,8 +25,8 @@ public class Player : DressRole
 
     private UIPanel gatherPanel;
 
-    private int delayCreatePartnerCoroutine;
-    private int delayCreateDailyEffectCoroutine;
+    private int delayCreatePartnerCoroutine = -1;
+    private int delayCreateDailyEffectCoroutine = -1;
 
     public Player()
     {
