@@ -1,19 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// 刘海屏安全区：按 Screen.safeArea 设置RectTransform锚点
+/// 刘海屏安全区：把界面根节点限制在屏幕两侧的刘海（Global.iphoneXEdge）之内
 /// </summary>
 public class SafeAreaPanel : MonoBehaviour
 {
     void Awake()
     {
         RectTransform rectTransform = GetComponent<RectTransform>();
-        if (rectTransform == null || Screen.width <= 0 || Screen.height <= 0)
+        if (rectTransform != null && Screen.width > 0)
         {
-            return;
+            float edge = Global.iphoneXEdge / Screen.width;
+            rectTransform.anchorMin = new Vector2(edge, 0);
+            rectTransform.anchorMax = new Vector2(1 - edge, 1);
         }
-        Rect safeArea = Screen.safeArea;
-        rectTransform.anchorMin = new Vector2(safeArea.xMin / Screen.width, safeArea.yMin / Screen.height);
-        rectTransform.anchorMax = new Vector2(safeArea.xMax / Screen.width, safeArea.yMax / Screen.height);
     }
 }

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// 按钮：按下/抬起/离开/点击事件，选中态（子节点Normal/Selected）与红点（子节点RedDot）
 /// </summary>
-public class UIButton : MonoBehaviour, IPointerClickHandler, IPointerDownHandler, IPointerUpHandler, IPointerExitHandler
+public class UIButton : MonoBehaviour, IPointerClickHandler, IPointerDownHandler, IPointerUpHandler
 {
     /// <summary>
     /// 按下时的缩放效果

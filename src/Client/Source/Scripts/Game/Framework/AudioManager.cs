@@ -61,7 +61,7 @@ public class AudioManager : SingletonMono<AudioManager>
 
     public void UnpauseBgM()
     {
-        _bgm.UnPause();
+        _bgm.Play();
     }
 
     public void StopBgM()

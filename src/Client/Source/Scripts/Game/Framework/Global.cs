@@ -28,7 +28,7 @@ public class Global
     #endregion
 
     #region 设备
-    public static PhoneInfo phoneInfo = new PhoneInfo { model = SystemInfo.deviceModel, systemVersion = SystemInfo.operatingSystem, uid = SystemInfo.deviceUniqueIdentifier, isIpv4 = true };
+    public static PhoneInfo phoneInfo = new PhoneInfo { model = SystemInfo.deviceModel, systemVersion = SystemInfo.operatingSystem, isIpv4 = true };
     public static float iphoneXEdge = 0;
     public static float fps = 30;
     public static int ping = 0;

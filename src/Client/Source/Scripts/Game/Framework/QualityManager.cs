@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 画质管理：读取玩家设置的画质等级
+/// 画质管理：读取玩家设置的画质等级（LayerManager等按等级开关效果）
 /// </summary>
 public class QualityManager : SingletonMono<QualityManager>
 {
@@ -12,6 +12,5 @@ public class QualityManager : SingletonMono<QualityManager>
     public void Init()
     {
         level = (QualityLevel)PlayerPrefs.GetInt(QUALITY_KEY, (int)QualityLevel.Normal);
-        QualitySettings.SetQualityLevel((int)level);
     }
 }

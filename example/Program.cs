@@ -1,0 +1,70 @@
+// The Unity player's part, and no more: engine settings, the entry scene's objects, each loaded scene's objects, the
+// frame loop; the CDN (and login/gateway) stand-ins listen where the game's own data (distribution/pf.sy) points.
+// Usage: dotnet run --project example -- [seconds]   (no argument: until the game quits)
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GameServer;
+using UnityEngine;
+using UnityEngine.Hosting;
+using UnityEngine.SceneManagement;
+
+static class Program
+{
+    // The objects each scene of the build holds, by the components on them (the engine has no scene files).
+    static readonly Dictionary<string, string[]> SceneObjects = new Dictionary<string, string[]>
+    {
+        { "Login", new[] { "LoginScene" } },
+    };
+
+    static int Main(string[] args)
+    {
+        float seconds = args.Length > 0 ? float.Parse(args[0], System.Globalization.CultureInfo.InvariantCulture) : 0f;
+        string repo = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(repo, "Game.csproj"))) repo = Path.GetDirectoryName(repo);
+        string work = Path.Combine(Path.GetTempPath(), "game-example");
+
+        Host.StreamingAssetsPath = Path.Combine(repo, "src", "Assets", "StreamingAssets");
+        Host.PersistentDataPath = Path.Combine(work, "persistent");
+        Host.DataPath = "/data/app/com.sy.game-1/base.apk";
+        Host.Platform = RuntimePlatform.Android;
+        Host.ScreenWidth = 1280;
+        Host.ScreenHeight = 720;
+        Host.FrameDelta = 0;
+        Directory.CreateDirectory(Host.PersistentDataPath);
+
+        // The CDN serves the versions the package ships with, one resource version ahead (a small patch).
+        Dictionary<string, string> pf = File.ReadAllLines(Path.Combine(Host.StreamingAssetsPath, "distribution", "pf.sy"))
+            .Where(l => l.Contains('=')).ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim(), l => l.Substring(l.IndexOf('=') + 1).Trim());
+        string cdnRoot = Path.Combine(work, "cdn");
+        uint client = Version(Path.Combine(Host.StreamingAssetsPath, "distribution", "client_Android.sy"));
+        uint res = Version(Path.Combine(Host.StreamingAssetsPath, "distribution", "res_Android.sy")) + 1;
+        CdnFolder.Write(cdnRoot, int.Parse(pf["provider"]), "Android", client, res, "",
+            new Dictionary<uint, IDictionary<string, byte[]>> { { res, new Dictionary<string, byte[]> { { "Configs/patch_note.txt", System.Text.Encoding.UTF8.GetBytes("resource version " + res) } } } });
+        string[] cdn = pf["cdn"].Split('/')[0].Split(':');
+        using (StandIn.Start(new StandInOptions { Address = cdn[0], CdnRoot = cdnRoot, CdnPort = int.Parse(cdn[1]) }))
+        {
+            SceneManager.sceneLoaded += (scene, mode) =>
+            {
+                string[] components;
+                if (!SceneObjects.TryGetValue(scene.name, out components)) return;
+                foreach (string name in components)
+                {
+                    Type type = typeof(EntranceScene).Assembly.GetType(name);
+                    if (type == null) { Debug.LogWarning("scene " + scene.name + ": no type " + name + " in the build"); continue; }
+                    new GameObject(name).AddComponent(type);
+                }
+            };
+            new GameObject("SDKInterface");
+            new GameObject("EntranceScene").AddComponent<EntranceScene>();
+            if (seconds > 0) Host.RunFor(seconds); else Host.Run();
+        }
+        return 0;
+    }
+
+    static uint Version(string file)
+    {
+        return BitConverter.ToUInt32(File.ReadAllBytes(file), 8);
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using UnityEngine;
+using UnityEngine.Hosting;
+using UnityEngine.SceneManagement;
+
+// The engine stand-in is one static world: tests that boot it run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Boots the game on the engine stand-in the way the example does (Unity's part): settings pointing at a temp
+    /// persistent folder and a temp copy of the shipped StreamingAssets whose pf.sy names this run's CDN port, the entry
+    /// scene's objects (EntranceScene, "SDKInterface"), optionally a CDN stand-in serving a folder; runs frames until a
+    /// condition holds; Dispose resets the engine and the game's static state for the next test.
+    /// </summary>
+    public sealed class GameHost : IDisposable
+    {
+        public static readonly string RepoRoot = FindRepoRoot();
+        public static readonly string ShippedStreamingAssets = Path.Combine(RepoRoot, "src", "Assets", "StreamingAssets");
+        public const string Platform = "Android";
+
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "gamehost-" + Guid.NewGuid().ToString("N"));
+        public string StreamingAssets { get { return Path.Combine(Root, "StreamingAssets"); } }
+        public string PersistentPath { get { return Path.Combine(Root, "persistent"); } }
+        public string CdnRoot { get { return Path.Combine(Root, "cdn"); } }
+        public readonly List<string> Log = new List<string>();
+        public int CdnPort { get; private set; }
+        public GameServer.Cdn Cdn { get; private set; }
+
+        /// <summary>Prepares the folders; cdn: serve CdnRoot on a free port, else the port in pf.sy answers nothing.</summary>
+        public GameHost(bool cdn = true)
+        {
+            CopyDirectory(ShippedStreamingAssets, StreamingAssets);
+            Directory.CreateDirectory(PersistentPath);
+            Directory.CreateDirectory(CdnRoot);
+            if (cdn)
+            {
+                Cdn = new GameServer.Cdn(CdnRoot, IPAddress.Loopback, 0, s => Log.Add(s));
+                CdnPort = Cdn.Port;
+            }
+            else
+            {
+                TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+                closed.Start();
+                CdnPort = ((IPEndPoint)closed.LocalEndpoint).Port;
+                closed.Stop();
+            }
+            string pf = Path.Combine(StreamingAssets, "distribution", "pf.sy");
+            File.WriteAllLines(pf, File.ReadAllLines(pf).Select(l => l.StartsWith("cdn=") || l.StartsWith("serverList=")
+                ? l.Substring(0, l.IndexOf('=') + 1) + "127.0.0.1:" + CdnPort : l));
+        }
+
+        /// <summary>The StreamingAssets version file's number of the given kind ("client" or "res").</summary>
+        public uint ShippedVersion(string kind)
+        {
+            byte[] bytes = File.ReadAllBytes(Path.Combine(StreamingAssets, "distribution", kind + "_" + Platform + ".sy"));
+            return BitConverter.ToUInt32(bytes, 8);
+        }
+
+        /// <summary>Sets the engine's settings and creates the entry scene's objects; the next frame starts the game.</summary>
+        public GameHost Boot()
+        {
+            Host.Reset();
+            Host.StreamingAssetsPath = StreamingAssets;
+            Host.PersistentDataPath = PersistentPath;
+            Host.DataPath = "/data/app/com.sy.game-1/base.apk";
+            Host.Platform = RuntimePlatform.Android;
+            Host.ScreenWidth = 1280;
+            Host.ScreenHeight = 720;
+            Host.Logger = (type, message) => { lock (Log) Log.Add((type == LogType.Log ? "" : "[" + type + "] ") + message); };
+            new GameObject("SDKInterface");
+            new GameObject("EntranceScene").AddComponent<EntranceScene>();
+            return this;
+        }
+
+        public bool RunUntil(Func<bool> condition, float gameSeconds = 120f)
+        {
+            return Host.RunUntil(condition, gameSeconds);
+        }
+
+        public bool Logged(string text)
+        {
+            lock (Log) return Log.Any(l => l.Contains(text));
+        }
+
+        public int CountLogged(string text)
+        {
+            lock (Log) return Log.Count(l => l.Contains(text));
+        }
+
+        public void Dispose()
+        {
+            ModuleManager.UninstallAll();
+            // UIManager.Init runs once a process (a static flag); the next boot's UI root is a new one.
+            typeof(UIManager).GetField("initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            Host.Reset();
+            Host.Logger = (type, message) => Console.WriteLine(message);
+            Cdn?.Dispose();
+            try { Directory.Delete(Root, true); } catch (IOException) { }
+        }
+
+        static string FindRepoRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "Game.csproj"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        static void CopyDirectory(string from, string to)
+        {
+            foreach (string dir in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(dir.Replace(from, to));
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+                File.Copy(file, file.Replace(from, to), true);
+        }
+    }
+}
