@@ -448,4 +448,9 @@ public static class CSharpExtentions
     {
         return ReflectionUtil.XLUA<UIPanel>(obj, type, name, args);
     }
+
+    public static UnityEngine.RectTransform rectTransform(this UnityEngine.Transform obj)
+    {
+        return obj as UnityEngine.RectTransform;
+    }
 }
