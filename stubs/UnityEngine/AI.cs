@@ -67,7 +67,6 @@ namespace UnityEngine.AI
         public NavMeshPath path { get; private set; } = new NavMeshPath();
         public NavMeshPathStatus pathStatus { get { return path.status; } }
         public float remainingDistance { get; private set; }
-        public Vector3 velocity { get; set; }
         public Vector3 destination { get { return dest; } set { SetDestination(value); } }
 
         public bool SetDestination(Vector3 target)
@@ -81,14 +80,14 @@ namespace UnityEngine.AI
             remainingDistance = moving ? d : stoppingDistance;
             return true;
         }
-        public void ResetPath() { hasPath = moving = false; remainingDistance = 0; velocity = Vector3.zero; path = new NavMeshPath(); }
+        public void ResetPath() { hasPath = moving = false; remainingDistance = 0; path = new NavMeshPath(); }
         public void Move(Vector3 offset) { transform.position += offset; }
         public void Stop() { isStopped = true; }
 
         // Straight walk at speed; on arrival remainingDistance is exactly stoppingDistance.
         void Step(float dt)
         {
-            if (!moving || isStopped) { velocity = Vector3.zero; return; }
+            if (!moving || isStopped) return;
             Vector3 pos = transform.position, to = dest - pos;
             float d = to.magnitude, step = speed * dt;
             if (d - step <= stoppingDistance)
@@ -99,7 +98,6 @@ namespace UnityEngine.AI
             }
             else remainingDistance = d - step;
             Vector3 dir = d > 0 ? to / d : Vector3.zero;
-            velocity = moving ? dir * speed : Vector3.zero;
             if (updatePosition && step > 0) transform.position = pos + dir * step;
             if (updateRotation && dir.sqrMagnitude > 0 && (dir.x != 0 || dir.z != 0)) transform.rotation = Quaternion.LookRotation(new Vector3(dir.x, 0, dir.z));
             if (path.corners.Length > 1) path.corners[0] = transform.position;

@@ -23,17 +23,13 @@ namespace UnityEngine
         }
         public AnimationClip this[AnimationClip clip] { get { return this[clip.name]; } set { this[clip.name] = value; } }
     }
-    public class Avatar : Object { public bool isValid { get { return true; } } public bool isHuman { get; set; } }
+    public class Avatar : Object { }
     public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
 
     public struct AnimatorStateInfo
     {
         internal string name;
-        public int fullPathHash { get { return Animator.StringToHash(name ?? ""); } }
         public float normalizedTime { get; internal set; }
-        public float length { get; internal set; }
-        public float speed { get { return 1; } }
-        public bool loop { get { return false; } }
         public bool IsName(string name) { return this.name == name; }
     }
 
@@ -41,7 +37,6 @@ namespace UnityEngine
     {
         public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
         public virtual void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
     }
 
     // Records parameters and the state last played; its state machine behaviours are one instance per asked type.
@@ -55,7 +50,6 @@ namespace UnityEngine
         public AnimatorCullingMode cullingMode { get; set; }
         public float speed { get; set; } = 1;
 
-        public static int StringToHash(string name) { unchecked { int h = 0; foreach (char c in name) h = h * 31 + c; return h; } }
         T Get<T>(string n) { return parameters.TryGetValue(n, out object v) && v is T t ? t : default(T); }
         public void SetInteger(string name, int value) { parameters[name] = value; }
         public int GetInteger(string name) { return Get<int>(name); }
@@ -65,8 +59,7 @@ namespace UnityEngine
         public void Play(string stateName, int layer) { Play(stateName, layer, 0); }
         public void Play(string stateName, int layer, float normalizedTime)
         {
-            AnimationClip clip = runtimeAnimatorController == null ? null : Array.Find(runtimeAnimatorController.animationClips, c => c != null && c.name == stateName);
-            states[Math.Max(layer, 0)] = new AnimatorStateInfo { name = stateName, normalizedTime = normalizedTime, length = clip != null ? clip.length : 0 };
+            states[Math.Max(layer, 0)] = new AnimatorStateInfo { name = stateName, normalizedTime = normalizedTime };
         }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return states.TryGetValue(layerIndex, out AnimatorStateInfo s) ? s : new AnimatorStateInfo(); }
         public T[] GetBehaviours<T>() where T : StateMachineBehaviour
@@ -78,46 +71,15 @@ namespace UnityEngine
         public void Update(float deltaTime) { }
     }
 
-    public class AnimationState : TrackedReference
+    public class AnimationState { }
+    public class Animation : Behaviour
     {
-        public AnimationClip clip { get; internal set; }
-        public string name { get; internal set; }
-        public float speed { get; set; } = 1;
-        public float time { get; set; }
-        public float length { get { return clip != null ? clip.length : 0; } }
-    }
-    public class TrackedReference { }
-    public class Animation : Behaviour, IEnumerable
-    {
-        readonly List<AnimationState> states = new List<AnimationState>();
         public AnimationClip clip { get; set; }
         public bool isPlaying { get; private set; }
-        public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
         public bool Play() { isPlaying = true; return true; }
-        public bool Play(string animation) { isPlaying = true; return true; }
-        public void Stop() { isPlaying = false; }
-        public IEnumerator GetEnumerator() { return states.GetEnumerator(); }
     }
-    public struct Keyframe
-    {
-        public float time, value;
-        public Keyframe(float time, float value) { this.time = time; this.value = value; }
-    }
-    // Evaluate interpolates linearly between keys.
-    public class AnimationCurve
-    {
-        public Keyframe[] keys { get; set; }
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
-        public int length { get { return keys.Length; } }
-        public float Evaluate(float time)
-        {
-            if (keys.Length == 0) return 0;
-            if (time <= keys[0].time) return keys[0].value;
-            for (int i = 1; i < keys.Length; i++)
-                if (time <= keys[i].time) return Mathf.Lerp(keys[i - 1].value, keys[i].value, Mathf.InverseLerp(keys[i - 1].time, keys[i].time, time));
-            return keys[keys.Length - 1].value;
-        }
-    }
+    public struct Keyframe { }
+    public class AnimationCurve { }
 
     public class AudioClip : Object
     {
@@ -126,14 +88,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip { get; set; }
-        public float volume { get; set; } = 1;
         public bool loop { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public float time { get; set; }
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
@@ -157,7 +116,6 @@ namespace UnityEngine
         public void Play(bool withChildren) { isPlaying = true; }
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
         public void Clear() { }
         public void Clear(bool withChildren) { }
 

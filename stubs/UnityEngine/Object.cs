@@ -21,7 +21,6 @@ namespace UnityEngine
             set { if (this is Component c && (object)c.go != null) c.go.name = value; else _name = value; }
         }
 
-        public int GetInstanceID() { return id; }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && !Alive(this); }
         public override int GetHashCode() { return id; }

@@ -32,7 +32,7 @@ namespace UnityEngine
         public int direction { get; set; } = 1;
         internal override Vector3 LocalSize { get { Vector3 v = Vector3.one * radius * 2; v[direction] = Math.Max(height, radius * 2); return v; } }
     }
-    public class MeshCollider : Collider { public Mesh sharedMesh { get; set; } public bool convex { get; set; } }
+    public class MeshCollider : Collider { }
     public class Collider2D : Behaviour { public bool isTrigger { get; set; } }
     public class PolygonCollider2D : Collider2D
     {
@@ -54,7 +54,6 @@ namespace UnityEngine
     {
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
-        public Vector3 velocity { get; set; }
     }
 
     public static class Physics

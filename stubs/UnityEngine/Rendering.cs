@@ -50,13 +50,8 @@ namespace UnityEngine
         public Shader shader { get; set; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         T Get<T>(string n) { return props.TryGetValue(n, out object v) && v is T t ? t : default(T); }
-        public void SetFloat(string n, float v) { props[n] = v; }
-        public float GetFloat(string n) { return Get<float>(n); }
-        public void SetInt(string n, int v) { props[n] = v; }
         public void SetColor(string n, Color v) { props[n] = v; }
         public Color GetColor(string n) { return props.ContainsKey(n) ? Get<Color>(n) : Color.white; }
-        public void SetTexture(string n, Texture v) { props[n] = v; }
-        public Texture GetTexture(string n) { return Get<Texture>(n); }
     }
     public class Sprite : Object
     {
@@ -69,10 +64,9 @@ namespace UnityEngine
     public class RenderTexture : Texture
     {
         internal RenderTexture() : this(2, 2, 0) { }
-        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
+        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { this.format = format; }
         public static RenderTexture active { get; set; }
-        public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
         public int antiAliasing { get; set; } = 1;
         public bool Create() { return true; }
@@ -84,10 +78,10 @@ namespace UnityEngine
         public static ScriptableObject CreateInstance(System.Type type) { return (ScriptableObject)System.Activator.CreateInstance(type, true); }
         public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
     }
-    public class Graphics { public static void Blit(Texture source, RenderTexture dest, Material mat) { } }
-    public class LightmapData { public Texture2D lightmapColor { get; set; } public Texture2D lightmapDir { get; set; } }
-    public struct LOD { public float screenRelativeTransitionHeight; public Renderer[] renderers; }
-    public class LODGroup : Component { public LOD[] GetLODs() { return new LOD[0]; } public void SetLODs(LOD[] lods) { } public void ForceLOD(int index) { } }
+    public class Graphics { }
+    public class LightmapData { }
+    public struct LOD { }
+    public class LODGroup : Component { }
 
     public class Renderer : Component
     {
@@ -95,16 +89,15 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public Material sharedMaterial { get { return mats.Length > 0 ? mats[0] : null; } set { mats = new[] { value }; } }
         public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
-        public Material[] sharedMaterials { get { return mats; } set { mats = value ?? new Material[0]; } }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.one); } }
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
     }
     public class MeshRenderer : Renderer { }
-    public class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh { get; set; } public Transform[] bones { get; set; } = new Transform[0]; public Transform rootBone { get; set; } }
+    public class SkinnedMeshRenderer : Renderer { }
     public class ParticleSystemRenderer : Renderer { }
     public class TrailRenderer : Renderer { public float time { get; set; } public void Clear() { } }
-    public class MeshFilter : Component { public Mesh mesh { get; set; } public Mesh sharedMesh { get; set; } }
+    public class MeshFilter : Component { }
     public class SpriteRenderer : Renderer { public Sprite sprite { get; set; } public Color color { get; set; } = Color.white; public bool flipX { get; set; } public bool flipY { get; set; } }
     public class LineRenderer : Renderer
     {
@@ -175,15 +168,12 @@ namespace UnityEngine
         public static Color ambientLight { get; set; }
     }
 
-    // Camera projection maths: perspective from fieldOfView (vertical) and aspect, or orthographic from orthographicSize.
+    // Camera projection maths: perspective from fieldOfView (vertical) and the aspect of the screen or target texture.
     public class Camera : Behaviour
     {
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
-        public bool orthographic { get; set; }
-        public float orthographicSize { get; set; } = 5f;
-        public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
         public Color backgroundColor { get; set; }
         public RenderTexture targetTexture { get; set; }
@@ -202,7 +192,7 @@ namespace UnityEngine
                 return null;
             }
         }
-        float HalfHeight(float z) { return orthographic ? orthographicSize : (float)System.Math.Tan(fieldOfView * Mathf.Deg2Rad / 2) * z; }
+        float HalfHeight(float z) { return (float)System.Math.Tan(fieldOfView * Mathf.Deg2Rad / 2) * z; }
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             Vector3 v = WorldToViewportPoint(position);
@@ -224,7 +214,6 @@ namespace UnityEngine
         }
         public Ray ScreenPointToRay(Vector3 position)
         {
-            if (orthographic) return new Ray(ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane)), transform.forward);
             Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
             return new Ray(transform.position, near - transform.position);
         }

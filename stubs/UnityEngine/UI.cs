@@ -24,7 +24,6 @@ namespace UnityEngine
         float a = 1;
         public void SetAlpha(float alpha) { a = alpha; }
     }
-    public struct UIVertex { public Vector3 position; public Color32 color; public Vector2 uv0; }
 }
 
 namespace UnityEngine.UI
@@ -40,13 +39,10 @@ namespace UnityEngine.UI
         public virtual bool Raycast(Vector2 sp, Camera eventCamera) { return raycastTarget; }
         protected virtual void OnPopulateMesh(VertexHelper vh) { vh.Clear(); }
     }
-    public abstract class MaskableGraphic : Graphic { public bool maskable { get; set; } = true; }
-    public interface ICanvasRaycastFilter { bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera); }
-    public class Image : MaskableGraphic, ICanvasRaycastFilter
+    public abstract class MaskableGraphic : Graphic { }
+    public class Image : MaskableGraphic
     {
-        public enum Type { Simple, Sliced, Tiled, Filled }
         public Sprite sprite { get; set; }
-        public Type type { get; set; }
         public virtual bool IsRaycastLocationValid(Vector2 screenPoint, Camera eventCamera) { return true; }
     }
     public class RawImage : MaskableGraphic
@@ -56,18 +52,11 @@ namespace UnityEngine.UI
     public class Text : MaskableGraphic
     {
         public virtual string text { get; set; } = "";
-        public Font font { get; set; }
-        public int fontSize { get; set; } = 14;
-        public virtual float preferredWidth { get { return (text ?? "").Length * fontSize * 0.6f; } }
-        public virtual float preferredHeight { get { return fontSize * 1.2f; } }
     }
 
-    public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler
+    public class Selectable : UIBehaviour
     {
         public bool interactable { get; set; } = true;
-        public virtual void OnPointerDown(PointerEventData eventData) { }
-        public virtual void OnPointerUp(PointerEventData eventData) { }
-        public virtual void Select() { EventSystem.current?.SetSelectedGameObject(gameObject); }
     }
     public class Button : Selectable, IPointerClickHandler
     {
@@ -79,22 +68,11 @@ namespace UnityEngine.UI
     {
         public class ToggleEvent : UnityEvent<bool> { }
         bool on;
-        ToggleGroup grp;
         public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
-        public ToggleGroup group { get { return grp; } set { grp?.toggles.Remove(this); grp = value; grp?.toggles.Add(this); } }
-        public bool isOn
-        {
-            get { return on; }
-            set { if (on == value) return; on = value; if (on && grp != null) grp.NotifyToggleOn(this); onValueChanged.Invoke(on); }
-        }
-        public virtual void OnPointerClick(PointerEventData eventData) { if (interactable) isOn = !isOn || (grp != null && !grp.allowSwitchOff); }
+        public bool isOn { get { return on; } set { if (on == value) return; on = value; onValueChanged.Invoke(on); } }
+        public virtual void OnPointerClick(PointerEventData eventData) { if (interactable) isOn = !isOn; }
     }
-    public class ToggleGroup : UIBehaviour
-    {
-        internal readonly List<Toggle> toggles = new List<Toggle>();
-        public bool allowSwitchOff { get; set; }
-        internal void NotifyToggleOn(Toggle t) { foreach (Toggle o in toggles.ToArray()) if (o != t) o.isOn = false; }
-    }
+    public class ToggleGroup : UIBehaviour { }
     public class Slider : Selectable
     {
         public class SliderEvent : UnityEvent<float> { }
@@ -129,7 +107,6 @@ namespace UnityEngine.UI
         Vector2 pos = new Vector2(0, 1);
         public RectTransform content { get; set; }
         public bool vertical { get; set; } = true;
-        public Vector2 velocity { get; set; }
         public ScrollRectEvent onValueChanged { get; set; } = new ScrollRectEvent();
         public Vector2 normalizedPosition { get { return pos; } set { pos = value; onValueChanged.Invoke(pos); } }
         public virtual void OnBeginDrag(PointerEventData eventData) { }
@@ -150,14 +127,10 @@ namespace UnityEngine.UI
         public string text
         {
             get { return t; }
-            set { string n = value ?? ""; if (characterLimit > 0 && n.Length > characterLimit) n = n.Substring(0, characterLimit); if (n == t) return; t = n; if (textComponent != null) textComponent.text = n; onValueChanged.Invoke(t); }
+            set { string n = value ?? ""; if (n == t) return; t = n; if (textComponent != null) textComponent.text = n; onValueChanged.Invoke(t); }
         }
-        public int characterLimit { get; set; }
         public Text textComponent { get; set; }
-        public Graphic placeholder { get; set; }
-        public bool isFocused { get; private set; }
-        public void ActivateInputField() { isFocused = true; }
-        public virtual void OnPointerClick(PointerEventData eventData) { ActivateInputField(); }
+        public virtual void OnPointerClick(PointerEventData eventData) { }
     }
     public class Dropdown : Selectable, IPointerClickHandler
     {
@@ -184,38 +157,22 @@ namespace UnityEngine.UI
         public void RefreshShownValue() { if (captionText != null) captionText.text = options.Count > v ? options[v].text : ""; }
         public virtual void OnPointerClick(PointerEventData eventData) { }
     }
-    public class Mask : UIBehaviour { public bool showMaskGraphic { get; set; } = true; }
-    public abstract class LayoutGroup : UIBehaviour
-    {
-    }
+    public class Mask : UIBehaviour { }
+    public class GraphicRaycaster : BaseRaycaster { }
+    public abstract class LayoutGroup : UIBehaviour { }
     public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
     {
-        public float spacing { get; set; }
-        public void SetLayoutHorizontal() { }
         public void SetLayoutVertical() { }
     }
     public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
     public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
-    public class GridLayoutGroup : LayoutGroup
-    {
-        public Vector2 spacing { get; set; }
-    }
+    public class GridLayoutGroup : LayoutGroup { }
     public class ContentSizeFitter : UIBehaviour
     {
-        public void SetLayoutHorizontal() { }
         public void SetLayoutVertical() { }
     }
-    public static class LayoutRebuilder { public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { } public static void MarkLayoutForRebuild(RectTransform rect) { } }
-    public class GraphicRaycaster : BaseRaycaster { public bool ignoreReversedGraphics { get; set; } = true; }
-    public class VertexHelper : IDisposable
-    {
-        readonly List<UIVertex> verts = new List<UIVertex>();
-        readonly List<int> indices = new List<int>();
-        public void Clear() { verts.Clear(); indices.Clear(); }
-        public void AddVert(Vector3 position, Color32 color, Vector2 uv0) { verts.Add(new UIVertex { position = position, color = color, uv0 = uv0 }); }
-        public void AddVert(UIVertex v) { verts.Add(v); }
-        public void Dispose() { }
-    }
+    public static class LayoutRebuilder { public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { } }
+    public class VertexHelper { public void Clear() { } }
 }
 
 namespace UnityEngine.EventSystems
@@ -224,12 +181,9 @@ namespace UnityEngine.EventSystems
     {
         protected virtual void OnEnable() { }
         protected virtual void OnDisable() { }
-        public virtual bool IsActive() { return isActiveAndEnabled; }
     }
     public interface IEventSystemHandler { }
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
-    public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
-    public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData eventData); }
     public interface IBeginDragHandler : IEventSystemHandler { void OnBeginDrag(PointerEventData eventData); }
     public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
     public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
@@ -260,8 +214,6 @@ namespace UnityEngine.EventSystems
         public static EventSystem current { get { systems.RemoveAll(s => s == null); return systems.Count > 0 ? systems[0] : null; } set { } }
         protected override void OnEnable() { systems.Add(this); }
         protected override void OnDisable() { systems.Remove(this); }
-        public GameObject currentSelectedGameObject { get; private set; }
-        public void SetSelectedGameObject(GameObject selected) { currentSelectedGameObject = selected; }
         public bool IsPointerOverGameObject() { return false; }
         public bool IsPointerOverGameObject(int pointerId) { return false; }
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { raycastResults.Clear(); }
