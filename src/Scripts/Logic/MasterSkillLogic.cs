@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using UGUI;
 using System.IO;
 using System;
-using AmplifyBloom;
 
 [LuaCallCSharp]
 [Hotfix]

@@ -81,6 +81,11 @@ public class Global
     public static bool isReconnect = false;
     public static bool isReenterDungeon = false;
     public static Dictionary<ulong, bool> playedBossStoryRoleDic = new Dictionary<ulong, bool>();
+
+    /// <summary>
+    /// 自动寻路/自动任务的指令链
+    /// </summary>
+    public static CommandStruct autoData;
     #endregion
 
     /// <summary>
@@ -119,5 +124,25 @@ public class Global
     public static bool NeedCameraAnimation()
     {
         return !isReenterDungeon;
+    }
+
+    /// <summary>
+    /// 需要记录疲劳的世界boss，疲劳值（Lua数据中心 worldBossDailyTiredValue）用完时不能再选中
+    /// </summary>
+    public static bool IsWorldBossTired(Monster monster)
+    {
+        LuaTable bosses = monster == null || monster.cfg == null ? null : ConfigUtil.GetTable<ConfigBossInfoStruct>();
+        if (bosses == null)
+            return false;
+        bool tired = false;
+        bosses.ForEach<string, ConfigBossInfoStruct>((id, boss) =>
+        {
+            if (boss.monster_id == monster.cfg.id && boss.need_record_tried == 1)
+            {
+                object value = DataCenter.Instance.Get<object>("worldBossDailyTiredValue");
+                tired = value != null && System.Convert.ToInt32(value) <= 0;
+            }
+        });
+        return tired;
     }
 }
