@@ -78,6 +78,7 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
         public bool isPlaying { get; private set; }
         public bool Play() { isPlaying = true; return true; }
+        public bool Play(string animation) { isPlaying = true; return true; }
     }
     public struct Keyframe { }
     public class AnimationCurve { }
@@ -92,7 +93,9 @@ namespace UnityEngine
         public bool loop { get; set; }
         public float time { get; set; }
         public bool isPlaying { get; private set; }
+        public float volume { get; set; } = 1;
         public void Play() { isPlaying = clip != null; }
+        public void Pause() { isPlaying = false; }
         public void Stop() { isPlaying = false; }
         public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }

@@ -43,6 +43,7 @@ namespace UnityEngine.UI
     public class Image : MaskableGraphic
     {
         public Sprite sprite { get; set; }
+        public float fillAmount { get; set; } = 1;
         public virtual bool IsRaycastLocationValid(Vector2 screenPoint, Camera eventCamera) { return true; }
     }
     public class RawImage : MaskableGraphic

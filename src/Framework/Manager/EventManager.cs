@@ -75,6 +75,14 @@ public class EventManager
         return false;
     }
 
+    /// <summary>
+    /// 多个参数作为object[]派发
+    /// </summary>
+    public void DispatchEvent(string eventType, params object[] param)
+    {
+        DispatchEvent(eventType, (object)param);
+    }
+
     public void DispatchEvent(string eventType, object param = null)
     {
         List<EventHandlerDelegate> handlers;

@@ -68,15 +68,14 @@ public class TimeManager : SingletonMono<TimeManager>
         return item.id;
     }
 
-    public int AddCallEndOfFrame(CallBack callBack, params object[] args)
+    /// <summary>
+    /// 帧末调用，返回的协程可用StopCoroutine取消
+    /// </summary>
+    public Coroutine AddCallEndOfFrame(CallBack callBack, params object[] args)
     {
         DelayItem item = NewItem(null, callBack, args);
         _endOfFrames.Add(item);
-        if (_endOfFrames.Count == 1)
-        {
-            StartCoroutine(CallEndOfFrame());
-        }
-        return item.id;
+        return StartCoroutine(CallEndOfFrame(item));
     }
 
     public void AddFixedUpdate(string key, CallBack callBack)
@@ -162,12 +161,10 @@ public class TimeManager : SingletonMono<TimeManager>
         }
     }
 
-    IEnumerator CallEndOfFrame()
+    IEnumerator CallEndOfFrame(DelayItem item)
     {
         yield return new WaitForEndOfFrame();
-        DelayItem[] items = _endOfFrames.ToArray();
-        _endOfFrames.Clear();
-        foreach (DelayItem item in items)
+        if (_endOfFrames.Remove(item))
         {
             item.callBack(item.args);
         }

@@ -11,6 +11,8 @@ using UnityEngine.EventSystems;
 [Hotfix(HotfixFlag.Stateless)]
 public class UIManager : Singleton<UIManager>
 {
+    public enum Layer { NORMAL = UIPanelLevel.Normal }
+
     private const string ROOT_PREFAB = "Cameras/UICamera.prefab";
 
     private const string ROOT_CANVAS = "Canvas/RootSafeArea";
@@ -985,7 +987,7 @@ public class UIManager : Singleton<UIManager>
         }
     }
 
-    public void HideOtherPanel(int elseSortingOrder = 3, string[] elsePanelNames = null)
+    public void HideOtherPanel(int elseSortingOrder = 3, params string[] elsePanelNames)
     {
         for (int i = this._panels.Count - 1; i >= 0; i--)
         {

@@ -28,10 +28,13 @@ public class StringUtil
         return Uri.EscapeDataString(str ?? string.Empty);
     }
 
-    public static bool isIp(string str)
+    /// <summary>
+    /// 按'.'拆开的四段是否为IPv4地址
+    /// </summary>
+    public static bool isIp(string[] parts)
     {
-        IPAddress address;
-        return !string.IsNullOrEmpty(str) && (str.Contains(".") || str.Contains(":")) && IPAddress.TryParse(str, out address);
+        byte value;
+        return parts != null && parts.Length == 4 && Array.TrueForAll(parts, p => byte.TryParse(p, out value));
     }
 
     /// <summary>

@@ -50,7 +50,7 @@ public class AnimationCameraManager : SingletonMono<AnimationCameraManager>
         Global.playedBossStoryRoleDic.Add(targetRole.uuid, true);
 
         CameraManager.Instance.IsActiveMainCamera(true);
-        CameraManager.Instance.SetCameraType(CameraType.Animation);
+        CameraManager.Instance.SetCameraType(CameraManager.CameraType.OTHER);
         CameraManager.Instance.main.transform.SetParent(trans);
         CameraManager.Instance.main.transform.localPosition = Vector3.zero;
 
@@ -176,7 +176,7 @@ public class AnimationCameraManager : SingletonMono<AnimationCameraManager>
     private void SetCameraAnimation(float second)
     {
         CameraManager.Instance.IsActiveMainCamera(true);
-        CameraManager.Instance.SetCameraType(CameraType.Animation);
+        CameraManager.Instance.SetCameraType(CameraManager.CameraType.IDLE);
         GameObject target = GameObject.Find("Camera001");
         if (target != null)
         {

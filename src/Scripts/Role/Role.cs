@@ -430,7 +430,7 @@ public abstract class Role : MonoBehaviour, IRole
 		if (this.hasCamera)
 		{
             Singleton<CameraManager>.Instance.main.transform.SetParent(GameObject.Find("Root").transform);
-            Singleton<CameraManager>.Instance.SetCameraType(CameraType.Normal);
+            Singleton<CameraManager>.Instance.SetCameraType(CameraType.Default);
 			Singleton<CameraManager>.Instance.main.fieldOfView = Global.fov;
         }
         for (int i = 0; i < this._logicCount; i++)

@@ -397,7 +397,7 @@ public class RoleManager : Singleton<RoleManager>
     }
 
     public void CreateAllTeleporter() {
-        ConfigUtil.GetTable<ConfigTeleporterStruct>().ForEach(CreateTeleporter);
+        ConfigUtil.GetTable<ConfigTeleporterStruct>().ForEach<string, ConfigTeleporterStruct>(CreateTeleporter);
     }
 
     private void CreateTeleporter(string k,ConfigTeleporterStruct v) {

@@ -75,7 +75,7 @@ public class StoryJumpTrigger : MonoBehaviour
             return;
         }
         string path = string.Format("Effects/Scenes/{0}.prefab", storyJumpCfg.trans_effect);
-        Object obj = ResourceManager.Load<GameObject>(path);
+        GameObject obj = ResourceManager.Load<GameObject>(path);
         ObjectUtil.CreateGameObject(obj, transform, "Body");
     }
 
@@ -187,7 +187,7 @@ public class StoryJumpTrigger : MonoBehaviour
                     return;
                 }
                 Singleton<UIManager>.Instance.HideOtherPanel(new string[] { "MainPanel", "TaskPanel", "EquipUseHintPanel" });
-                Singleton<CameraManager>.Instance.SetCameraType(CameraType.Story);
+                Singleton<CameraManager>.Instance.SetCameraType(CameraManager.CameraType.STORYJUMP);
                 Singleton<CameraManager>.Instance.main.transform.SetParent(curCharacter.transform.Find("Camera001"), false);
 
                 Singleton<CameraManager>.Instance.main.transform.localPosition = Vector3.zero;
@@ -259,7 +259,7 @@ public class StoryJumpTrigger : MonoBehaviour
         GameObject.Destroy(Singleton<CameraManager>.Instance.main.gameObject.GetOrAddComponent(typeof(LookAt)));
 
         Singleton<CameraManager>.Instance.main.transform.SetParent(GameObject.Find("Root").transform, false);
-        Singleton<CameraManager>.Instance.SetCameraType(CameraType.Normal);
+        Singleton<CameraManager>.Instance.SetCameraType(CameraManager.CameraType.TARGET);
 
         Global.disableManual = false;
         Global.callMountFlag = false;
