@@ -96,13 +96,23 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            ModuleManager.UninstallAll();
-            // UIManager.Init runs once a process (a static flag); the next boot's UI root is a new one.
-            typeof(UIManager).GetField("initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            // Quit the way Unity does (OnApplicationQuit: the game uninstalls its modules without their teardown), then put
+            // back the once-a-process flags a boot reads, so the next boot starts cold with a new UI root.
+            Application.Quit();
+            Host.Run();
+            SetStatic(typeof(Global), "isApplicationQuit", false);
+            SetStatic(typeof(MainModule), "relogin", false);
+            SetStatic(typeof(MainModule), "initialize", false);
+            SetStatic(typeof(UIManager), "initialize", false);
             Host.Reset();
             Host.Logger = (type, message) => Console.WriteLine(message);
             Cdn?.Dispose();
             try { Directory.Delete(Root, true); } catch (IOException) { }
+        }
+
+        static void SetStatic(Type type, string field, object value)
+        {
+            type.GetField(field, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, value);
         }
 
         static string FindRepoRoot()
