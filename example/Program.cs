@@ -49,6 +49,7 @@ static class Program
             {
                 string[] components;
                 if (!SceneObjects.TryGetValue(scene.name, out components)) return;
+                Debug.Log("[host] scene " + scene.name + " loaded: adding " + string.Join(", ", components));
                 foreach (string name in components)
                 {
                     Type type = typeof(EntranceScene).Assembly.GetType(name);
@@ -59,6 +60,10 @@ static class Program
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
             if (seconds > 0) Host.RunFor(seconds); else Host.Run();
+            // What the screen shows at the end: the active panels under the UI root.
+            GameObject ui = GameObject.Find("UICamera/Canvas/RootSafeArea");
+            if (ui != null) Debug.Log("[host] on screen: " + string.Join(", ", Enumerable.Range(0, ui.transform.childCount)
+                .Select(i => ui.transform.GetChild(i).gameObject).Where(g => g.activeSelf).Select(g => g.name)));
         }
         return 0;
     }

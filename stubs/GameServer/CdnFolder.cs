@@ -43,6 +43,7 @@ namespace GameServer
             foreach (KeyValuePair<uint, IDictionary<string, byte[]>> patch in patches)
             {
                 string zipPath = Path.Combine(resources, patch.Key + "_" + platform + ".zip");
+                File.Delete(zipPath);
                 using (ZipArchive zip = ZipFile.Open(zipPath, ZipArchiveMode.Create))
                 {
                     foreach (KeyValuePair<string, byte[]> file in patch.Value)

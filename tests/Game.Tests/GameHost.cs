@@ -16,7 +16,7 @@ namespace Game.Tests
     /// <summary>
     /// Boots the game on the engine stand-in the way the example does (Unity's part): settings pointing at a temp
     /// persistent folder and a temp copy of the shipped StreamingAssets whose pf.sy names this run's CDN port, the entry
-    /// scene's objects (EntranceScene, "SDKInterface"), optionally a CDN stand-in serving a folder; runs frames until a
+    /// scene's objects (EntranceScene, "SDKInterface") and the login scene's LoginScene, optionally a CDN stand-in serving a folder; runs frames until a
     /// condition holds; Dispose resets the engine and the game's static state for the next test.
     /// </summary>
     public sealed class GameHost : IDisposable
@@ -74,6 +74,8 @@ namespace Game.Tests
             Host.ScreenWidth = 1280;
             Host.ScreenHeight = 720;
             Host.Logger = (type, message) => { lock (Log) Log.Add((type == LogType.Log ? "" : "[" + type + "] ") + message); };
+            // The login scene holds the LoginScene object (the engine has no scene files).
+            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Login") new GameObject("LoginScene").AddComponent<LoginScene>(); };
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
             return this;
@@ -96,14 +98,19 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            // Quit the way Unity does (OnApplicationQuit: the game uninstalls its modules without their teardown), then put
-            // back the once-a-process flags a boot reads, so the next boot starts cold with a new UI root.
+            // Quit the way Unity does (OnApplicationQuit: the game uninstalls its modules without their teardown), then put back
+            // what a process starts with: the once-a-process flags a boot reads, the config tables their init fills, and the
+            // Singleton<T> instances (the MonoBehaviour singletons go with the engine's objects), so the next boot starts cold.
             Application.Quit();
             Host.Run();
+            foreach (Type type in typeof(UIManager).Assembly.GetTypes())
+                if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+                    SetStatic(type.BaseType, "_instance", null);
             SetStatic(typeof(Global), "isApplicationQuit", false);
             SetStatic(typeof(MainModule), "relogin", false);
             SetStatic(typeof(MainModule), "initialize", false);
             SetStatic(typeof(UIManager), "initialize", false);
+            ConfigUtil.Destory();
             Host.Reset();
             Host.Logger = (type, message) => Console.WriteLine(message);
             Cdn?.Dispose();

@@ -1,0 +1,27 @@
+using GameServer;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// Issue 5: after the hotfix, MainModule boots Lua, the config tables and the managers, loads the login scene, and
+    /// LoginModule shows RegisterPanel (J3).
+    public class BootTests
+    {
+        [Fact]
+        public void Boot_ReachesTheLoginScreen_WithConfigTablesAndTexts()
+        {
+            using (GameHost host = new GameHost())
+            {
+                CdnFolder.Write(host.CdnRoot, 1, GameHost.Platform, host.ShippedVersion("client"), host.ShippedVersion("res"));
+                host.Boot();
+
+                Assert.True(host.RunUntil(() => UIManager.Instance.IsShow("RegisterPanel")), string.Join("\n", host.Log));
+                Assert.True(ModuleManager.IsModuleExist(ModuleType.LoginModule));
+                Assert.False(host.Logged("[Exception]") || host.Logged("[Error]"), string.Join("\n", host.Log));
+                Assert.Equal("账号验证失败", ConfigUtil.Get<ConfigErrorStruct>("100401").content);
+                Assert.Null(ConfigUtil.Get<ConfigErrorStruct>("100499"));
+                Assert.Equal("连接服务器失败", LanguageUtil.Get("netError1"));
+            }
+        }
+    }
+}
