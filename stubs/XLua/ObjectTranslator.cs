@@ -255,7 +255,7 @@ namespace XLua
         {
             if (!wrappersTried.Add(type) || type.FullName == null) return;
             Assembly asm = typeof(ObjectTranslator).Assembly;
-            Type wrap = asm.GetType("XLua.CSObjectWrap." + type.FullName.Replace(".", "") + "Wrap")
+            Type wrap = asm.GetType("XLua.CSObjectWrap." + type.FullName.Replace("+", "").Replace(".", "") + "Wrap")
                      ?? asm.GetType("XLua.CSObjectWrap." + type.Name + "Wrap");
             MethodInfo register = wrap == null ? null : wrap.GetMethod("__Register", BindingFlags.Public | BindingFlags.Static);
             if (register == null) return;

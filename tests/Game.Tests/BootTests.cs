@@ -1,4 +1,3 @@
-using GameServer;
 using Xunit;
 
 namespace Game.Tests
@@ -10,12 +9,8 @@ namespace Game.Tests
         [Fact]
         public void Boot_ReachesTheLoginScreen_WithConfigTablesAndTexts()
         {
-            using (GameHost host = new GameHost())
+            using (GameHost host = new GameHost().BootToLoginScreen())
             {
-                CdnFolder.Write(host.CdnRoot, 1, GameHost.Platform, host.ShippedVersion("client"), host.ShippedVersion("res"));
-                host.Boot();
-
-                Assert.True(host.RunUntil(() => UIManager.Instance.IsShow("RegisterPanel")), string.Join("\n", host.Log));
                 Assert.True(ModuleManager.IsModuleExist(ModuleType.LoginModule));
                 Assert.False(host.Logged("[Exception]") || host.Logged("[Error]"), string.Join("\n", host.Log));
                 Assert.Equal("账号验证失败", ConfigUtil.Get<ConfigErrorStruct>("100401").content);

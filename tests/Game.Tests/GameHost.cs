@@ -81,6 +81,15 @@ namespace Game.Tests
             return this;
         }
 
+        /// <summary>Boots against a CDN whose versions are the shipped ones and runs until the login screen shows.</summary>
+        public GameHost BootToLoginScreen()
+        {
+            GameServer.CdnFolder.Write(CdnRoot, 1, Platform, ShippedVersion("client"), ShippedVersion("res"));
+            Boot();
+            if (!RunUntil(() => UIManager.Instance.IsShow("RegisterPanel"))) throw new InvalidOperationException(string.Join("\n", Log));
+            return this;
+        }
+
         public bool RunUntil(Func<bool> condition, float gameSeconds = 120f)
         {
             return Host.RunUntil(condition, gameSeconds);

@@ -11,11 +11,6 @@ namespace Game.Tests
     /// Issue 4: the start (J1) and the version check with resource update (J2), through EntranceScene on the engine stand-in.
     public class StartTests
     {
-        static bool MainModuleInstallRequested(GameHost host)
-        {
-            return ModuleManager.IsModuleExist(ModuleType.MainModule) || host.Logged("can't find the module type: MainModule");
-        }
-
         [Fact]
         public void Start_ShowsHotfixPanelWithItsVersionText()
         {
@@ -47,7 +42,7 @@ namespace Game.Tests
                 CdnFolder.Write(host.CdnRoot, 1, GameHost.Platform, host.ShippedVersion("client"), local + 2, "", patches);
                 host.Boot();
 
-                Assert.True(host.RunUntil(() => MainModuleInstallRequested(host)), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => ModuleManager.IsModuleExist(ModuleType.MainModule)), string.Join("\n", host.Log));
                 Assert.Equal("a", File.ReadAllText(Path.Combine(host.PersistentPath, "Configs", "patched_a.txt")));
                 Assert.Equal("b", File.ReadAllText(Path.Combine(host.PersistentPath, "Configs", "patched_b.txt")));
                 byte[] version = File.ReadAllBytes(Path.Combine(host.PersistentPath, "distribution", "res_" + GameHost.Platform + ".sy"));
@@ -64,7 +59,7 @@ namespace Game.Tests
                 CdnFolder.Write(host.CdnRoot, 1, GameHost.Platform, host.ShippedVersion("client"), host.ShippedVersion("res"));
                 host.Boot();
 
-                Assert.True(host.RunUntil(() => MainModuleInstallRequested(host)), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => ModuleManager.IsModuleExist(ModuleType.MainModule)), string.Join("\n", host.Log));
                 Assert.True(host.Logged("GET /distribution/res_" + GameHost.Platform + ".sy 200"));
                 Assert.False(host.Logged(".zip"));
             }
