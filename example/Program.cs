@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using GameServer;
 using UnityEngine;
 using UnityEngine.Hosting;
@@ -12,10 +13,12 @@ using UnityEngine.SceneManagement;
 
 static class Program
 {
-    // The objects each scene of the build holds, by the components on them (the engine has no scene files).
+    // The objects each scene of the build holds, by name; a name that is a type of the build is the component on it
+    // (the engine has no scene files).
     static readonly Dictionary<string, string[]> SceneObjects = new Dictionary<string, string[]>
     {
         { "Login", new[] { "LoginScene" } },
+        { "map1001", new[] { "Root" } },
     };
 
     static int Main(string[] args)
@@ -43,8 +46,11 @@ static class Program
         CdnFolder.Write(cdnRoot, int.Parse(pf["provider"]), "Android", client, res, "",
             new Dictionary<uint, IDictionary<string, byte[]>> { { res, new Dictionary<string, byte[]> { { "Configs/patch_note.txt", System.Text.Encoding.UTF8.GetBytes("resource version " + res) } } } });
         string[] cdn = pf["cdn"].Split('/')[0].Split(':');
-        using (StandIn.Start(new StandInOptions { Address = cdn[0], CdnRoot = cdnRoot, CdnPort = int.Parse(cdn[1]) }))
+        // The login server: the first entry of the shipped server list (Lua/Configs/server_list.lua).
+        Match login = Regex.Match(File.ReadAllText(Path.Combine(Host.StreamingAssetsPath, "Lua", "Configs", "server_list.lua")), @"port = (\d+)");
+        using (StandIn.Start(new StandInOptions { Address = cdn[0], CdnRoot = cdnRoot, CdnPort = int.Parse(cdn[1]), LoginPort = int.Parse(login.Groups[1].Value) }))
         {
+            PlayerPrefs.SetString("account", "player1");      // the account the login screen remembers
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 string[] components;
@@ -53,8 +59,8 @@ static class Program
                 foreach (string name in components)
                 {
                     Type type = typeof(EntranceScene).Assembly.GetType(name);
-                    if (type == null) { Debug.LogWarning("scene " + scene.name + ": no type " + name + " in the build"); continue; }
-                    new GameObject(name).AddComponent(type);
+                    GameObject go = new GameObject(name);
+                    if (type != null) go.AddComponent(type);
                 }
             };
             new GameObject("SDKInterface");

@@ -135,6 +135,8 @@ namespace UnityEngine
         internal static void Reset()
         {
             foreach (GameObject g in Roots()) if (!g.destroyed) DestroyNow(g);
+            // Objects an OnDestroy made during the reset (e.g. a singleton's Instance) go too, without messages.
+            foreach (GameObject g in objects) { foreach (Component c in g.comps) c.destroyed = true; g.destroyed = true; }
             objects.Clear(); behaviours.Clear(); pending.Clear();
         }
     }

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.Hosting;
 using UnityEngine.SceneManagement;
@@ -32,6 +34,10 @@ namespace Game.Tests
         public readonly List<string> Log = new List<string>();
         public int CdnPort { get; private set; }
         public GameServer.Cdn Cdn { get; private set; }
+        /// <summary>The login server and gateway stand-in on free ports; the server list of this copy names its login port.</summary>
+        public readonly GameServer.LoginGateway Server;
+        /// <summary>The account the login screen remembers (PlayerPrefs "account", set on Boot).</summary>
+        public string Account = "tester";
 
         /// <summary>Prepares the folders; cdn: serve CdnRoot on a free port, else the port in pf.sy answers nothing.</summary>
         public GameHost(bool cdn = true)
@@ -54,6 +60,9 @@ namespace Game.Tests
             string pf = Path.Combine(StreamingAssets, "distribution", "pf.sy");
             File.WriteAllLines(pf, File.ReadAllLines(pf).Select(l => l.StartsWith("cdn=") || l.StartsWith("serverList=")
                 ? l.Substring(0, l.IndexOf('=') + 1) + "127.0.0.1:" + CdnPort : l));
+            Server = GameServer.StandIn.Start(new GameServer.StandInOptions { Log = s => { lock (Log) Log.Add(s); } }).Server;
+            string servers = Path.Combine(StreamingAssets, "Lua", "Configs", "server_list.lua");
+            File.WriteAllText(servers, Regex.Replace(File.ReadAllText(servers), @"port = \d+", "port = " + Server.LoginPort));
         }
 
         /// <summary>The StreamingAssets version file's number of the given kind ("client" or "res").</summary>
@@ -76,6 +85,9 @@ namespace Game.Tests
             Host.Logger = (type, message) => { lock (Log) Log.Add((type == LogType.Log ? "" : "[" + type + "] ") + message); };
             // The login scene holds the LoginScene object (the engine has no scene files).
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Login") new GameObject("LoginScene").AddComponent<LoginScene>(); };
+            // The map scene holds the Root object the camera and story objects hang under.
+            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1001") new GameObject("Root"); };
+            PlayerPrefs.SetString("account", Account);
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
             return this;
@@ -93,6 +105,19 @@ namespace Game.Tests
         public bool RunUntil(Func<bool> condition, float gameSeconds = 120f)
         {
             return Host.RunUntil(condition, gameSeconds);
+        }
+
+        /// <summary>Runs frames, a millisecond apart, until the condition holds or realSeconds pass: for what comes over the network.</summary>
+        public bool RunUntilReal(Func<bool> condition, float realSeconds = 10f)
+        {
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (clock.Elapsed.TotalSeconds > realSeconds || Host.QuitRequested) return false;
+                Host.Frame();
+                System.Threading.Thread.Sleep(1);
+            }
+            return true;
         }
 
         public bool Logged(string text)
@@ -120,6 +145,14 @@ namespace Game.Tests
             SetStatic(typeof(MainModule), "initialize", false);
             SetStatic(typeof(UIManager), "initialize", false);
             ConfigUtil.Destory();
+            // The game's sockets, message handlers and event listeners are static too (modules uninstalled on quit keep theirs).
+            Server.Dispose();
+            FieldInfo connections = typeof(ConnectionManager).GetField("connDict", BindingFlags.NonPublic | BindingFlags.Static);
+            foreach (SocketConnection connection in ((Dictionary<string, SocketConnection>)connections.GetValue(null)).Values) connection.Close();
+            connections.SetValue(null, new Dictionary<string, SocketConnection>());
+            ProtocolUtil.UnregisterAll();
+            SetStatic(typeof(EventManager), "_instance", null);
+            SetStatic(typeof(EventManager), "_managers", new Dictionary<string, EventManager>());
             Host.Reset();
             Host.Logger = (type, message) => Console.WriteLine(message);
             Cdn?.Dispose();

@@ -37,7 +37,7 @@ public class CanvasBaseLogic : RoleLogic
 	protected override void OnAddToScene()
 	{
 		//从prefab加载canvas,设置父节点为角色
-		canvasRoot = AssetLoader.LoadGameObject("Others/BodyCanvas.prefab").transform;
+		canvasRoot = AssetLoader.LoadGameObjectSync("Others/BodyCanvas.prefab").transform;
 		canvasRoot.name = "Canvas";
 		ObjectUtil.SetParent(canvasRoot, role.transform, false);
 		if (role.roleType == RoleType.Pet)

@@ -1,14 +1,23 @@
 -- 账号登录界面 (LoginModule 显示)
 local RegisterPanel = {}
 
+local ACCOUNT_KEY = "account"        -- 上次登录的账号 (PlayerPrefs)
+
 function RegisterPanel.new(transform)
     local panel = { transform = transform, visible = false, updateType = 0, bgType = 0 }
-    function panel:Show() self.visible = true end
+    function panel:Show() self.visible = true; RegisterPanel.Login() end
     function panel:Hide() self.visible = false end
     function panel:SetData(param) end
     function panel:OnUpdate() end
     function panel:OnDestory() end
     return panel
+end
+
+-- 用设置里的账号连接服务器列表的第一个登录服
+function RegisterPanel.Login()
+    local server = require("Configs/server_list")["1"]
+    CS.ServerVar.userID = CS.UnityEngine.PlayerPrefs.GetString(ACCOUNT_KEY)
+    CS.ConnectionManager.Instance.login:Connect(server.ip, server.port)
 end
 
 return RegisterPanel

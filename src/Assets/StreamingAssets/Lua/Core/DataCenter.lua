@@ -2,11 +2,9 @@
 local DataCenter = {}
 
 DataCenter.Instance = {
-    playerData = { level = 1, vipLevel = 0, fightPower = 0 },
+    playerData = { level = 1, vipLevel = 0, fightPower = 0, attackMode = 1, isCavalryWar = 0 },
     skillData = {},
     currencyData = { Cash = 0 },
-    attackMode = 1,
-    isCavalryWar = 0,
 }
 
 return DataCenter

@@ -125,7 +125,7 @@ public class SocketConnection
         IAsyncResult asyncConnect;
         try
         {
-            asyncConnect = _socket.BeginConnect(serverAddress, OnConnected, _socket);//异步连接
+            asyncConnect = _socket.BeginConnect(serverAddress, null, _socket);//异步连接
         }
         catch(Exception e)
         {
