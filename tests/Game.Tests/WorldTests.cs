@@ -21,10 +21,19 @@ namespace Game.Tests
 
         static GameHost BootToWorld()
         {
-            GameHost host = new GameHost().BootToLoginScreen();
-            if (!host.RunUntilReal(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.GetRole(host.Server.World.roles[0].guid) != null))
-                throw new InvalidOperationException(string.Join("\n", host.Log));
-            return host;
+            GameHost host = new GameHost();
+            try
+            {
+                host.BootToLoginScreen();
+                if (!host.RunUntilReal(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.GetRole(host.Server.World.roles[0].guid) != null))
+                    throw new InvalidOperationException(string.Join("\n", host.Log));
+                return host;
+            }
+            catch (Exception)
+            {
+                host.Dispose();     // the next test boots a cold game
+                throw;
+            }
         }
 
         static string Toast()
@@ -37,8 +46,9 @@ namespace Game.Tests
         public void Login_AccountFromSetting_ThroughGateway_ChoosesOfferedRole_InstallsGameModule()
         {
             Global.mapID = 0;
-            using (GameHost host = new GameHost().BootToLoginScreen())
+            using (GameHost host = new GameHost())
             {
+                host.BootToLoginScreen();
                 Assert.True(host.RunUntilReal(() => ModuleManager.IsModuleExist(ModuleType.GameModule), 20f), string.Join("\n", host.Log));
 
                 UserProto001001 login = Received<UserProto001001>(host, "login");
