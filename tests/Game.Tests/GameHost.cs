@@ -102,9 +102,19 @@ namespace Game.Tests
             return this;
         }
 
+        /// <summary>Runs frames a millisecond apart (so what comes over the network keeps up with game time) until the
+        /// condition holds, or both gameSeconds of game time and 20 s of real time have passed.</summary>
         public bool RunUntil(Func<bool> condition, float gameSeconds = 120f)
         {
-            return Host.RunUntil(condition, gameSeconds);
+            float end = Time.unscaledTime + gameSeconds;
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                if ((Time.unscaledTime >= end && clock.Elapsed.TotalSeconds > 20) || Host.QuitRequested) return false;
+                Host.Frame();
+                System.Threading.Thread.Sleep(1);
+            }
+            return true;
         }
 
         /// <summary>Runs frames, a millisecond apart, until the condition holds or realSeconds pass: for what comes over the network.</summary>
