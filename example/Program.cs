@@ -38,8 +38,7 @@ static class Program
         Directory.CreateDirectory(Host.PersistentDataPath);
 
         // The CDN serves the versions the package ships with, one resource version ahead (a small patch).
-        Dictionary<string, string> pf = File.ReadAllLines(Path.Combine(Host.StreamingAssetsPath, "distribution", "pf.sy"))
-            .Where(l => l.Contains('=')).ToDictionary(l => l.Substring(0, l.IndexOf('=')).Trim(), l => l.Substring(l.IndexOf('=') + 1).Trim());
+        Dictionary<string, string> pf = StringUtil.StringToDict(File.ReadAllText(Path.Combine(Host.StreamingAssetsPath, "distribution", "pf.sy")));
         string cdnRoot = Path.Combine(work, "cdn");
         uint client = Version(Path.Combine(Host.StreamingAssetsPath, "distribution", "client_Android.sy"));
         uint res = Version(Path.Combine(Host.StreamingAssetsPath, "distribution", "res_Android.sy")) + 1;

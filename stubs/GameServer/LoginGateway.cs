@@ -59,9 +59,6 @@ namespace GameServer
         /// <summary>When set, 001001 is answered with authResult = AUTH_FAIL and this errorDesc.</summary>
         public string LoginFailDesc;
 
-        /// <summary>Raised on the connection's thread for each message received.</summary>
-        public event Action<ReceivedMessage> MessageReceived;
-
         public int LoginPort { get { return ((IPEndPoint)loginListener.LocalEndpoint).Port; } }
         public int GatewayPort { get { return ((IPEndPoint)gatewayListener.LocalEndpoint).Port; } }
         public World World { get { return world; } }
@@ -71,13 +68,13 @@ namespace GameServer
             get { lock (received) return received.ToArray(); }
         }
 
-        public LoginGateway(IPAddress address, int loginPort, int gatewayPort, World world, Action<string> log)
+        public LoginGateway(IPAddress address, int loginPort, World world, Action<string> log)
         {
             ProtoFactory.Instance();            // its lazy creation is not thread-safe: create it here, once
             this.world = world;
             this.log = log ?? (s => { });
             loginListener = new TcpListener(address, loginPort);
-            gatewayListener = new TcpListener(address, gatewayPort);
+            gatewayListener = new TcpListener(address, 0);
             loginListener.Start();
             gatewayListener.Start();
             Task.Run(() => AcceptLoop(loginListener, "login"));
@@ -117,7 +114,6 @@ namespace GameServer
                     ReceivedMessage entry = new ReceivedMessage { Port = session.port, MsgId = msgId, Message = msg };
                     lock (received) received.Add(entry);
                     log("[" + session.port + "] received " + msgId.ToString("D6") + " " + Describe(msg));
-                    MessageReceived?.Invoke(entry);
                     if (session.port == "login") OnLoginMessage(session, msgId, msg);
                     else OnGatewayMessage(session, msgId, msg);
                 }

@@ -13,8 +13,7 @@ namespace GameServer
         {
             IPAddress address = IPAddress.Parse(options.Address);
             StandIn standIn = new StandIn();
-            standIn.Server = new LoginGateway(address, options.LoginPort, options.GatewayPort, World.Load(options.WorldFile), options.Log);
-            standIn.Server.LoginFailDesc = options.LoginFailDesc;
+            standIn.Server = new LoginGateway(address, options.LoginPort, World.Load(), options.Log);
             if (options.CdnRoot != null)
             {
                 standIn.Cdn = new Cdn(options.CdnRoot, address, options.CdnPort, options.Log);
@@ -24,15 +23,10 @@ namespace GameServer
             return standIn;
         }
 
-        public void Stop()
-        {
-            Server?.Dispose();
-            Cdn?.Dispose();
-        }
-
         public void Dispose()
         {
-            Stop();
+            Server.Dispose();
+            Cdn?.Dispose();
         }
     }
 }

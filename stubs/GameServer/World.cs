@@ -33,14 +33,10 @@ namespace GameServer
         public Master master = new Master();
         public List<Role> roles = new List<Role>();
 
-        /// <summary>Reads the given world file, or the world.json shipped in this assembly when path is null.</summary>
-        public static World Load(string path = null)
+        /// <summary>Reads the world.json shipped in this assembly.</summary>
+        public static World Load()
         {
             JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip };
-            if (path != null)
-            {
-                return JsonSerializer.Deserialize<World>(File.ReadAllText(path), options);
-            }
             using (Stream stream = typeof(World).Assembly.GetManifestResourceStream("world.json"))
             {
                 return JsonSerializer.Deserialize<World>(stream, options);

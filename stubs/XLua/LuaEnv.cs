@@ -28,7 +28,7 @@ namespace XLua
         {
             rawL = Native.luaL_newstate();
             Native.luaL_openlibs(rawL);
-            translator = new ObjectTranslator(this, rawL);
+            translator = new ObjectTranslator(this);
             ObjectTranslatorPool.Instance.Add(rawL, translator);
             translator.Init(rawL);
             errorFuncRef = translator.tracebackRef;
@@ -82,12 +82,12 @@ namespace XLua
             return 1;
         }
 
-        public object[] DoString(string chunk, string chunkName = "chunk")
+        public object[] DoString(string chunk)
         {
             IntPtr L = rawL;
             int oldTop = Native.lua_gettop(L);
             int errFunc = Lua.load_error_func(L, errorFuncRef);
-            if (Native.LoadBuffer(L, Encoding.UTF8.GetBytes(chunk), chunkName) == 0
+            if (Native.LoadBuffer(L, Encoding.UTF8.GetBytes(chunk), "chunk") == 0
                 && Native.PCall(L, 0, -1, errFunc) == 0)
             {
                 try
@@ -105,14 +105,12 @@ namespace XLua
             return null;
         }
 
-        /// <summary>The error is on top; the stack goes back to oldTop.</summary>
+        /// <summary>The error (a message, with the traceback handler's trace) is on top; the stack goes back to oldTop.</summary>
         public void ThrowExceptionFromError(int oldTop)
         {
-            object err = translator.GetObject(rawL, -1, typeof(object));
+            string err = Native.ToString(rawL, -1);
             Native.lua_settop(rawL, oldTop);
-            Exception ex = err as Exception;
-            if (ex != null) throw ex;
-            throw new LuaException(err == null ? "unknown lua error" : err.ToString());
+            throw new LuaException(err ?? "unknown lua error");
         }
 
         /// <summary>Releases the references of collected LuaBase objects.</summary>

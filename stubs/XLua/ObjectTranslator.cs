@@ -34,7 +34,7 @@ namespace XLua
         internal int wrapRef, objIndexRef, objNewIndexRef, clsIndexRef, clsNewIndexRef;
         internal int getTableRef, setTableRef, getPathRef, tracebackRef, addSearcherRef, preloadRef, cacheRef;
 
-        public ObjectTranslator(LuaEnv luaenv, IntPtr L)
+        public ObjectTranslator(LuaEnv luaenv)
         {
             luaEnv = luaenv;
         }

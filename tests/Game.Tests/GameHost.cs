@@ -18,7 +18,7 @@ namespace Game.Tests
     /// <summary>
     /// Boots the game on the engine stand-in the way the example does (Unity's part): settings pointing at a temp
     /// persistent folder and a temp copy of the shipped StreamingAssets whose pf.sy names this run's CDN port, the entry
-    /// scene's objects (EntranceScene, "SDKInterface") and the login scene's LoginScene, optionally a CDN stand-in serving a folder; runs frames until a
+    /// scene's objects (EntranceScene, "SDKInterface") and the login scene's LoginScene, the server stand-ins (optionally with a CDN serving a folder); runs frames until a
     /// condition holds; Dispose resets the engine and the game's static state for the next test.
     /// </summary>
     public sealed class GameHost : IDisposable
@@ -32,10 +32,9 @@ namespace Game.Tests
         public string PersistentPath { get { return Path.Combine(Root, "persistent"); } }
         public string CdnRoot { get { return Path.Combine(Root, "cdn"); } }
         public readonly List<string> Log = new List<string>();
-        public int CdnPort { get; private set; }
-        public GameServer.Cdn Cdn { get; private set; }
-        /// <summary>The login server and gateway stand-in on free ports; the server list of this copy names its login port.</summary>
-        public readonly GameServer.LoginGateway Server;
+        /// <summary>The CDN stand-in (if asked for), login server and gateway on free ports; pf.sy and the server list of this copy name them.</summary>
+        readonly GameServer.StandIn servers;
+        public GameServer.LoginGateway Server { get { return servers.Server; } }
         /// <summary>The account the login screen remembers (PlayerPrefs "account", set on Boot).</summary>
         public string Account = "tester";
 
@@ -45,24 +44,24 @@ namespace Game.Tests
             CopyDirectory(ShippedStreamingAssets, StreamingAssets);
             Directory.CreateDirectory(PersistentPath);
             Directory.CreateDirectory(CdnRoot);
+            servers = GameServer.StandIn.Start(new GameServer.StandInOptions { CdnRoot = cdn ? CdnRoot : null, Log = s => { lock (Log) Log.Add(s); } });
+            int cdnPort;
             if (cdn)
             {
-                Cdn = new GameServer.Cdn(CdnRoot, IPAddress.Loopback, 0, s => Log.Add(s));
-                CdnPort = Cdn.Port;
+                cdnPort = servers.Cdn.Port;
             }
             else
             {
                 TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
                 closed.Start();
-                CdnPort = ((IPEndPoint)closed.LocalEndpoint).Port;
+                cdnPort = ((IPEndPoint)closed.LocalEndpoint).Port;
                 closed.Stop();
             }
             string pf = Path.Combine(StreamingAssets, "distribution", "pf.sy");
             File.WriteAllLines(pf, File.ReadAllLines(pf).Select(l => l.StartsWith("cdn=") || l.StartsWith("serverList=")
-                ? l.Substring(0, l.IndexOf('=') + 1) + "127.0.0.1:" + CdnPort : l));
-            Server = GameServer.StandIn.Start(new GameServer.StandInOptions { Log = s => { lock (Log) Log.Add(s); } }).Server;
-            string servers = Path.Combine(StreamingAssets, "Lua", "Configs", "server_list.lua");
-            File.WriteAllText(servers, Regex.Replace(File.ReadAllText(servers), @"port = \d+", "port = " + Server.LoginPort));
+                ? l.Substring(0, l.IndexOf('=') + 1) + "127.0.0.1:" + cdnPort : l));
+            string serverList = Path.Combine(StreamingAssets, "Lua", "Configs", "server_list.lua");
+            File.WriteAllText(serverList, Regex.Replace(File.ReadAllText(serverList), @"port = \d+", "port = " + Server.LoginPort));
         }
 
         /// <summary>The StreamingAssets version file's number of the given kind ("client" or "res").</summary>
@@ -117,19 +116,6 @@ namespace Game.Tests
             return true;
         }
 
-        /// <summary>Runs frames, a millisecond apart, until the condition holds or realSeconds pass: for what comes over the network.</summary>
-        public bool RunUntilReal(Func<bool> condition, float realSeconds = 10f)
-        {
-            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed.TotalSeconds > realSeconds || Host.QuitRequested) return false;
-                Host.Frame();
-                System.Threading.Thread.Sleep(1);
-            }
-            return true;
-        }
-
         public bool Logged(string text)
         {
             lock (Log) return Log.Any(l => l.Contains(text));
@@ -156,7 +142,7 @@ namespace Game.Tests
             SetStatic(typeof(UIManager), "initialize", false);
             ConfigUtil.Destory();
             // The game's sockets, message handlers and event listeners are static too (modules uninstalled on quit keep theirs).
-            Server.Dispose();
+            servers.Dispose();
             FieldInfo connections = typeof(ConnectionManager).GetField("connDict", BindingFlags.NonPublic | BindingFlags.Static);
             foreach (SocketConnection connection in ((Dictionary<string, SocketConnection>)connections.GetValue(null)).Values) connection.Close();
             connections.SetValue(null, new Dictionary<string, SocketConnection>());
@@ -165,7 +151,6 @@ namespace Game.Tests
             SetStatic(typeof(EventManager), "_managers", new Dictionary<string, EventManager>());
             Host.Reset();
             Host.Logger = (type, message) => Console.WriteLine(message);
-            Cdn?.Dispose();
             try { Directory.Delete(Root, true); } catch (IOException) { }
         }
 

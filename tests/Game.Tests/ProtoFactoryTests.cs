@@ -14,16 +14,8 @@ namespace Game.Tests
     {
         static readonly ProtoFactory Factory = ProtoFactory.Instance();
 
-        /// Serializes as the client sends, and reads back as a server packet is read:
-        /// the body behind an 8-byte msgId/code head, from offset 8.
-        internal static ProtoMessage Receive(ProtoMessage msg, string name)
-        {
-            MemoryStream body = new MemoryStream();
-            Factory.Serialize(body, msg);
-            return Receive(body.ToArray(), name);
-        }
-
-        internal static ProtoMessage Receive(byte[] body, string name)
+        /// Reads a body back as a server packet is read: behind an 8-byte msgId/code head, from offset 8.
+        static ProtoMessage Receive(byte[] body, string name)
         {
             byte[] packet = new byte[8 + body.Length];
             BitConverter.GetBytes(1002).CopyTo(packet, 0);
@@ -108,7 +100,7 @@ namespace Game.Tests
             {
                 ProtoMessage sent = Fill(Factory.create_instance(t.Name), 0);
                 string expected = Dump(sent);
-                ProtoMessage got = Receive(sent, t.Name);
+                ProtoMessage got = Receive(Bytes(sent), t.Name);
                 if (got == null || got.GetType() != t || Dump(got) != expected)
                     broken.Add(t.Name + ": " + expected + " => " + Dump(got));
             }

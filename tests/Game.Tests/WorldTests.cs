@@ -25,7 +25,7 @@ namespace Game.Tests
             try
             {
                 host.BootToLoginScreen();
-                if (!host.RunUntilReal(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.GetRole(host.Server.World.roles[0].guid) != null))
+                if (!host.RunUntil(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.GetRole(host.Server.World.roles[0].guid) != null))
                     throw new InvalidOperationException(string.Join("\n", host.Log));
                 return host;
             }
@@ -49,7 +49,7 @@ namespace Game.Tests
             using (GameHost host = new GameHost())
             {
                 host.BootToLoginScreen();
-                Assert.True(host.RunUntilReal(() => ModuleManager.IsModuleExist(ModuleType.GameModule), 20f), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => ModuleManager.IsModuleExist(ModuleType.GameModule)), string.Join("\n", host.Log));
 
                 UserProto001001 login = Received<UserProto001001>(host, "login");
                 Assert.Equal(host.Account, login.accountName);
@@ -91,7 +91,7 @@ namespace Game.Tests
                     more.createObjectList.Add(monster);
                 }
                 host.Server.SendToClients(2008, 0, more);
-                Assert.True(host.RunUntilReal(() => RoleManager.Instance.GetRole(900102) != null), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => RoleManager.Instance.GetRole(900102) != null), string.Join("\n", host.Log));
                 Assert.Null(RoleManager.Instance.GetRole(900101));
             }
         }
@@ -103,13 +103,13 @@ namespace Game.Tests
             {
                 host.Server.LoginFailDesc = "服务器维护中";
                 host.BootToLoginScreen();
-                Assert.True(host.RunUntilReal(() => Toast() == "服务器维护中"), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => Toast() == "服务器维护中"), string.Join("\n", host.Log));
                 Assert.DoesNotContain(host.Server.Received, m => m.Port == "gateway");
                 Assert.False(ConnectionManager.Instance.main.Connected);
 
                 // 001010 enters the game whatever its code; with an error code no connection registered it must not arrive.
                 host.Server.SendToClients(1010, 100402, new UserProto001010 { mapID = host.Server.World.mapID, curPosHeight = 1 });
-                Assert.True(host.RunUntilReal(() => Toast() == ConfigUtil.Get<ConfigErrorStruct>("100402").content));
+                Assert.True(host.RunUntil(() => Toast() == ConfigUtil.Get<ConfigErrorStruct>("100402").content));
                 Assert.False(ModuleManager.IsModuleExist(ModuleType.GameModule));
             }
         }
@@ -120,16 +120,16 @@ namespace Game.Tests
             using (GameHost host = BootToWorld())
             {
                 Global.ping = -1;
-                Assert.True(host.RunUntilReal(() => Global.ping >= 0), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => Global.ping >= 0), string.Join("\n", host.Log));
                 Assert.Contains(host.Server.Received, m => m.Port == "gateway" && m.Message is UserProto001011);
 
                 host.Server.SendToClients(1044, 0, new UserProto001044 { serverUnixTime = 2000000000 });
-                Assert.True(host.RunUntilReal(() => TimeManager.Instance.serverTime - 2000000000u < 5));
+                Assert.True(host.RunUntil(() => TimeManager.Instance.serverTime - 2000000000u < 5));
 
                 bool newDay = false;
                 EventManager.Instance.AddEventListener(GlobalEvent.Get("NEW_DAY"), p => newDay = true);
                 host.Server.SendToClients(1048, 0, new UserProto001048 { curServerUnixTime = 2100000000 });
-                Assert.True(host.RunUntilReal(() => newDay));
+                Assert.True(host.RunUntil(() => newDay));
                 Assert.InRange(TimeManager.Instance.serverTime, 2100000000u, 2100000005u);
             }
         }

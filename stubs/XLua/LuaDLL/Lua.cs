@@ -1,6 +1,5 @@
 // Replacement of the xLua runtime, written for this project, running on KeraLua: the LuaAPI calls of the generated code.
 using System;
-using System.Text;
 
 namespace XLua.LuaDLL
 {
