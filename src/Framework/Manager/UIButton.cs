@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// 按钮：按下/抬起/离开/点击事件，选中态（子节点Normal/Selected）与红点（子节点RedDot）
 /// </summary>
-public class UIButton : MonoBehaviour, IPointerClickHandler, IPointerDownHandler, IPointerUpHandler
+public class UIButton : MonoBehaviour, IPointerClickHandler, IPointerDownHandler, IPointerUpHandler, IPointerExitHandler
 {
     /// <summary>
     /// 按下时的缩放效果
@@ -50,15 +50,6 @@ public class UIButton : MonoBehaviour, IPointerClickHandler, IPointerDownHandler
         Action<UIButton> handlers;
         _handlers.TryGetValue(eventType, out handlers);
         _handlers[eventType] = handlers + handler;
-    }
-
-    public void RemoveEventListener(Action<UIButton> handler, UIButtonEvent eventType = UIButtonEvent.CLICK)
-    {
-        Action<UIButton> handlers;
-        if (_handlers.TryGetValue(eventType, out handlers))
-        {
-            _handlers[eventType] = handlers - handler;
-        }
     }
 
     public void OnPointerClick(PointerEventData eventData)

@@ -21,7 +21,7 @@ public class EngineAndroidPlugin
 
     public static byte[] GetAssetBytes(string path)
     {
-        return IsAssetExists(path) ? File.ReadAllBytes(Path.Combine(Application.streamingAssetsPath, path)) : null;
+        return ResourceManager.LoadSyncFromStreamingAssets(path);
     }
 
     /// <summary>
