@@ -17,14 +17,11 @@ public class CooldownUtil : MonoBehaviour
     private Callback callback;
     private object param;
 
-    public string key;
-
     public static void Create(Transform mask, float time, string key, Callback callback, object param)
     {
         var cd = mask.gameObject.GetOrAddComponent<CooldownUtil>();
         cd.mask = mask.GetComponent<Image>();
         cd.time = cd.left = time;
-        cd.key = key;
         cd.callback = callback;
         cd.param = param;
         mask.gameObject.SetActive(true);

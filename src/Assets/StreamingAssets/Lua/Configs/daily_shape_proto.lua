@@ -1,3 +1,1 @@
-return {
-    ["1"] = { id = 1, shape_model = "shape_001" },
-}
+return {}

@@ -1,3 +1,1 @@
-return {
-    ["1"] = { id = 1, model_id = "escort_001" },
-}
+return {}

@@ -1,5 +1,4 @@
 // 技能配置 action_type
 public class CastActionType {
-  public const int RUSH = 1;
   public const int CAST_BUFF = 3;
 }

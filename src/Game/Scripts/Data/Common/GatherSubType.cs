@@ -1,6 +1,5 @@
 // 采集物子类型（ConfigGatherStruct.sub_type）
 public class GatherSubType {
-  public const int Normal = 0;
   public const int GatherBossAlive = 1;
   public const int GatherBossDie = 2;
   public const int GatherDeclareSign = 3;

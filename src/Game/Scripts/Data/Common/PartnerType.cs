@@ -1,5 +1,4 @@
 // 伙伴类型（伙伴 id / 100000）
 public class PartnerType {
   public const int PartnerNormal = 0;
-  public const int GodSon = 1;
 }

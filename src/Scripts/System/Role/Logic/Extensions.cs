@@ -26,11 +26,7 @@ public static class Extensions
     // 设置自己及所有子节点的层
     public static void SetLayer(this GameObject go, int layer)
     {
-        go.layer = layer;
-        foreach (Transform child in go.transform)
-        {
-            child.gameObject.SetLayer(layer);
-        }
+        ObjectUtil.SetLayer(go, layer);
     }
 
     public static T GetOrAddComponent<T>(this GameObject go) where T : Component

@@ -1,3 +1,1 @@
-return {
-    ["1"] = { id = 1, shape_id = 1, model_id = "partner_001" },
-}
+return {}

@@ -1,9 +1,7 @@
 -- 地图表: 1001 是服务器替身 (world.json) 的地图
 return {
-    ["1001"] = { map_id = 1001, type = 1, sub_type = 0, map_name = "新手村", unity_scene = "map1001",
-                 born_pos_x = 50, born_pos_y = 1, born_pos_z = 50, relive_pos_x = 50, relive_pos_y = 1, relive_pos_z = 50,
-                 born_direction = 0, scene_effect = "", enter_min_level = 1, monster_points = { { 55, 1, 52 } },
+    ["1001"] = { map_id = 1001, type = 1, sub_type = 0, unity_scene = "map1001", scene_effect = "", enter_min_level = 1, monster_points = { { 55, 1, 52 } },
                  clipping_plane = 100, scene_hang = "", hang_type = 1, is_auto_pick = 1, is_mirror = 0,
-                 scene_camera_type = 0, first_enter_camera = 0, camera_params = { 45, 10, 12, 30, 0 },
+                 scene_camera_type = 0, camera_params = { 45, 10, 12, 30, 0 },
                  is_monster_disabled = 0, no_delay_close = 0, same_faction_fight_word = 0, special_scene_show_player_info = 0 },
 }
