@@ -1,1 +1,3 @@
-return {}
+return {
+    ["1"] = { id = 1, shape_model = "shape_001" },
+}

@@ -1,2 +1,4 @@
 -- 时装: <id>.model_id
-return {}
+return {
+    ["1"] = { id = 1, model_id = "char_zhanshi_002" },
+}

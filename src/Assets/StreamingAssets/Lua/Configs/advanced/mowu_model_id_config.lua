@@ -1,1 +1,3 @@
-return {}
+return {
+    ["1"] = { id = 1, shape_id = 1, model_id = "mowu_001", model_id2 = "" },
+}

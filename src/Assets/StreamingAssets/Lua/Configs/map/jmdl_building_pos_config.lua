@@ -1,2 +1,4 @@
 -- 炮塔点
-return {}
+return {
+    ["1"] = { pos_index = 1, pos_x = 60, pos_y = 60 },
+}
