@@ -1,7 +1,7 @@
 // Stand-in for the GCloud Voice SDK (gcloud_voice): there is no voice service here, so every call answers an error code and no event is raised.
 namespace gcloud_voice
 {
-    public enum GCloudVoiceMode { RealTime = 0, Messages = 1, Translation = 2 }
+    public enum GCloudVoiceMode { Translation = 2 }
 
     public enum GCloudVoiceErr
     {

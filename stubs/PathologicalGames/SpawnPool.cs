@@ -1,5 +1,5 @@
 // Stand-in for PoolManager by Path-o-logical Games: only the SpawnPool type is named (by a generated Lua bridge).
 namespace PathologicalGames
 {
-    public class SpawnPool : UnityEngine.MonoBehaviour { public string poolName = ""; }
+    public class SpawnPool : UnityEngine.MonoBehaviour { }
 }

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public enum UCOrientation { PORTRAIT = 0, LANDSCAPE = 1 }
+public enum UCOrientation { LANDSCAPE = 1 }
 
 public class GameParamInfo
 {

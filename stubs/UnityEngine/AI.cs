@@ -3,15 +3,12 @@ using System.Collections.Generic;
 
 namespace UnityEngine.AI
 {
-    public enum NavMeshPathStatus { PathComplete, PathPartial, PathInvalid }
-    public enum NavMeshObstacleShape { Capsule, Box }
+    public enum NavMeshPathStatus { PathComplete, PathInvalid }
+    public enum NavMeshObstacleShape { Box }
 
     public struct NavMeshHit
     {
         public Vector3 position { get; set; }
-        public Vector3 normal { get; set; }
-        public float distance { get; set; }
-        public bool hit { get; set; }
     }
 
     public struct OffMeshLinkData
@@ -30,12 +27,12 @@ namespace UnityEngine.AI
     {
         public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
         {
-            hit = new NavMeshHit { position = sourcePosition, normal = Vector3.up, hit = true };
+            hit = new NavMeshHit { position = sourcePosition };
             return true;
         }
         public static bool Raycast(Vector3 sourcePosition, Vector3 targetPosition, out NavMeshHit hit, int areaMask)
         {
-            hit = new NavMeshHit { position = targetPosition, normal = Vector3.up, distance = Vector3.Distance(sourcePosition, targetPosition) };
+            hit = new NavMeshHit { position = targetPosition };
             return false;
         }
     }
@@ -52,15 +49,11 @@ namespace UnityEngine.AI
         public float acceleration { get; set; } = 8f;
         public float stoppingDistance { get; set; }
         public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
-        public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
         public bool autoRepath { get; set; } = true;
         public bool autoTraverseOffMeshLink { get; set; } = true;
-        public int areaMask { get; set; } = -1;
         public bool isStopped { get; set; }
         public bool pathPending { get { return false; } }
-        public bool hasPath { get; private set; }
         public bool isOnNavMesh { get { return isActiveAndEnabled; } }
         public bool isOnOffMeshLink { get { return false; } }
         public OffMeshLinkData currentOffMeshLinkData { get { return new OffMeshLinkData(); } }
@@ -73,16 +66,14 @@ namespace UnityEngine.AI
         {
             if (!isOnNavMesh) { Debug.LogError("\"SetDestination\" can only be called on an active agent that has been placed on a NavMesh."); return false; }
             dest = target;
-            hasPath = true;
             path = new NavMeshPath { corners = new[] { transform.position, target }, status = NavMeshPathStatus.PathComplete };
             float d = Vector3.Distance(transform.position, target);
             moving = d > stoppingDistance;
             remainingDistance = moving ? d : stoppingDistance;
             return true;
         }
-        public void ResetPath() { hasPath = moving = false; remainingDistance = 0; path = new NavMeshPath(); }
+        public void ResetPath() { moving = false; remainingDistance = 0; path = new NavMeshPath(); }
         public void Move(Vector3 offset) { transform.position += offset; }
-        public void Stop() { isStopped = true; }
 
         // Straight walk at speed; on arrival remainingDistance is exactly stoppingDistance.
         void Step(float dt)
@@ -98,7 +89,7 @@ namespace UnityEngine.AI
             }
             else remainingDistance = d - step;
             Vector3 dir = d > 0 ? to / d : Vector3.zero;
-            if (updatePosition && step > 0) transform.position = pos + dir * step;
+            if (step > 0) transform.position = pos + dir * step;
             if (updateRotation && dir.sqrMagnitude > 0 && (dir.x != 0 || dir.z != 0)) transform.rotation = Quaternion.LookRotation(new Vector3(dir.x, 0, dir.z));
             if (path.corners.Length > 1) path.corners[0] = transform.position;
         }
@@ -114,8 +105,6 @@ namespace UnityEngine.AI
         public NavMeshObstacleShape shape { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
         public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
         public bool carving { get; set; }
     }
     public sealed class OffMeshLink : Behaviour

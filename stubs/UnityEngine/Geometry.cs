@@ -7,18 +7,7 @@ namespace UnityEngine
     {
         public float x, y, width, height;
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
-        public static Rect zero { get { return new Rect(); } }
-        public float xMin { get { return x; } set { width += x - value; x = value; } }
-        public float yMin { get { return y; } set { height += y - value; y = value; } }
-        public float xMax { get { return x + width; } set { width = value - x; } }
-        public float yMax { get { return y + height; } set { height = value - y; } }
-        public Vector2 position { get { return new Vector2(x, y); } set { x = value.x; y = value.y; } }
         public Vector2 size { get { return new Vector2(width, height); } set { width = value.x; height = value.y; } }
-        public Vector2 center { get { return new Vector2(x + width / 2, y + height / 2); } set { x = value.x - width / 2; y = value.y - height / 2; } }
-        public bool Contains(Vector2 p) { return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax; }
-        public bool Contains(Vector3 p) { return Contains((Vector2)p); }
-        public bool Overlaps(Rect o) { return o.xMax > xMin && o.xMin < xMax && o.yMax > yMin && o.yMin < yMax; }
         public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
     }
 
@@ -29,10 +18,7 @@ namespace UnityEngine
         public Vector3 size { get { return extents * 2f; } set { extents = value * 0.5f; } }
         public Vector3 min { get { return center - extents; } }
         public Vector3 max { get { return center + extents; } }
-        public bool Contains(Vector3 p) { Vector3 a = min, b = max; return p.x >= a.x && p.x <= b.x && p.y >= a.y && p.y <= b.y && p.z >= a.z && p.z <= b.z; }
         public bool Intersects(Bounds o) { Vector3 a = min, b = max, c = o.min, d = o.max; return a.x <= d.x && b.x >= c.x && a.y <= d.y && b.y >= c.y && a.z <= d.z && b.z >= c.z; }
-        public void Encapsulate(Vector3 p) { Vector3 a = Vector3.Min(min, p), b = Vector3.Max(max, p); center = (a + b) * 0.5f; extents = (b - a) * 0.5f; }
-        public void Encapsulate(Bounds o) { Encapsulate(o.min); Encapsulate(o.max); }
         // Slab test; distance along the ray to the entry point (0 when the origin is inside).
         public bool IntersectRay(Ray ray, out float distance)
         {
@@ -50,7 +36,6 @@ namespace UnityEngine
             distance = tmin;
             return true;
         }
-        public bool IntersectRay(Ray ray) { return IntersectRay(ray, out _); }
         public override string ToString() { return "Center: " + center + ", Extents: " + extents; }
     }
 
@@ -64,22 +49,13 @@ namespace UnityEngine
         public override string ToString() { return "Origin: " + o + ", Dir: " + d; }
     }
 
-    public struct Ray2D
-    {
-        Vector2 o, d;
-        public Ray2D(Vector2 origin, Vector2 direction) { o = origin; d = direction.normalized; }
-        public Vector2 origin { get { return o; } set { o = value; } }
-        public Vector2 direction { get { return d; } set { d = value.normalized; } }
-        public Vector2 GetPoint(float distance) { return o + d * distance; }
-    }
+    public struct Ray2D { }
 
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
         public float distance { get; set; }
         public Collider collider { get; internal set; }
         public Transform transform { get { return collider?.transform; } }
-        public Rigidbody rigidbody { get { return collider?.GetComponent<Rigidbody>(); } }
     }
 }

@@ -33,11 +33,10 @@ namespace UnityEngine
         internal override Vector3 LocalSize { get { Vector3 v = Vector3.one * radius * 2; v[direction] = Math.Max(height, radius * 2); return v; } }
     }
     public class MeshCollider : Collider { }
-    public class Collider2D : Behaviour { public bool isTrigger { get; set; } }
+    public class Collider2D : Behaviour { }
     public class PolygonCollider2D : Collider2D
     {
         public Vector2[] points { get; set; } = new Vector2[0];
-        public Vector2[] GetPath(int index) { return points; }
         public bool OverlapPoint(Vector2 point)
         {
             bool inside = false;
@@ -60,11 +59,9 @@ namespace UnityEngine
     {
         static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, -1); }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, -1); }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance)
         {
-            RaycastHit[] hits = RaycastAll(ray, maxDistance, layerMask);
+            RaycastHit[] hits = RaycastAll(new Ray(origin, direction), maxDistance, -1);
             hitInfo = hits.Length > 0 ? hits[0] : new RaycastHit();
             return hits.Length > 0;
         }
@@ -76,7 +73,7 @@ namespace UnityEngine
             foreach (Collider c in all())
             {
                 if ((layerMask & (1 << c.gameObject.layer)) == 0 || !c.bounds.IntersectRay(ray, out float d) || d > maxDistance) continue;
-                hits.Add(new RaycastHit { point = ray.GetPoint(d), normal = -ray.direction, distance = d, collider = c });
+                hits.Add(new RaycastHit { point = ray.GetPoint(d), distance = d, collider = c });
             }
             hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits.ToArray();
