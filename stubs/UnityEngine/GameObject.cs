@@ -118,7 +118,6 @@ namespace UnityEngine
             foreach (GameObject go in World.Objects()) if (go.name == name && go.activeInHierarchy) return go;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
         public static GameObject FindGameObjectWithTag(string tag) { GameObject[] all = FindGameObjectsWithTag(tag); return all.Length > 0 ? all[0] : null; }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {

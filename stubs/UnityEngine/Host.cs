@@ -14,9 +14,7 @@ namespace UnityEngine.Hosting
         public static string DataPath = Path.Combine(AppContext.BaseDirectory, "Data");
         public static string StreamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
         public static string PersistentDataPath = Path.Combine(Path.GetTempPath(), "standin-persistent");
-        public static string TemporaryCachePath = Path.Combine(Path.GetTempPath(), "standin-cache");
         public static string ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
-        public static string PlayerPrefsFile;
         public static int ScreenWidth = 1280, ScreenHeight = 720;
         public static RuntimePlatform Platform = RuntimePlatform.WindowsPlayer;
         public static bool IsEditor;
@@ -56,7 +54,7 @@ namespace UnityEngine.Hosting
             Time.frameCount++;
             Time.unscaledDeltaTime = dt;
             Time.unscaledTime += dt;
-            Time.deltaTime = dt * Time.timeScale;
+            Time.deltaTime = dt;
             Time.time += Time.deltaTime;
             World.Tick("FixedUpdate");
             Coroutines.Run(Coroutines.Phase.Fixed);
@@ -72,17 +70,9 @@ namespace UnityEngine.Hosting
             lastKeys = new HashSet<KeyCode>(Keys);
         }
 
-        public static void RunFrames(int count) { for (int i = 0; i < count && !QuitRequested; i++) Frame(); }
         public static void RunFor(float seconds) { float end = Time.unscaledTime + seconds; while (Time.unscaledTime < end && !QuitRequested) Frame(); }
-        // Runs frames until the condition holds (true) or the game time runs out (false).
-        public static bool RunUntil(Func<bool> condition, float maxSeconds)
-        {
-            float end = Time.unscaledTime + maxSeconds;
-            while (!condition()) { if (Time.unscaledTime >= end || QuitRequested) return false; Frame(); }
-            return true;
-        }
         // Runs until Application.Quit.
-        public static void Run() { while (!QuitRequested) Frame(); World.Broadcast("OnApplicationQuit", null); PlayerPrefs.Save(); }
+        public static void Run() { while (!QuitRequested) Frame(); World.Broadcast("OnApplicationQuit", null); }
 
         // Destroys every object and clears time, coroutines, input, scene state and its subscribers, so a new run starts clean.
         public static void Reset()
@@ -95,7 +85,7 @@ namespace UnityEngine.Hosting
             PlayerPrefs.Reset();
             Resources.Reset();
             Time.time = Time.deltaTime = Time.unscaledTime = Time.unscaledDeltaTime = 0;
-            Time.timeScale = 1; Time.frameCount = 0;
+            Time.frameCount = 0;
             Touches.Clear(); Keys.Clear(); Axes.Clear(); Array.Clear(MouseButtons, 0, 3);
             QuitRequested = false;
             lastReal = clock.Elapsed.TotalSeconds;

@@ -8,13 +8,11 @@ namespace UnityEngine
     {
         static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true, NumberHandling = System.Text.Json.Serialization.JsonNumberHandling.AllowReadingFromString };
         public static T FromJson<T>(string json) { return JsonSerializer.Deserialize<T>(json, options); }
-        public static object FromJson(string json, Type type) { return JsonSerializer.Deserialize(json, type, options); }
         public static string ToJson(object obj) { return JsonSerializer.Serialize(obj, obj.GetType(), options); }
-        public static string ToJson(object obj, bool prettyPrint) { return ToJson(obj); }
     }
     public interface ISerializationCallbackReceiver { void OnBeforeSerialize(); void OnAfterDeserialize(); }
-    public enum EventType { MouseDown = 0, MouseUp = 1, MouseDrag = 3, KeyDown = 4, KeyUp = 5, Repaint = 7, Layout = 8 }
-    public sealed class Event { public static Event current { get { return null; } } public EventType type { get; set; } public KeyCode keyCode { get; set; } }
+    public enum EventType { }
+    public sealed class Event { }
 
     // Java objects do not exist off Android: constructing and disposing work, calls do nothing and answer default values.
     public class AndroidJavaObject : IDisposable

@@ -8,13 +8,12 @@ namespace UnityEngine
         public virtual int width { get; set; } = 2;
         public virtual int height { get; set; } = 2;
     }
-    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, ETC_RGB4 = 34, ETC2_RGBA8 = 47 }
+    public enum TextureFormat { RGB24 = 3, ARGB32 = 5 }
     public class Texture2D : Texture
     {
         internal Texture2D() : this(2, 2) { }
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height) { format = textureFormat; }
-        public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height) { }
         public bool LoadImage(byte[] data) { return data != null; }
         public byte[] EncodeToPNG() { return new byte[0]; }
         public void Apply() { }
@@ -60,7 +59,7 @@ namespace UnityEngine
         public Vector2 pivot { get; private set; }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture, rect = rect, pivot = pivot }; }
     }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, RGB565 = 4, Default = 7, R8 = 16 }
+    public enum RenderTextureFormat { ARGB32 = 0 }
     public class RenderTexture : Texture
     {
         internal RenderTexture() : this(2, 2, 0) { }
@@ -120,22 +119,13 @@ namespace UnityEngine
         public Font font { get; set; }
     }
 
-    public enum LightType { Spot, Directional, Point, Area }
-    public enum LightShadows { None, Hard, Soft }
-    public class Light : Behaviour
-    {
-        public LightType type { get; set; } = LightType.Point;
-        public Color color { get; set; } = Color.white;
-        public float range { get; set; } = 10;
-        public LightShadows shadows { get; set; }
-        public int cullingMask { get; set; } = -1;
-    }
+    public class Light : Behaviour { }
 
-    public enum ShadowQuality { Disable, HardOnly, All }
-    public enum ShadowResolution { Low, Medium, High, VeryHigh }
-    public enum ShadowProjection { CloseFit, StableFit }
-    public enum BlendWeights { OneBone = 1, TwoBones = 2, FourBones = 4 }
-    public enum AnisotropicFiltering { Disable, Enable, ForceEnable }
+    public enum ShadowQuality { Disable }
+    public enum ShadowResolution { Low }
+    public enum ShadowProjection { StableFit = 1 }
+    public enum BlendWeights { OneBone = 1, TwoBones = 2 }
+    public enum AnisotropicFiltering { Disable }
     public static class QualitySettings
     {
         public static int vSyncCount { get; set; }
@@ -222,7 +212,7 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-    public enum AmbientMode { Skybox = 0, Trilight = 1, Flat = 3, Custom = 4 }
+    public enum AmbientMode { Flat = 3 }
 }
 
 namespace UnityEngine.Profiling

@@ -116,8 +116,8 @@ namespace UnityEngine.UI
     }
     public class InputField : Selectable, IPointerClickHandler
     {
-        public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
-        public enum InputType { Standard, AutoCorrect, Password }
+        public enum ContentType { }
+        public enum InputType { }
         public class OnChangeEvent : UnityEvent<string> { }
         public class SubmitEvent : UnityEvent<string> { }
         public delegate char OnValidateInput(string text, int charIndex, char addedChar);
