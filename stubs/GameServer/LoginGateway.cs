@@ -211,6 +211,7 @@ namespace GameServer
                     {
                         tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, role.posX, role.posY, role.height, role.props);
                         data.monsterData.monsterName = role.name;
+                        if (role.type == PLAYER_TYPE) data.plrData.plrName = role.name;
                         others.createObjectList.Add(data);
                     }
                     Send(session, 2008, 0, others);

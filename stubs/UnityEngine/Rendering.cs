@@ -84,7 +84,7 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        Material[] mats = new Material[0];
+        Material[] mats = { new Material() };      // a blank placeholder: there is no art
         public bool enabled { get; set; } = true;
         public Material sharedMaterial { get { return mats.Length > 0 ? mats[0] : null; } set { mats = new[] { value }; } }
         public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using GameServer;
 using Proto;
 using UnityEngine;
 using Xunit;
@@ -131,6 +132,98 @@ namespace Game.Tests
                 Assert.Contains(cast.skillID, new uint[] { 7001001, 7002001 });
                 Assert.Equal(monster.uuid, cast.mainTargetGuid);
                 Assert.Equal(BehaviourType.SKILL, MyPartner(master).behaviour);
+            }
+        }
+
+        [Fact]
+        public void RenderTexture_CreateByIDFromLua_PutsModelOnRawImage_ReleaseFreesIt()
+        {
+            using (GameHost host = BootToWorld())
+            {
+                object[] r = Global.luaEnv.DoString(@"
+                    local raw = CS.UnityEngine.GameObject('ModelImage'):AddComponent(typeof(CS.UnityEngine.UI.RawImage))
+                    CS.EventManager.Instance:AddEventListener(CS.GlobalEvent.Get('MODEL_CREATE_COMPLETE'), function(key) created = key end)
+                    CS.RenderTextureUtil.CreateByID('preview', raw, CS.UnityEngine.Vector3.zero, CS.UnityEngine.Quaternion.identity, 1, 0, 0, 1)
+                    return raw");
+                UnityEngine.UI.RawImage raw = (UnityEngine.UI.RawImage)r[0];
+                Assert.True(host.RunUntil(() => Global.luaEnv.Global.Get<string>("created") == "preview", 10), string.Join("\n", host.Log));
+                Camera camera = RenderTextureUtil.GetCamera("preview");
+                Assert.IsType<RenderTexture>(raw.texture);
+                Assert.Same(raw.texture, camera.targetTexture);
+                UIRole model = RenderTextureUtil.GetRole("preview", true);
+                Assert.NotNull(model);
+                Assert.Equal("Characters/char_zhanshi_002", model.modelName);
+                Assert.True(host.RunUntil(() => model.body.Find("guadian_cb")?.childCount == 1, 5));     // the wing asked for
+                Assert.Equal(Define.UI_MODEL_LAYER_INDEX, model.gameObject.layer);
+
+                Global.luaEnv.DoString("CS.RenderTextureUtil.Release('preview')");
+                host.RunUntil(() => camera == null, 5);
+                Assert.True(camera == null);
+                Assert.Null(RenderTextureUtil.GetModel("preview"));
+                // The freed texture is the one the next preview gets.
+                Global.luaEnv.DoString("CS.RenderTextureUtil.CreateByID('again', CS.UnityEngine.GameObject('Image2'):AddComponent(typeof(CS.UnityEngine.UI.RawImage)), CS.UnityEngine.Vector3.zero, CS.UnityEngine.Quaternion.identity, 1)");
+                Assert.Same(raw.texture, RenderTextureUtil.GetCamera("again").targetTexture);
+            }
+        }
+
+        [Fact]
+        public void Partner_FarFromOwner_IsPutBackBesideIt()
+        {
+            using (GameHost host = BootToWorld())
+            {
+                Master master = RoleManager.Instance.master;
+                Props(host, master.uuid, (PlayerPropertyType.PARTNER, 1));
+                Partner partner = null;
+                Assert.True(host.RunUntil(() => (partner = MyPartner(master)) != null, 10), string.Join("\n", host.Log));
+                host.RunUntil(() => partner.behaviour == BehaviourType.IDLE, 5);
+                master.GetLogic(LogicType.Move).Call("ForcePosition", master.position + new Vector3(0, 0, 15));
+                float start = Time.time;
+                Assert.True(host.RunUntil(() => Flat(partner.position, master.position) < 0.01f, 5));
+                Assert.True(Time.time - start < 0.5f, "pulled, not walked: " + (Time.time - start));     // FollowLogic checks every 0.3 s
+            }
+        }
+
+        [Fact]
+        public void Mounted_IdleAndRunUseTheMountedActions_AndDismountedTheOnFoot()
+        {
+            using (GameHost host = BootToWorld())
+            {
+                Master master = RoleManager.Instance.master;
+                Animator animator = master.body.GetComponent<Animator>();
+                animator.runtimeAnimatorController = new RuntimeAnimatorController();     // the model's controller (no art)
+                animator.avatar = new Avatar();
+                Props(host, master.uuid, (PlayerPropertyType.MOUNT, 1));
+                Assert.True(host.RunUntil(() => master.hasMount && ((MountLogic)master.GetLogic(LogicType.Mount)).mountActionType == MountActionType.Ride, 10), string.Join("\n", host.Log));
+                Assert.Equal(ActionType.ZQ_IDLE, master.CurAction);
+                Assert.True(master.MoveTo(master.position + new Vector3(3, 0, 0)));
+                Assert.Equal(ActionType.ZQ_MOVING, master.CurAction);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE, 5));
+                Assert.Equal(ActionType.ZQ_IDLE, master.CurAction);
+
+                Props(host, master.uuid, (PlayerPropertyType.MOUNT, 0));
+                Assert.True(host.RunUntil(() => !master.hasMount && master.CurAction == ActionType.ZQ_DOWN, 5), master.CurAction);
+                Assert.True(master.MoveTo(master.position + new Vector3(3, 0, 0)));
+                Assert.Equal(ActionType.MOVING, master.CurAction);
+            }
+        }
+
+        [Fact]
+        public void DisplayToggle_FromLua_HidesOtherPlayersBodyMountAndPartner()
+        {
+            using (GameHost host = BootToWorld())
+            {
+                World.Role r = host.Server.World.roles.First(x => x.type == 1);
+                Player rider = (Player)RoleManager.Instance.GetRole(r.guid);
+                Assert.True(host.RunUntil(() => rider.hasMount && rider.realBody != rider.body && rider.partner != null && rider.partner.body != null, 10), string.Join("\n", host.Log));
+                Transform mount = rider.realBody, partnerBody = rider.partner.body;
+                Assert.True(rider.body.gameObject.activeSelf && mount.gameObject.activeSelf && partnerBody.gameObject.activeSelf);
+
+                Global.luaEnv.DoString("CS.RoleManager.Instance.playerDisable = 1");
+                Assert.False(rider.body.gameObject.activeSelf || mount.gameObject.activeSelf || partnerBody.gameObject.activeSelf);
+                Assert.True(RoleManager.Instance.master.body.gameObject.activeSelf);
+
+                Global.luaEnv.DoString("CS.RoleManager.Instance.playerDisable = 0");
+                Assert.True(rider.body.gameObject.activeSelf && mount.gameObject.activeSelf && partnerBody.gameObject.activeSelf);
             }
         }
     }

@@ -9,6 +9,7 @@ function UICommand.IsEmptyBuildingPoint(posIndex) return false end
 function UICommand.IsDefTower(id) return false end
 function UICommand.ShowPlayerTip2(player) end
 function UICommand.OnRelogin() CS.ConnectionManager.Instance:ReLogin() end
-function UICommand.InItSettingData() end
+-- 进场景时应用显示设置 (默认: 同屏最多显示 10 个玩家)
+function UICommand.InItSettingData() CS.RoleManager.Instance.playerDisableNums = 10 end
 
 return UICommand
