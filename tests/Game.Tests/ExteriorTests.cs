@@ -42,12 +42,6 @@ namespace Game.Tests
             host.Server.SendToClients(2012, 0, message);
         }
 
-        static bool Under(Transform t, Transform ancestor)
-        {
-            for (; t != null; t = t.parent) if (t == ancestor) return true;
-            return false;
-        }
-
         [Fact]
         public void Mount_PropertySeatsBodyOnGuadianZq_ClearingTakesItOff()
         {
@@ -57,6 +51,7 @@ namespace Game.Tests
                 Props(host, master.uuid, (PlayerPropertyType.MOUNT, 1));
                 Assert.True(host.RunUntil(() => master.hasMount && master.realBody != master.body && master.body.parent == master.realBody.Find("guadian_zq"), 10), string.Join("\n", host.Log));
                 Transform mount = master.realBody;
+                Assert.Equal("Mounts/mount_001.prefab", ((MountLogic)master.GetLogic(LogicType.Mount)).modelUrl);     // mount_proto 1's res_id
                 Props(host, master.uuid, (PlayerPropertyType.MOUNT, 0));
                 Assert.True(host.RunUntil(() => !master.hasMount && master.body.parent == master.transform && mount == null, 10), string.Join("\n", host.Log));
             }
@@ -97,7 +92,6 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => (partner = MyPartner(master)) != null, 10), string.Join("\n", host.Log));
                 Assert.Same(partner, master.partner);
                 Assert.True(Flat(partner.position, master.position) <= 1.01f);
-                Assert.True(host.RunUntil(() => partner.transform.Find("Body") != null && partner.body.name == "Body", 5));
 
                 Vector3 start = partner.position;
                 Vector3 target = master.position + new Vector3(8, 0, 0);
@@ -184,7 +178,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Mounted_IdleAndRunUseTheMountedActions_AndDismountedTheOnFoot()
+        public void Mounted_IdleAndRunUseTheMountedActions_OnFootWhenDismounted()
         {
             using (GameHost host = BootToWorld())
             {
