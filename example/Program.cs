@@ -19,6 +19,7 @@ static class Program
     {
         { "Login", new[] { "LoginScene" } },
         { "map1001", new[] { "Root" } },
+        { "map1002", new[] { "Root", "Camera001", "Camera001.Target", "jingqing01" } },
     };
 
     static int Main(string[] args)
@@ -61,6 +62,15 @@ static class Program
                     GameObject go = new GameObject(name);
                     if (type != null) go.AddComponent(type);
                 }
+            };
+            // map1002's scene intro: Camera001 plays a 3 s clip from above the start, looking at its target, the hero's mark.
+            SceneManager.sceneLoaded += (scene, mode) =>
+            {
+                if (scene.name != "map1002") return;
+                GameObject camera = GameObject.Find("Camera001");
+                camera.transform.position = new Vector3(44, 8, 34);
+                camera.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { new AnimationClip { name = "Take 001", length = 3 } } };
+                GameObject.Find("Camera001.Target").transform.position = GameObject.Find("jingqing01").transform.position = new Vector3(50, 1, 46);
             };
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.dll): Animator that records parameters and state, animation assets, audio and particles (inert).
+// Stand-in for the Unity engine (UnityEngine.dll): Animator that records parameters and state, animation assets, audio (inert) and particles (durations only).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -86,6 +86,7 @@ namespace UnityEngine
         public float startDelay { get; set; }
         public float emissionRate { get; set; } = 10;
         public bool loop { get; set; } = true;
+        internal bool emissionEnabled = true;
         public MainModule main { get { return new MainModule(this); } }
         public EmissionModule emission { get { return new EmissionModule(this); } }
         public void Play() { }
@@ -106,7 +107,7 @@ namespace UnityEngine
         {
             readonly ParticleSystem ps;
             internal EmissionModule(ParticleSystem ps) { this.ps = ps; }
-            public bool enabled { get; set; }
+            public bool enabled { get { return ps.emissionEnabled; } set { ps.emissionEnabled = value; } }
         }
     }
 }

@@ -3,10 +3,11 @@
 //
 // Prefab description (JSON):
 //   { "name": "HotfixPanel", "active": true, "tag": "Untagged",
-//     "components": [ "RectTransform", "UnityEngine.UI.Text" ],
+//     "components": [ "RectTransform", "UnityEngine.UI.Text", { "type": "ParticleSystem", "duration": 1, "loop": false } ],
 //     "children": [ { "name": "Fill", ... } ] }
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
-// game's); use the full name when a short one is ambiguous.
+// game's); use the full name when a short one is ambiguous. In the object form the other keys set its public properties:
+// numbers, booleans, strings, an object for an engine object (e.g. a clip: { "name": "story1", "length": 2.5 }), arrays.
 //
 // Where descriptions are looked up:
 //   Resources.Load("UI/HotfixPanel")   -> <Host.ResourcesPath>/UI/HotfixPanel.json (an extension on the path is dropped);
@@ -125,15 +126,39 @@ namespace UnityEngine
             if (d.TryGetProperty("components", out JsonElement comps))
                 foreach (JsonElement c in comps.EnumerateArray())
                 {
-                    string typeName = c.GetString();
+                    string typeName = c.ValueKind == JsonValueKind.Object ? Str(c, "type") : c.GetString();
                     Type type = FindType(typeName);
                     if (type == null) { Debug.LogWarning("Prefab " + name + ": no component type " + typeName); continue; }
-                    g.AddComponent(type);
+                    Component added = g.AddComponent(type);
+                    if (c.ValueKind == JsonValueKind.Object) Set(added, c);
                 }
             if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
             if (d.TryGetProperty("children", out JsonElement ch))
                 foreach (JsonElement c in ch.EnumerateArray()) Build(c, "GameObject", g.transform);
             return g;
+        }
+        // Sets the public properties named by the description's keys (other than "type").
+        static void Set(object target, JsonElement d)
+        {
+            foreach (JsonProperty p in d.EnumerateObject())
+            {
+                PropertyInfo prop = target.GetType().GetProperty(p.Name);
+                if (prop != null && prop.CanWrite) prop.SetValue(target, Value(p.Value, prop.PropertyType));
+            }
+        }
+        static object Value(JsonElement v, Type type)
+        {
+            if (type.IsArray)
+            {
+                Array a = Array.CreateInstance(type.GetElementType(), v.GetArrayLength());
+                int i = 0;
+                foreach (JsonElement e in v.EnumerateArray()) a.SetValue(Value(e, type.GetElementType()), i++);
+                return a;
+            }
+            if (v.ValueKind == JsonValueKind.Object) { object o = Activator.CreateInstance(type, true); Set(o, v); return o; }
+            if (type == typeof(string)) return v.GetString();
+            if (type == typeof(bool)) return v.GetBoolean();
+            return Convert.ChangeType(v.GetDouble(), type);
         }
         static string Str(JsonElement d, string key) { return d.ValueKind == JsonValueKind.Object && d.TryGetProperty(key, out JsonElement v) ? v.GetString() : null; }
 

@@ -86,10 +86,23 @@ namespace Game.Tests
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Login") new GameObject("LoginScene").AddComponent<LoginScene>(); };
             // The map scene holds the Root object the camera and story objects hang under.
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1001") new GameObject("Root"); };
+            // The intro map's scene also holds its intro camera (Camera001 playing a 3 s clip, its target) and the hero's mark.
+            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1002") AddIntroScene(); };
             PlayerPrefs.SetString("account", Account);
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
             return this;
+        }
+
+        /// <summary>The objects of map1002, the map with a scene intro (as example/Program.cs adds them).</summary>
+        public static void AddIntroScene()
+        {
+            new GameObject("Root");
+            GameObject camera = new GameObject("Camera001");
+            camera.transform.position = new Vector3(44, 8, 34);
+            camera.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { new AnimationClip { name = "Take 001", length = 3 } } };
+            new GameObject("Camera001.Target").transform.position = new Vector3(50, 1, 46);
+            new GameObject("jingqing01").transform.position = new Vector3(50, 1, 46);
         }
 
         /// <summary>Boots against a CDN whose versions are the shipped ones and runs until the login screen shows.</summary>

@@ -144,6 +144,7 @@ public class CameraManager : Singleton<CameraManager>
                 {
                     return;
                 }
+                SetCameraType(0);
             }
 
             callBack();

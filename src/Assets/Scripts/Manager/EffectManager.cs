@@ -383,7 +383,7 @@ public class EffectManager : SingletonMono<EffectManager>
 
             LoaderDelgate callback_load = delegate (bool isOk, object asset)
             {
-                if (!isOk || asset == null)
+                if (!isOk || asset == null || asyncTrans == null)  // 加载中已StopEffect
                     return;
 
                 List<string> downloadList = new List<string>();
@@ -395,6 +395,7 @@ public class EffectManager : SingletonMono<EffectManager>
                     lastDownEffect = effectId;
                     DownloadDepend(downloadList, 0, effectId, null, delegate
                         {
+                            if (asyncTrans == null) return;
                             Transform ret = PlayEffectImpl(url, effectId, asyncTrans, position, rotation, duration, lookAtCamera, callback, setActiveWhenComplete);
                             if (url.StartsWith("Effects/UI"))
                             {

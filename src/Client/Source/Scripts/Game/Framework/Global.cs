@@ -30,7 +30,7 @@ public class Global
     #region 设备
     public static PhoneInfo phoneInfo = new PhoneInfo { model = SystemInfo.deviceModel, systemVersion = SystemInfo.operatingSystem, isIpv4 = true };
     public static float iphoneXEdge = 0;
-    public static float fps = 30;
+    public static float fps { get { return Time.deltaTime > 0 ? 1f / Time.deltaTime : Application.targetFrameRate; } }
     public static int ping = 0;
     public static float ScreenSpaceWidthHalf = 20;
     public static bool ISCullingPanelAllow = true;
