@@ -110,7 +110,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BossIntro_OnTheBossArrival_ShowsBossStoryPanelFromItsCamera_ThenRestoresPanelsAndCamera()
+        public void BossIntro_OnTheBossArrival_ShowsBossStoryPanelFromItsCamera_ThenRestoresCameraAndAutoFight()
         {
             using (GameHost host = BootToWorld())
             {
@@ -127,15 +127,18 @@ namespace Game.Tests
                 Assert.Equal(role.body.Find("Camera001"), MainCamera.parent);
                 Assert.Equal(30f, CameraManager.Instance.main.fieldOfView);        // the boss's story_fov
                 UIPanel main = UIManager.Instance.GetPanel("MainPanel");
-                Assert.False(main.visible && main.GetComponent<CanvasGroup>().blocksRaycasts);
+                Assert.False(main.visible);                                        // HideOtherPanel
+                Assert.Equal(0, CameraManager.Instance.camCullingMask & (1 << 11));  // the master's layer
                 Assert.False(Global.clickable);
+                Assert.False(RoleUtil.IsHanging);
 
                 Assert.True(host.RunUntil(() => !UIManager.Instance.IsShow("BossStoryPanel")), string.Join("\n", host.Log));
                 Assert.Equal(CameraManager.Instance.sceneRoot, MainCamera.parent);
                 Assert.Null(MainCamera.GetComponent<LookAt>());
                 Assert.Equal(CameraType.Normal, CameraManager.Instance.GetCameraType());
-                Assert.True(main.GetComponent<CanvasGroup>() == null || main.GetComponent<CanvasGroup>().blocksRaycasts);
+                Assert.Equal(CameraManager.cullingMask, CameraManager.Instance.camCullingMask);
                 Assert.True(Global.clickable);
+                Assert.True(RoleUtil.IsHanging);                                   // RoleUtil.OnEndAnimationCamera
                 Assert.True(Global.playedBossStoryRoleDic.ContainsKey(900300));
             }
         }
@@ -177,7 +180,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LowFps_SeveralChecksInARow_LowersTheQualityStepByStep_LayersFollow_SavedLevelKept()
+        public void LowFps_SeveralChecksInARow_LowersTheQualityStepByStep_LayersFollow_SavedLevelKept_ThirdShowsCameraCullingPanel()
         {
             using (GameHost host = BootToWorld())
             {
@@ -193,6 +196,9 @@ namespace Game.Tests
                     Assert.True(host.RunUntil(() => LayerManager.Instance.qualityLevel == QualityLevel.Low, 7));
                     Assert.Equal(0, CameraManager.Instance.main.cullingMask & (1 << 10));
                     Assert.Equal(QualityLevel.High, LayerManager.Instance.actualLevel);
+                    // The third low check in a row, below the saved level, tells the player (CameraCullingPanel).
+                    Assert.False(UIManager.Instance.IsShow("CameraCullingPanel"));
+                    Assert.True(host.RunUntil(() => UIManager.Instance.IsShow("CameraCullingPanel"), 7));
                 }
                 finally
                 {
@@ -231,15 +237,13 @@ namespace Game.Tests
                 Assert.Equal(new Vector3(52, 1, 42), holder.GetChild(0).position);
                 EffectManager.Instance.StopEffect(holder);
 
-                // A recycled effect stays pooled until the scene change releases the effects and the pools.
+                // A recycled effect stays pooled until a scene change releases the effects and empties the pools.
                 Transform effect = EffectManager.Instance.PlayEffect("buff/fight_sc_roll1", Vector3.zero, Quaternion.identity);
                 RunFor(host, 1.2f);
                 Assert.Equal(PoolManager.Instance.transform, effect.parent);
-                EffectManager.Instance.ReleaseAll();
-                PoolManager.Instance.ReleasePools();
-                Host.Frame();
-                Assert.True(effect == null);
-                Assert.NotSame(effect, EffectManager.Instance.PlayEffect("buff/fight_sc_roll1", Vector3.zero, Quaternion.identity));
+                host.Server.SendToClients(2006, 0, new UserProto002006 { descSceneID = 1002, destPosX = 50, destPosY = 40, destHeight = 1, needLoadingScene = 1 });
+                Assert.True(host.RunUntil(() => effect == null), string.Join("\n", host.Log));
+                Assert.Equal(0, PoolManager.Instance.transform.childCount);
             }
         }
     }
