@@ -93,6 +93,9 @@ namespace Game.Tests
                 GameObject target = GameObject.Find("Camera001.Target");
                 Assert.Equal(target.transform, MainCamera.GetComponent<LookAt>().target);
                 Assert.Equal(0, CameraManager.Instance.camCullingMask & (1 << 11));
+                Assert.Equal(120f, CameraManager.Instance.main.farClipPlane);     // map 1002's clipping_plane
+                CanvasGroup ui = UIManager.Instance.GetPanel("MainPanel").GetComponent<CanvasGroup>();
+                Assert.Equal(0f, ui.alpha);                                         // the UI fades out meanwhile
                 Assert.False(Global.clickable);
                 bool entered = false;
                 EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
@@ -104,6 +107,7 @@ namespace Game.Tests
                 Assert.Equal(CameraManager.cullingMask, CameraManager.Instance.camCullingMask);
                 Assert.True(Global.clickable);
                 Assert.Equal(40f, Global.fov);                  // map 1002's camera_params
+                Assert.True(ui == null || ui.blocksRaycasts);
                 // The master walked to the hero's mark while the intro played.
                 Assert.True((RoleManager.Instance.master.position - GameObject.Find("jingqing01").transform.position).magnitude < 1);
             }
