@@ -52,12 +52,19 @@ namespace GameServer
         private readonly Action<string> log;
         private readonly List<Session> sessions = new List<Session>();
         private readonly List<ReceivedMessage> received = new List<ReceivedMessage>();
-        private readonly Dictionary<string, string> keys = new Dictionary<string, string>();   // gate/relogin key → account
+        private readonly Dictionary<string, string> keys = new Dictionary<string, string>();   // gate key → account
+        private readonly Dictionary<string, string> reloginKeys = new Dictionary<string, string>();   // relogin key (001004) → account
         private readonly Dictionary<string, Role> roles = new Dictionary<string, Role>();      // account → its role
         private ulong nextGuid = 10001;
 
         /// <summary>When set, 001001 is answered with authResult = AUTH_FAIL and this errorDesc.</summary>
         public string LoginFailDesc;
+
+        /// <summary>Cleared: 001011 heartbeats go unanswered (as from a server that no longer hears the client).</summary>
+        public bool AnswerHeartbeats = true;
+
+        public const uint LOGIN_RELOGIN = 1;    // 001003/001010.loginType: the client's ELoginType.Relogin
+        public const string EMPTY_ACCOUNT_DESC = "账号不能为空";
 
         public int LoginPort { get { return ((IPEndPoint)loginListener.LocalEndpoint).Port; } }
         public int GatewayPort { get { return ((IPEndPoint)gatewayListener.LocalEndpoint).Port; } }
@@ -144,10 +151,10 @@ namespace GameServer
             if (msgId != 1001) { log("[login] not answered: " + msgId.ToString("D6")); return; }
             UserProto001001 req = (UserProto001001)msg;
             UserProto001002 rsp = new UserProto001002();
-            if (LoginFailDesc != null)
+            if (LoginFailDesc != null || string.IsNullOrEmpty(req.accountName))
             {
                 rsp.authResult = AUTH_FAIL;
-                rsp.errorDesc = LoginFailDesc;
+                rsp.errorDesc = LoginFailDesc ?? EMPTY_ACCOUNT_DESC;
             }
             else
             {
@@ -167,7 +174,8 @@ namespace GameServer
                 case 1003:
                     UserProto001003 login = (UserProto001003)msg;
                     string account;
-                    lock (keys) keys.TryGetValue(login.gateServerAuthKey, out account);
+                    Dictionary<string, string> issued = login.loginType == LOGIN_RELOGIN ? reloginKeys : keys;
+                    lock (keys) issued.TryGetValue(login.gateServerAuthKey, out account);
                     if (account != login.accountName)
                     {
                         Send(session, 1004, 100401, null);     // a key the login server did not give this account
@@ -182,7 +190,7 @@ namespace GameServer
                             roles.Add(account, session.role);
                         }
                     }
-                    Send(session, 1004, 0, new UserProto001004 { reloginKey = NewKey(account) });
+                    Send(session, 1004, 0, new UserProto001004 { reloginKey = NewKey(account, reloginKeys) });
                     Send(session, 1008, 0, new UserProto001008 { roleGuid = session.role.guid, roleName = account,
                         career = world.master.career, level = world.master.level, roleCreateTime = session.role.createTime });
                     break;
@@ -199,6 +207,7 @@ namespace GameServer
                         serverUnixTime = now, firstLoadedSceneTime = session.role.firstLoadedSceneTime });
                     break;
                 case 1011:
+                    if (!AnswerHeartbeats) break;
                     Send(session, 1012, 0, new UserProto001012 { pingSendTime = ((UserProto001011)msg).pingSendTime,
                         pingRecvTime = (ulong)DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() });
                     break;
@@ -255,10 +264,10 @@ namespace GameServer
             return data;
         }
 
-        private string NewKey(string account)
+        private string NewKey(string account, Dictionary<string, string> issued = null)
         {
             string key = Guid.NewGuid().ToString("N");
-            lock (keys) keys[key] = account;
+            lock (keys) (issued ?? keys)[key] = account;
             return key;
         }
 
@@ -268,6 +277,18 @@ namespace GameServer
             Session[] all;
             lock (sessions) all = sessions.ToArray();
             foreach (Session session in all) Send(session, msgId, code, body);
+        }
+
+        /// <summary>Drops every client's connection at once (a reset, as a lost network leaves it); the server keeps its keys.</summary>
+        public void DropClients()
+        {
+            Session[] all;
+            lock (sessions) all = sessions.ToArray();
+            foreach (Session session in all)
+            {
+                session.client.LingerState = new LingerOption(true, 0);
+                session.client.Close();
+            }
         }
 
         private void Send(Session session, int msgId, int code, ProtoMessage body)

@@ -88,6 +88,7 @@ namespace UnityEngine.Hosting
             Time.frameCount = 0;
             Touches.Clear(); Keys.Clear(); Axes.Clear(); Array.Clear(MouseButtons, 0, 3);
             QuitRequested = false;
+            Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
             lastReal = clock.Elapsed.TotalSeconds;
         }
     }

@@ -109,7 +109,6 @@ public class TimeManager : SingletonMono<TimeManager>
 
     public void Destory()
     {
-        StopAllCoroutines();
         _delays.Clear();
         _nextFrames.Clear();
         _endOfFrames.Clear();

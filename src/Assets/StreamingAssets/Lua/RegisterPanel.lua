@@ -15,6 +15,7 @@ end
 
 -- 用设置里的账号连接服务器列表的第一个登录服
 function RegisterPanel.Login()
+    if CS.ConnectionManager.Instance.main.Connected then return end     -- 已在游戏中 (ReLoginModule 退出后延时再显示本界面)
     local server = require("Configs/server_list")["1"]
     CS.ServerVar.userID = CS.UnityEngine.PlayerPrefs.GetString(ACCOUNT_KEY)
     CS.ConnectionManager.Instance.login:Connect(server.ip, server.port)
