@@ -1,6 +1,7 @@
 // The Unity player's part, and no more: engine settings, the entry scene's objects, each loaded scene's objects, the
 // frame loop; the CDN (and login/gateway) stand-ins listen where the game's own data (distribution/pf.sy) points.
-// Usage: dotnet run --project example -- [seconds]   (no argument: until the game quits)
+// Usage: dotnet run --project example -- [seconds] [drop]   (no seconds: until the game quits; drop: the gateway drops
+// every client after that many seconds)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +25,7 @@ static class Program
     static int Main(string[] args)
     {
         float seconds = args.Length > 0 ? float.Parse(args[0], System.Globalization.CultureInfo.InvariantCulture) : 0f;
+        float drop = args.Length > 1 ? float.Parse(args[1], System.Globalization.CultureInfo.InvariantCulture) : 0f;
         string repo = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(repo, "Game.csproj"))) repo = Path.GetDirectoryName(repo);
         string work = Path.Combine(Path.GetTempPath(), "game-example");
@@ -47,7 +49,7 @@ static class Program
         string[] cdn = pf["cdn"].Split('/')[0].Split(':');
         // The login server: the first entry of the shipped server list (Lua/Configs/server_list.lua).
         Match login = Regex.Match(File.ReadAllText(Path.Combine(Host.StreamingAssetsPath, "Lua", "Configs", "server_list.lua")), @"port = (\d+)");
-        using (StandIn.Start(new StandInOptions { Address = cdn[0], CdnRoot = cdnRoot, CdnPort = int.Parse(cdn[1]), LoginPort = int.Parse(login.Groups[1].Value) }))
+        using (StandIn servers = StandIn.Start(new StandInOptions { Address = cdn[0], CdnRoot = cdnRoot, CdnPort = int.Parse(cdn[1]), LoginPort = int.Parse(login.Groups[1].Value) }))
         {
             PlayerPrefs.SetString("account", "player1");      // the account the login screen remembers
             SceneManager.sceneLoaded += (scene, mode) =>
@@ -64,7 +66,8 @@ static class Program
             };
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
-            if (seconds > 0) Host.RunFor(seconds); else Host.Run();
+            if (drop > 0) { Host.RunFor(drop); Debug.Log("[host] the gateway drops every client"); servers.Server.DropClients(); }
+            if (seconds > 0) Host.RunFor(seconds - drop); else Host.Run();
             // What the screen shows at the end: the active panels under the UI root.
             GameObject ui = GameObject.Find("UICamera/Canvas/RootSafeArea");
             if (ui != null) Debug.Log("[host] on screen: " + string.Join(", ", Enumerable.Range(0, ui.transform.childCount)

@@ -105,7 +105,8 @@ namespace Game.Tests
                 ServerVar.reloginKey = "unknown";
                 Click("ReloginPanel", "ReconnectBtn");
                 Assert.True(host.RunUntil(() => Toast() == LanguageUtil.Get("loginError3")), string.Join("\n", host.Log));
-                host.RunUntil(() => false, 2f);
+                Host.RunFor(1f);
+                System.Threading.Thread.Sleep(200);
                 Assert.Equal(1, Count<UserProto001009>(host));
                 Assert.Equal(1, Count<UserProto002001>(host));
             }
