@@ -47,7 +47,10 @@ static class Program
         string[] cdn = pf["cdn"].Split('/')[0].Split(':');
         // The login server: the first entry of the shipped server list (Lua/Configs/server_list.lua).
         Match login = Regex.Match(File.ReadAllText(Path.Combine(Host.StreamingAssetsPath, "Lua", "Configs", "server_list.lua")), @"port = (\d+)");
-        using (StandIn.Start(new StandInOptions { Address = cdn[0], CdnRoot = cdnRoot, CdnPort = int.Parse(cdn[1]), LoginPort = int.Parse(login.Groups[1].Value) }))
+        // The web center (rebates, avatars): where the server list's centerServer points.
+        Match web = Regex.Match(File.ReadAllText(Path.Combine(Host.StreamingAssetsPath, "Lua", "Configs", "server_list.lua")), @"centerServer = ""[^:]*:(\d+)""");
+        using (StandIn.Start(new StandInOptions { Address = cdn[0], CdnRoot = cdnRoot, CdnPort = int.Parse(cdn[1]), LoginPort = int.Parse(login.Groups[1].Value),
+            WebRoot = Path.Combine(work, "web"), WebPort = int.Parse(web.Groups[1].Value) }))
         {
             PlayerPrefs.SetString("account", "player1");      // the account the login screen remembers
             SceneManager.sceneLoaded += (scene, mode) =>

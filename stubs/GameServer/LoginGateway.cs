@@ -218,6 +218,11 @@ namespace GameServer
                     break;
                 case 2003:
                     break;
+                case 15099:
+                    // A recharge order for the item asked; no payment is ever confirmed here.
+                    Send(session, 15100, 0, new UserProto015100 { rechargeShopItemID = ((UserProto015099)msg).rechargeShopItemID,
+                        orderID = Guid.NewGuid().ToString("N") });
+                    break;
                 default:
                     log("[gateway] not answered: " + msgId.ToString("D6"));
                     break;

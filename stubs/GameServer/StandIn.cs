@@ -8,6 +8,7 @@ namespace GameServer
     {
         public Cdn Cdn { get; private set; }                    // null when no CdnRoot was given
         public LoginGateway Server { get; private set; }
+        public WebCenter Web { get; private set; }              // null when no WebRoot was given
 
         public static StandIn Start(StandInOptions options)
         {
@@ -18,8 +19,13 @@ namespace GameServer
             {
                 standIn.Cdn = new Cdn(options.CdnRoot, address, options.CdnPort, options.Log);
             }
+            if (options.WebRoot != null)
+            {
+                standIn.Web = new WebCenter(options.WebRoot, address, options.WebPort, options.Log);
+            }
             options.Log?.Invoke("[stand-in] login " + options.Address + ":" + standIn.Server.LoginPort + ", gateway " + standIn.Server.GatewayPort
-                + (standIn.Cdn != null ? ", cdn " + standIn.Cdn.Url + " serving " + options.CdnRoot : string.Empty));
+                + (standIn.Cdn != null ? ", cdn " + standIn.Cdn.Url + " serving " + options.CdnRoot : string.Empty)
+                + (standIn.Web != null ? ", web center port " + standIn.Web.Port + " storing in " + options.WebRoot : string.Empty));
             return standIn;
         }
 
@@ -27,6 +33,7 @@ namespace GameServer
         {
             Server.Dispose();
             Cdn?.Dispose();
+            Web?.Dispose();
         }
     }
 }

@@ -35,6 +35,7 @@ namespace Game.Tests
         /// <summary>The CDN stand-in (if asked for), login server and gateway on free ports; pf.sy and the server list of this copy name them.</summary>
         readonly GameServer.StandIn servers;
         public GameServer.LoginGateway Server { get { return servers.Server; } }
+        public GameServer.WebCenter Web { get { return servers.Web; } }
         /// <summary>The account the login screen remembers (PlayerPrefs "account", set on Boot).</summary>
         public string Account = "tester";
 
@@ -44,7 +45,7 @@ namespace Game.Tests
             CopyDirectory(ShippedStreamingAssets, StreamingAssets);
             Directory.CreateDirectory(PersistentPath);
             Directory.CreateDirectory(CdnRoot);
-            servers = GameServer.StandIn.Start(new GameServer.StandInOptions { CdnRoot = cdn ? CdnRoot : null, Log = s => { lock (Log) Log.Add(s); } });
+            servers = GameServer.StandIn.Start(new GameServer.StandInOptions { CdnRoot = cdn ? CdnRoot : null, Log = s => { lock (Log) Log.Add(s); }, WebRoot = Path.Combine(Root, "web") });
             int cdnPort;
             if (cdn)
             {
@@ -62,6 +63,7 @@ namespace Game.Tests
                 ? l.Substring(0, l.IndexOf('=') + 1) + "127.0.0.1:" + cdnPort : l));
             string serverList = Path.Combine(StreamingAssets, "Lua", "Configs", "server_list.lua");
             File.WriteAllText(serverList, Regex.Replace(File.ReadAllText(serverList), @"port = \d+", "port = " + Server.LoginPort));
+            File.WriteAllText(serverList, Regex.Replace(File.ReadAllText(serverList), @"(centerServer|webRoot) = ""127\.0\.0\.1:\d+""", "$1 = \"127.0.0.1:" + Web.Port + "\""));
         }
 
         /// <summary>The StreamingAssets version file's number of the given kind ("client" or "res").</summary>
@@ -141,6 +143,7 @@ namespace Game.Tests
             SetStatic(typeof(MainModule), "initialize", false);
             SetStatic(typeof(UIManager), "initialize", false);
             ConfigUtil.Destory();
+            SetStatic(typeof(gcloud_voice.GCloudVoice), "engine", null);     // the voice SDK's engine, with the old VoiceManager's handlers
             // The game's sockets, message handlers and event listeners are static too (modules uninstalled on quit keep theirs).
             servers.Dispose();
             FieldInfo connections = typeof(ConnectionManager).GetField("connDict", BindingFlags.NonPublic | BindingFlags.Static);

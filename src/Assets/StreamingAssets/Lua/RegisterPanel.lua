@@ -17,6 +17,8 @@ end
 function RegisterPanel.Login()
     local server = require("Configs/server_list")["1"]
     CS.ServerVar.userID = CS.UnityEngine.PlayerPrefs.GetString(ACCOUNT_KEY)
+    CS.ServerVar.centerServer = server.centerServer
+    CS.ServerVar.webRoot = server.webRoot
     CS.ConnectionManager.Instance.login:Connect(server.ip, server.port)
 end
 

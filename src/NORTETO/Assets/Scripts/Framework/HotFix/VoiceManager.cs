@@ -127,6 +127,7 @@ public class VoiceManager : SingletonMono<VoiceManager>
     void OnUploadReccordFileComplete(IGCloudVoice.GCloudVoiceCompleteCode code, string filepath, string fileid)
     {
         Debug.Log("OnUploadReccordFileComplete c# callback, ret = " + code.ToString() + "   fileid = " + fileid + "   filepath = " + filepath);
+        if (lua_UploadReccordFileCompleteHandler != null) lua_UploadReccordFileCompleteHandler(code == IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_UPLOAD_RECORD_DONE);
 
         if (code == IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_UPLOAD_RECORD_DONE)
         {
@@ -155,6 +156,7 @@ public class VoiceManager : SingletonMono<VoiceManager>
     {
 		Debug.Log("OnDownloadRecordFileComplete c# callback, ret = " + code.ToString()
             + "   fileid = " + fileid + "   filepath = " + filepath);
+        if (lua_DownloadRecordFileCompleteHandler != null) lua_DownloadRecordFileCompleteHandler(code == IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_DONE);
 
         if (code == IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_DONE)
         {
@@ -180,6 +182,7 @@ public class VoiceManager : SingletonMono<VoiceManager>
     {
 		Debug.Log("OnPlayRecordFilComplete c# callback, ret = " + code.ToString()
             + "   filepath = " + filepath);
+        if (lua_PlayRecordFilCompleteHandler != null) lua_PlayRecordFilCompleteHandler(code == IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_PLAYFILE_DONE);
 
         if (code == IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_PLAYFILE_DONE)
         {
