@@ -184,6 +184,16 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Preload_TheFirstLoadingCachesTheConfiguredEffect_AndTheMapsWorldBoss()
+        {
+            using (GameHost host = BootToWorld(1002))
+            {
+                Assert.NotNull(AssetLoader.GetCache<GameObject>("Effects/buff/fight_sc_roll1.prefab"));    // resource_preloading_config, stage 5
+                Assert.NotNull(AssetLoader.GetCache<GameObject>("Boss/30001.prefab"));                    // the world boss born on map 1002
+            }
+        }
+
+        [Fact]
         public void LowFps_SeveralChecksInARow_LowersTheQualityStepByStep_LayersFollow_SavedLevelKept_ThirdShowsCameraCullingPanel()
         {
             using (GameHost host = BootToWorld())
