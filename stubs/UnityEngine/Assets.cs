@@ -5,6 +5,8 @@
 //   { "name": "HotfixPanel", "active": true, "tag": "Untagged",
 //     "components": [ "RectTransform", "UnityEngine.UI.Text" ],
 //     "children": [ { "name": "Fill", ... } ] }
+// "stretch": true anchors a RectTransform to fill its parent; "position": [x, y] is its anchoredPosition. An animator controller is { "states": { "Alpha0":
+// { "CanvasGroup.alpha": 0 } } }: each state's end values of the animated object's component properties.
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
 // game's); use the full name when a short one is ambiguous.
 //
@@ -68,6 +70,8 @@ namespace UnityEngine
                 if (root.TryGetProperty("dependencies", out JsonElement deps))
                     foreach (JsonProperty p in deps.EnumerateObject()) b.dependencies[p.Name] = p.Value.EnumerateArray().Select(e => e.GetString()).ToArray();
             }
+            else if (root.TryGetProperty("states", out JsonElement states))
+                b.assets.Add(new RuntimeAnimatorController { name = main, states = states.EnumerateObject().ToDictionary(s => s.Name, s => s.Value.EnumerateObject().ToDictionary(v => v.Name, v => v.Value.GetSingle())) });
             else b.assets.Add(AssetLoader.Build(root, main));
             return b;
         }
@@ -130,6 +134,8 @@ namespace UnityEngine
                     if (type == null) { Debug.LogWarning("Prefab " + name + ": no component type " + typeName); continue; }
                     g.AddComponent(type);
                 }
+            if (d.TryGetProperty("stretch", out JsonElement st) && st.GetBoolean() && g.transform is RectTransform rt) { rt.anchorMin = Vector2.zero; rt.anchorMax = new Vector2(1, 1); rt.sizeDelta = Vector2.zero; }
+            if (d.TryGetProperty("position", out JsonElement pos)) g.transform.localPosition = new Vector3(pos[0].GetSingle(), pos[1].GetSingle(), 0);
             if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
             if (d.TryGetProperty("children", out JsonElement ch))
                 foreach (JsonElement c in ch.EnumerateArray()) Build(c, "GameObject", g.transform);

@@ -211,15 +211,108 @@ namespace UnityEngine.EventSystems
     }
     public abstract class BaseRaycaster : UIBehaviour { }
 
-    // Raycasts hit nothing: there is no rendered UI; the host raises UI events by calling the components directly.
+    // Pointer input as Unity's StandaloneInputModule gives it: the host's first touch, else the mouse's left button, goes to
+    // the topmost raycast target under it (down, up, click, exit, begin drag / drag / end drag), each to the nearest
+    // GameObject up the hierarchy that handles it. A Graphic's screen rect is its RectTransform's rect around its offset
+    // from its root Canvas, which covers the screen; the topmost is the highest canvas sortingOrder, then the last drawn.
     public class EventSystem : UIBehaviour
     {
         static readonly List<EventSystem> systems = new List<EventSystem>();
-        public static EventSystem current { get { systems.RemoveAll(s => s == null); return systems.Count > 0 ? systems[0] : null; } set { } }
+        public static EventSystem current { get { systems.RemoveAll(s => s == null); return systems.Count > 0 ? systems[0] : null; } set { if (value != null) { systems.Remove(value); systems.Insert(0, value); } } }
         protected override void OnEnable() { systems.Add(this); }
         protected override void OnDisable() { systems.Remove(this); }
-        public bool IsPointerOverGameObject() { return false; }
-        public bool IsPointerOverGameObject(int pointerId) { return false; }
+        public bool IsPointerOverGameObject() { return Raycast(PointerPosition()) != null; }
+        public bool IsPointerOverGameObject(int pointerId) { return IsPointerOverGameObject(); }
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { raycastResults.Clear(); }
+
+        GameObject hovered, pressed, clicked, dragged;
+        bool wasDown, wasTouch, dragging;
+        Vector2 last, pressPosition;
+
+        static Vector2 PointerPosition() { return Input.touchCount > 0 ? Input.GetTouch(0).position : (Vector2)Input.mousePosition; }
+
+        void Update()
+        {
+            if (current != this) return;
+            bool touch = Input.touchCount > 0, down = touch || Input.GetMouseButton(0);
+            Vector2 position = PointerPosition();
+            if (!down && !wasDown && position == last && hovered == null) return;
+            var data = new PointerEventData(this) { position = position, delta = position - last };
+            GameObject hit = touch || !wasTouch ? Raycast(position) : null;
+            GameObject exit = Handler<IPointerExitHandler>(hovered);
+            if (exit != null && exit != Handler<IPointerExitHandler>(hit)) Execute<IPointerExitHandler>(exit, h => h.OnPointerExit(data));
+            hovered = hit;
+            if (down && !wasDown)
+            {
+                pressPosition = position;
+                pressed = Execute<IPointerDownHandler>(Handler<IPointerDownHandler>(hit), h => h.OnPointerDown(data));
+                clicked = Handler<IPointerClickHandler>(hit);
+                dragged = Handler<IDragHandler>(hit);
+            }
+            else if (down && dragged != null && position != last)
+            {
+                if (!dragging && (position - pressPosition).magnitude >= 10)
+                {
+                    dragging = true;
+                    Execute<IBeginDragHandler>(Handler<IBeginDragHandler>(dragged), h => h.OnBeginDrag(data));
+                }
+                if (dragging) Execute<IDragHandler>(dragged, h => h.OnDrag(data));
+            }
+            else if (!down && wasDown)
+            {
+                Execute<IPointerUpHandler>(pressed, h => h.OnPointerUp(data));
+                if (!dragging && clicked != null && clicked == Handler<IPointerClickHandler>(Raycast(position))) Execute<IPointerClickHandler>(clicked, h => h.OnPointerClick(data));
+                if (dragging) Execute<IEndDragHandler>(Handler<IEndDragHandler>(dragged), h => h.OnEndDrag(data));
+                pressed = clicked = dragged = null;
+                dragging = false;
+            }
+            wasDown = down; wasTouch = touch; last = position;
+        }
+
+        static GameObject Handler<T>(GameObject g)
+        {
+            for (Transform t = g == null ? null : g.transform; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.GetComponents(typeof(T)))
+                    if (!(c is Behaviour b) || b.isActiveAndEnabled) return t.gameObject;
+            return null;
+        }
+        static GameObject Execute<T>(GameObject g, Action<T> call)
+        {
+            if (g == null) return null;
+            foreach (Component c in g.GetComponents(typeof(T))) if (c) call((T)(object)c);
+            return g;
+        }
+
+        // The topmost Graphic under the screen point that takes raycasts.
+        internal static GameObject Raycast(Vector2 position)
+        {
+            GameObject best = null;
+            int bestOrder = int.MinValue;
+            foreach (GameObject root in World.Roots()) Walk(root.transform, position, ref best, ref bestOrder);
+            return best;
+        }
+        static void Walk(Transform t, Vector2 position, ref GameObject best, ref int bestOrder)
+        {
+            if (!t.gameObject.activeInHierarchy) return;
+            CanvasGroup group = t.GetComponent<CanvasGroup>();
+            if (group != null && !group.blocksRaycasts) return;
+            UI.Graphic g = t.GetComponent<UI.Graphic>();
+            if (g != null && g.raycastTarget && g.isActiveAndEnabled && t is RectTransform rt && ScreenRect(rt).Contains(position)
+                && (!(g is UI.Image image) || image.IsRaycastLocationValid(position, t.GetComponentInParent<Camera>())))
+            {
+                int order = 0;
+                for (Transform p = t; p != null; p = p.parent) { Canvas c = p.GetComponent<Canvas>(); if (c != null && (c.overrideSorting || !(p.parent is RectTransform))) { order = c.sortingOrder; break; } }
+                if (order >= bestOrder) { best = t.gameObject; bestOrder = order; }
+            }
+            foreach (Transform child in t.children.ToArray()) Walk(child, position, ref best, ref bestOrder);
+        }
+        internal static Rect ScreenRect(RectTransform rt)
+        {
+            Transform root = rt;
+            for (Transform p = rt; p != null; p = p.parent) if (p.GetComponent<Canvas>() != null) root = p;
+            Vector3 d = rt.position - root.position;
+            Rect r = rt.rect;
+            return new Rect(Screen.width / 2f + d.x + r.x, Screen.height / 2f + d.y + r.y, r.width, r.height);
+        }
     }
 }
