@@ -18,6 +18,7 @@ namespace GameServer
     ///   distribution/client/{ver}.zip         client assembly update
     ///   distribution/resources/{max}_{p}.zip.info   12-byte records [ver u32][4 ignored][size u32]
     ///   distribution/resources/{v}_{p}.zip    resource patch of version v
+    ///   subpackage/Bundles/{p}/ui/{panel}/{file}.prefab.assetbundle   a panel the package does not hold (UIManager downloads it)
     /// CdnFolder.Write builds such a folder.
     /// </summary>
     public class Cdn : IDisposable

@@ -130,7 +130,9 @@ namespace UnityEngine.UI
             get { return t; }
             set { string n = value ?? ""; if (n == t) return; t = n; if (textComponent != null) textComponent.text = n; onValueChanged.Invoke(t); }
         }
-        public Text textComponent { get; set; }
+        Text tc;
+        // Unity's serialized reference; by default the child "Text", as Unity's InputField is made.
+        public Text textComponent { get { if (tc == null) { Transform t = transform.Find("Text"); tc = t == null ? null : t.GetComponent<Text>(); } return tc; } set { tc = value; } }
         public virtual void OnPointerClick(PointerEventData eventData) { }
     }
     public class Dropdown : Selectable, IPointerClickHandler

@@ -90,6 +90,7 @@ namespace Game.Tests
                 Assert.True(Shown("LoadingTipPanel"));
                 Assert.True(host.RunUntil(() => Shown("FashionNewPanel"), 10), string.Join("\n", host.Log));
                 Assert.False(Shown("LoadingTipPanel"));
+                Assert.False(CameraManager.Instance.main.enabled);              // a full-screen panel
                 Assert.True(File.Exists(Path.Combine(host.PersistentPath, "Bundles", GameHost.Platform, "ui", "fashionnewpanel", "fashionnewpanel_item.prefab.assetbundle")));
                 Assert.Equal(new[] { "fashionnewpanel_item" }, UIManager.Instance.GetSubskin("FashionNewPanel"));
             }
@@ -108,6 +109,26 @@ namespace Game.Tests
                 PutOnCdn(host, "FashionNewPanel", "FashionNewPanel_Item");
                 UIManager.Instance.ShowPanel("FashionNewPanel");
                 Assert.True(host.RunUntil(() => Shown("FashionNewPanel"), 10), string.Join("\n", host.Log));
+            }
+        }
+
+        [Fact]
+        public void PreloadedPanel_IsCreatedHidden_LoadingPanelClone_OutlivesTheScene()
+        {
+            using (GameHost host = WorldTests.BootToWorld())
+            {
+                UIPanel preloaded = UIManager.Instance.GetPanel("CameraCullingPanel");    // resource_preloading_config, stage 0
+                Assert.NotNull(preloaded);
+                Assert.False(preloaded.gameObject.activeSelf);
+
+                Transform loading = UIManager.Instance.ShowPanel("LoadingPanel").transform;
+                UIManager.Instance.CloneLoadingPanel();
+                Host.Frame();
+                Assert.Null(UIManager.Instance.GetPanel("LoadingPanel"));
+                Assert.Equal("LoadingPanelClone", loading.root.name);
+                UIManager.Instance.DestoryLoadingPanel();
+                Host.Frame();
+                Assert.True(loading == null);
             }
         }
 

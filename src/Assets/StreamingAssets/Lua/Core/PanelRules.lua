@@ -7,6 +7,8 @@ PanelRules.donotReleaseDict = { ["AutoFindPathPanel"] = 1 }
 -- 常驻界面: 不记录以便释放
 PanelRules.residentDict = { ["HotfixPanel"] = 1, ["RegisterPanel"] = 1, ["LoadingPanel"] = 1, ["LoadingTipPanel"] = 1,
                             ["DownloadGainGiftPanel"] = 1, ["ToastPanel"] = 1, ["MainPanel"] = 1 }
+-- 全屏界面: 打开时关闭主摄像机, 隐藏主界面事件
+PanelRules.fullScreenDict = { ["FashionNewPanel"] = 1 }
 -- 功能开放等级
 PanelRules.openLevel = {}
 
@@ -19,7 +21,7 @@ function PanelRules.IsDestroy(panelName) return false end
 function PanelRules.IsElseQueuePanel(panelName) return false end
 function PanelRules.IsShowDownLoadPanel(panelName) return false end
 function PanelRules.IsAsync(panelName) return false end
-function PanelRules.IsActive(panelName) return false end
+function PanelRules.IsActive(panelName) return PanelRules.fullScreenDict[panelName] ~= nil end
 function PanelRules.IsRecordLastForBlackBg(panelName) return true end
 function PanelRules.IsRecordLastForRelease(panelName)
     return PanelRules.residentDict[panelName] == nil and PanelRules.donotReleaseDict[panelName] == nil
