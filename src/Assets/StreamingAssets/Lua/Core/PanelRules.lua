@@ -6,7 +6,7 @@ local PanelRules = {}
 PanelRules.donotReleaseDict = { ["AutoFindPathPanel"] = 1 }
 -- 常驻界面: 不记录以便释放
 PanelRules.residentDict = { ["HotfixPanel"] = 1, ["RegisterPanel"] = 1, ["LoadingPanel"] = 1, ["LoadingTipPanel"] = 1,
-                            ["DownloadGainGiftPanel"] = 1, ["ToastPanel"] = 1, ["MainPanel"] = 1 }
+                            ["DownloadGainGiftPanel"] = 1, ["MainPanel"] = 1 }
 -- 全屏界面: 打开时关闭主摄像机, 隐藏主界面事件
 PanelRules.fullScreenDict = { ["FashionNewPanel"] = 1 }
 -- 功能开放等级
