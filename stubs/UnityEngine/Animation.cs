@@ -9,11 +9,7 @@ namespace UnityEngine
     {
         public float length { get; set; }
     }
-    public class RuntimeAnimatorController : Object
-    {
-        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
-        internal Dictionary<string, Dictionary<string, float>> states;     // state → "Component.property" → end value
-    }
+    public class RuntimeAnimatorController : Object { public AnimationClip[] animationClips { get; set; } = new AnimationClip[0]; }
     public class AnimatorOverrideController : RuntimeAnimatorController
     {
         readonly Dictionary<string, AnimationClip> overrides = new Dictionary<string, AnimationClip>();
@@ -53,14 +49,7 @@ namespace UnityEngine
         public void Play(string stateName, int layer, float normalizedTime)
         {
             states[Math.Max(layer, 0)] = new AnimatorStateInfo { name = stateName, normalizedTime = normalizedTime };
-            // The state's end values are set at once (e.g. UIPanelAlpha's "Alpha0" sets the CanvasGroup's alpha to 0).
-            if (runtimeAnimatorController?.states != null && runtimeAnimatorController.states.TryGetValue(stateName, out Dictionary<string, float> values))
-                foreach (KeyValuePair<string, float> v in values)
-                {
-                    int dot = v.Key.LastIndexOf('.');
-                    Component c = GetComponent(AssetLoader.FindType(v.Key.Substring(0, dot)));
-                    if (c != null) c.GetType().GetProperty(v.Key.Substring(dot + 1)).SetValue(c, v.Value);
-                }
+            (runtimeAnimatorController as StateValuesController)?.Apply(stateName, this);
         }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return states.TryGetValue(layerIndex, out AnimatorStateInfo s) ? s : new AnimatorStateInfo(); }
         public T[] GetBehaviours<T>() where T : StateMachineBehaviour

@@ -5,8 +5,6 @@
 //   { "name": "HotfixPanel", "active": true, "tag": "Untagged",
 //     "components": [ "RectTransform", "UnityEngine.UI.Text" ],
 //     "children": [ { "name": "Fill", ... } ] }
-// "stretch": true anchors a RectTransform to fill its parent; "position": [x, y] is its anchoredPosition. An animator controller is { "states": { "Alpha0":
-// { "CanvasGroup.alpha": 0 } } }: each state's end values of the animated object's component properties.
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
 // game's); use the full name when a short one is ambiguous.
 //
@@ -17,6 +15,9 @@
 //                                         { "assets": [ descriptions... ], "dependencies": { "bundle": ["other bundle", ...] } }
 //                                         (the dependencies answer AssetBundleManifest.GetAllDependencies).
 // A missing description gives an empty GameObject named after the asset; other types give a blank object of that type.
+// A child's "stretch": true anchors its RectTransform to fill the parent; "position": [x, y] is its anchoredPosition.
+// An animator controller file (e.g. Animations/UIPanelAlpha.controller) is { "states": { "Alpha0": { "CanvasGroup.alpha": 0 } } }:
+// the end values each state gives the animated object's component properties (StateValuesController).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -71,7 +72,7 @@ namespace UnityEngine
                     foreach (JsonProperty p in deps.EnumerateObject()) b.dependencies[p.Name] = p.Value.EnumerateArray().Select(e => e.GetString()).ToArray();
             }
             else if (root.TryGetProperty("states", out JsonElement states))
-                b.assets.Add(new RuntimeAnimatorController { name = main, states = states.EnumerateObject().ToDictionary(s => s.Name, s => s.Value.EnumerateObject().ToDictionary(v => v.Name, v => v.Value.GetSingle())) });
+                b.assets.Add(new StateValuesController { name = main, values = states.EnumerateObject().ToDictionary(s => s.Name, s => s.Value.EnumerateObject().ToDictionary(v => v.Name, v => v.Value.GetSingle())) });
             else b.assets.Add(AssetLoader.Build(root, main));
             return b;
         }
@@ -96,6 +97,22 @@ namespace UnityEngine
     {
         internal AssetBundle bundle;
         public string[] GetAllDependencies(string assetBundleName) { return bundle.dependencies.TryGetValue(assetBundleName, out string[] d) ? d : new string[0]; }
+    }
+
+    // A controller whose states set end values at once: Animator.Play(state) sets them on the animated object's components.
+    internal sealed class StateValuesController : RuntimeAnimatorController
+    {
+        internal Dictionary<string, Dictionary<string, float>> values;     // state → "Component.property" → end value
+        internal void Apply(string state, Animator animator)
+        {
+            if (!values.TryGetValue(state, out Dictionary<string, float> set)) return;
+            foreach (KeyValuePair<string, float> v in set)
+            {
+                int dot = v.Key.LastIndexOf('.');
+                Component c = animator.GetComponent(AssetLoader.FindType(v.Key.Substring(0, dot)));
+                if (c != null) c.GetType().GetProperty(v.Key.Substring(dot + 1)).SetValue(c, v.Value);
+            }
+        }
     }
 
     internal static class AssetLoader
@@ -134,9 +151,9 @@ namespace UnityEngine
                     if (type == null) { Debug.LogWarning("Prefab " + name + ": no component type " + typeName); continue; }
                     g.AddComponent(type);
                 }
+            if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
             if (d.TryGetProperty("stretch", out JsonElement st) && st.GetBoolean() && g.transform is RectTransform rt) { rt.anchorMin = Vector2.zero; rt.anchorMax = new Vector2(1, 1); rt.sizeDelta = Vector2.zero; }
             if (d.TryGetProperty("position", out JsonElement pos)) g.transform.localPosition = new Vector3(pos[0].GetSingle(), pos[1].GetSingle(), 0);
-            if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
             if (d.TryGetProperty("children", out JsonElement ch))
                 foreach (JsonElement c in ch.EnumerateArray()) Build(c, "GameObject", g.transform);
             return g;
