@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Hosting;
 using UnityEngine.UI;
@@ -246,10 +247,11 @@ namespace Game.Tests
                 string mapInfo = Path.Combine(host.StreamingAssets, "Lua", "Configs", "map", "map_info.lua");
                 File.WriteAllText(mapInfo, File.ReadAllText(mapInfo).Replace("is_monster_disabled = 0", "is_monster_disabled = 1"));
                 host.Server.World.master.props[RolePropertyType.FACTION_ID] = 1;
-                host.Server.World.roles[0].props[RolePropertyType.FACTION_ID] = 1;
+                GameServer.World.Role monster = host.Server.World.roles.First(r => r.type == 2);
+                monster.props[RolePropertyType.FACTION_ID] = 1;
                 host.BootToLoginScreen();
-                Assert.True(host.RunUntil(() => RoleManager.Instance.nearbyMonsters != null && RoleManager.Instance.nearbyMonsters.Count > 0), string.Join("\n", host.Log));
-                Transform bubble = RoleManager.Instance.nearbyMonsters[0].transform.Find("Canvas/Bubble");
+                Assert.True(host.RunUntil(() => RoleManager.Instance.nearbyMonsters != null && RoleManager.Instance.GetRole(monster.guid) != null), string.Join("\n", host.Log));
+                Transform bubble = RoleManager.Instance.GetRole(monster.guid).transform.Find("Canvas/Bubble");
                 Assert.True(host.RunUntil(() => bubble.gameObject.activeSelf, 8f), string.Join("\n", host.Log));
                 Assert.Equal("今天天气不错", bubble.Find("MsgTxt").GetComponent<TextMesh>().text);
             }
