@@ -24,16 +24,18 @@ namespace GameServer
     public class Cdn : IDisposable
     {
         private readonly TcpListener listener;
-        private readonly string root;
+        protected readonly string root;
         private readonly Action<string> log;
+        private readonly string tag;
 
         public int Port { get; private set; }
         public string Url { get { return "http://" + ((IPEndPoint)listener.LocalEndpoint).Address + ":" + Port + "/"; } }
 
-        public Cdn(string root, IPAddress address, int port, Action<string> log)
+        public Cdn(string root, IPAddress address, int port, Action<string> log, string tag = "[cdn]")
         {
             this.root = Path.TrimEndingDirectorySeparator(Path.GetFullPath(root)) + Path.DirectorySeparatorChar;
             this.log = log ?? (s => { });
+            this.tag = tag;
             listener = new TcpListener(address, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -58,15 +60,22 @@ namespace GameServer
             {
                 try
                 {
-                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                    // Latin-1 keeps one char a byte, so a posted body is read by its Content-Length.
+                    StreamReader reader = new StreamReader(stream, Encoding.Latin1);
                     string request = reader.ReadLine();
-                    while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                    int length = 0;
+                    for (string line = reader.ReadLine(); !string.IsNullOrEmpty(line); line = reader.ReadLine())
+                        if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(line.Substring(15).Trim());
+                    char[] posted = new char[length];
+                    for (int read = 0; read < length;) read += Math.Max(1, reader.Read(posted, read, length - read));
                     string[] parts = (request ?? string.Empty).Split(' ');
                     string path = parts.Length > 1 ? Uri.UnescapeDataString(parts[1].Split('?')[0]).TrimStart('/') : string.Empty;
                     string file = Path.GetFullPath(Path.Combine(root, path));
-                    bool found = parts[0] == "GET" && file.StartsWith(root) && File.Exists(file);
-                    byte[] body = found ? File.ReadAllBytes(file) : new byte[0];
-                    log("[cdn] GET /" + path + (found ? " 200 " + body.Length + " bytes" : " 404"));
+                    byte[] body = parts[0] == "POST" ? Post(path, Encoding.UTF8.GetString(Encoding.Latin1.GetBytes(posted)))
+                        : parts[0] == "GET" && file.StartsWith(root) && File.Exists(file) ? File.ReadAllBytes(file) : null;
+                    bool found = body != null;
+                    body = body ?? new byte[0];
+                    log(tag + " " + parts[0] + " /" + path + (found ? " 200 " + body.Length + " bytes" : " 404"));
                     string head = (found ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Type: application/octet-stream\r\nContent-Length: "
                         + body.Length + "\r\nConnection: close\r\n\r\n";
                     byte[] headBytes = Encoding.ASCII.GetBytes(head);
@@ -76,6 +85,9 @@ namespace GameServer
                 catch (Exception e) { log("[cdn] " + e.Message); }
             }
         }
+
+        /// <summary>The answer to a POST of the form body to the path; null: 404 (the CDN takes no posts).</summary>
+        protected virtual byte[] Post(string path, string body) { return null; }
 
         public void Dispose()
         {
