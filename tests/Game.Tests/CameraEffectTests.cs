@@ -10,26 +10,6 @@ namespace Game.Tests
     /// the quality rule (J17); in the game booted from EntranceScene into the map the server stand-in names.
     public class CameraEffectTests
     {
-        // Boots into the world (mapID: the map the server stand-in puts the master in) and waits until the scene's entry
-        // callback has run: the camera is back in its follow mode after the loading panel closed (2 s after entering).
-        static GameHost BootToWorld(uint mapID = 1001)
-        {
-            GameHost host = new GameHost();
-            try
-            {
-                host.Server.World.mapID = mapID;
-                host.BootToLoginScreen();
-                if (!host.RunUntil(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.GetRole(host.Server.World.roles[0].guid) != null))
-                    throw new InvalidOperationException(string.Join("\n", host.Log));
-                return host;
-            }
-            catch (Exception)
-            {
-                host.Dispose();
-                throw;
-            }
-        }
-
         static void RunFor(GameHost host, float seconds)
         {
             float end = Time.time + seconds;
@@ -41,7 +21,7 @@ namespace Game.Tests
         [Fact]
         public void FollowCamera_FollowsTheWalkingMaster_MouseDragOrbitsAroundHim()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 RunFor(host, 3);
                 Master master = RoleManager.Instance.master;
@@ -71,7 +51,7 @@ namespace Game.Tests
         [Fact]
         public void Shake_OfASkill_TiltsTheCameraForItsTime_ThenItSettlesBack()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 RunFor(host, 3);
                 Vector3 rest = MainCamera.forward;
@@ -87,7 +67,7 @@ namespace Game.Tests
         [Fact]
         public void SceneIntro_PlaysTheScenesCameraWithRolesHidden_ThenHandsTheFollowCameraBack()
         {
-            using (GameHost host = BootToWorld(1002))
+            using (GameHost host = WorldTests.BootToWorld(1002))
             {
                 Assert.True(host.RunUntil(() => MainCamera.parent != null && MainCamera.parent.name == "Camera001"), string.Join("\n", host.Log));
                 GameObject target = GameObject.Find("Camera001.Target");
@@ -116,7 +96,7 @@ namespace Game.Tests
         [Fact]
         public void BossIntro_OnTheBossArrival_ShowsBossStoryPanelFromItsCamera_ThenRestoresCameraAndAutoFight()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 RunFor(host, 3);
                 UserProto002008 boss = new UserProto002008();
@@ -150,7 +130,7 @@ namespace Game.Tests
         [Fact]
         public void SetRoleVisible_False_ClearsTheRoleLayersOnly_TrueRestoresTheMask()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 int mask = CameraManager.Instance.camCullingMask;
                 CameraManager.Instance.SetRoleVisible(false);
@@ -164,7 +144,7 @@ namespace Game.Tests
         [Fact]
         public void Effect_PlayedAtAPoint_IsRecycledToThePoolAfterItsParticleTime_AndReused()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 Vector3 point = new Vector3(52, 1, 42);
                 Transform effect = EffectManager.Instance.PlayEffect("buff/fight_sc_roll1", point, Quaternion.identity);
@@ -186,7 +166,7 @@ namespace Game.Tests
         [Fact]
         public void Preload_TheFirstLoadingCachesTheConfiguredEffect_AndTheMapsWorldBoss()
         {
-            using (GameHost host = BootToWorld(1002))
+            using (GameHost host = WorldTests.BootToWorld(1002))
             {
                 Assert.NotNull(AssetLoader.GetCache<GameObject>("Effects/buff/fight_sc_roll1.prefab"));    // resource_preloading_config, stage 5
                 Assert.NotNull(AssetLoader.GetCache<GameObject>("Boss/30001.prefab"));                    // the world boss born on map 1002
@@ -196,7 +176,7 @@ namespace Game.Tests
         [Fact]
         public void LowFps_SeveralChecksInARow_LowersTheQualityStepByStep_LayersFollow_SavedLevelKept_ThirdShowsCameraCullingPanel()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 float frameDelta = Host.FrameDelta;
                 try
@@ -224,7 +204,7 @@ namespace Game.Tests
         [Fact]
         public void EffectRules_StopBeforeTheAsyncLoadEndsLeavesNothing_ReleaseAllEmptiesThePool()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 // Not shipped: loaded asynchronously under an "AsyncEffect" holder after its dependency (the bundle manifest names
                 // one) is downloaded from the CDN; stopped meanwhile, nothing plays when the download ends.

@@ -13,22 +13,6 @@ namespace Game.Tests
     /// goes back through the login screen.
     public class ReconnectTests
     {
-        static GameHost BootToWorld()
-        {
-            GameHost host = new GameHost();
-            try
-            {
-                host.BootToLoginScreen();
-                if (!host.RunUntil(InWorld(host))) throw new InvalidOperationException(string.Join("\n", host.Log));
-                return host;
-            }
-            catch (Exception)
-            {
-                host.Dispose();
-                throw;
-            }
-        }
-
         static Func<bool> InWorld(GameHost host)
         {
             return () => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.master != null
@@ -40,12 +24,6 @@ namespace Game.Tests
             UIManager.Instance.GetPanel(panel).transform.Find(button).GetComponent<Button>().onClick.Invoke();
         }
 
-        static string Toast()
-        {
-            UIPanel toast = UIManager.Instance.GetPanel("ToastPanel");
-            return toast != null && toast.visible ? toast.transform.Find("MsgTxt").GetComponent<Text>().text : null;
-        }
-
         static int Count<T>(GameHost host)
         {
             return host.Server.Received.Count(m => m.Message is T);
@@ -54,7 +32,7 @@ namespace Game.Tests
         [Fact]
         public void GatewayDrops_ReloginPanelShows_ReconnectWithReloginKey_BackInMapWithRoles()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 string key = ServerVar.reloginKey;
                 Master master = RoleManager.Instance.master;
@@ -78,7 +56,7 @@ namespace Game.Tests
         [Fact]
         public void ThreeUnansweredHeartbeats_ShowReloginPanel_ReconnectRestartsNetworkCheck_NotReachableShowsItAgain()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 host.Server.AnswerHeartbeats = false;
                 int beats = Count<UserProto001011>(host);
@@ -98,13 +76,13 @@ namespace Game.Tests
         [Fact]
         public void UnknownReloginKey_IsRefused_ClientStaysOutOfTheWorld()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 host.Server.DropClients();
                 Assert.True(host.RunUntil(() => UIManager.Instance.IsShow("ReloginPanel")), string.Join("\n", host.Log));
                 ServerVar.reloginKey = "unknown";
                 Click("ReloginPanel", "ReconnectBtn");
-                Assert.True(host.RunUntil(() => Toast() == LanguageUtil.Get("loginError3")), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => WorldTests.Toast() == LanguageUtil.Get("loginError3")), string.Join("\n", host.Log));
                 Host.RunFor(1f);
                 System.Threading.Thread.Sleep(200);
                 Assert.Equal(1, Count<UserProto001009>(host));
@@ -115,7 +93,7 @@ namespace Game.Tests
         [Fact]
         public void OnRelogin_GoesThroughReLoginModule_ToRegisterPanel_AndIntoTheWorldAgain()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 host.Server.DropClients();
                 Assert.True(host.RunUntil(() => UIManager.Instance.IsShow("ReloginPanel")), string.Join("\n", host.Log));

@@ -16,23 +16,6 @@ namespace Game.Tests
     /// called from the booted game's Lua.
     public class SdkTests
     {
-        internal static GameHost BootToWorld()
-        {
-            GameHost host = new GameHost();
-            try
-            {
-                host.BootToLoginScreen();
-                if (!host.RunUntil(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.master != null))
-                    throw new InvalidOperationException(string.Join("\n", host.Log));
-                return host;
-            }
-            catch (Exception)
-            {
-                host.Dispose();
-                throw;
-            }
-        }
-
         static object[] Lua(string chunk)
         {
             return Global.luaEnv.DoString(chunk);
@@ -58,7 +41,7 @@ namespace Game.Tests
         [Fact]
         public void Pay_SendsOrderRequest_GatewayAnswersAnOrder_NothingIsPaid()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 UserProto015100 order = null;
                 ProtocolUtil.Register("015100", bc => order = ProtocolUtil.Deserialize<UserProto015100>(bc));   // after GameModule's own
@@ -77,7 +60,7 @@ namespace Game.Tests
         [Fact]
         public void SubmitRoleAndExit_ReachTheJavaStandIn_WithTheRole_ExitWithoutSdkQuits()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 SDKPlatform.UseSdk = true;      // the SDK path, as a package with the SDK takes it
                 try
@@ -105,7 +88,7 @@ namespace Game.Tests
         [Fact]
         public void LowMemoryCallback_ReleasesTheOpenedPanels()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 Lua("CS.UIManager.Instance:ShowPanel('ToastPanel', 'low memory'); CS.UIManager.Instance:HidePanel('ToastPanel')");
                 Assert.NotNull(UIManager.Instance.GetPanel("ToastPanel"));
@@ -117,7 +100,7 @@ namespace Game.Tests
         [Fact]
         public void Rebate_NoRecordAnswersFalse_ARecordAnswersTrue_GetAwardTakesIt()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 Lua(@"function Check() checked = nil; CS.TestRebate.CheckAward(function(ok) checked = ok end) end
                       Check()");
@@ -143,7 +126,7 @@ namespace Game.Tests
         [Fact]
         public void Rebate_AReplyNotJsonOrWithRetcode0_AnswersFalse()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 foreach (string reply in new[] { "<html>busy</html>", "{\"retcode\":\"0\",\"dest_server_id\":\"2\",\"gold\":\"300\"}" })
                 {
@@ -183,7 +166,7 @@ namespace Game.Tests
         [Fact]
         public void Avatar_UploadIsStoredOnTheWebCenter_AndDownloadsAgain()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 PhotoUtil.filePath = ResourceManager.PersistentPath;    // read once a process; this boot's folder
                 byte[] png = { 0x89, (byte)'P', (byte)'N', (byte)'G', 1, 2, 3, 250 };

@@ -39,7 +39,7 @@ namespace Game.Tests
         [Fact]
         public void RecordUploadDownloadPlay_CompleteThroughTheReplacement_EachLuaCallbackCalled()
         {
-            using (GameHost host = SdkTests.BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 Lua(Handlers);
                 string fileID = Record(host, 2f);
@@ -59,7 +59,7 @@ namespace Game.Tests
         [Fact]
         public void PlayingAnUnknownFileId_FailsThroughTheDownloadError_AndPlaysNothing()
         {
-            using (GameHost host = SdkTests.BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 Lua(Handlers);
                 Lua("vm:PlayReocrdFile('no-such-file', true)");
@@ -73,7 +73,7 @@ namespace Game.Tests
         [Fact]
         public void AutoPlayQueue_PlaysInOrder_AndClearAutoPlayEmptiesIt()
         {
-            using (GameHost host = SdkTests.BootToWorld())
+            using (GameHost host = WorldTests.BootToWorld())
             {
                 Lua(Handlers);
                 string[] ids = { Record(host, 0.5f), Record(host, 0.5f), Record(host, 0.5f) };

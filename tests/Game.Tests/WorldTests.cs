@@ -19,11 +19,12 @@ namespace Game.Tests
             return host.Server.Received.Where(m => m.Port == port).Select(m => m.Message).OfType<T>().FirstOrDefault();
         }
 
-        internal static GameHost BootToWorld()
+        internal static GameHost BootToWorld(uint mapID = 1001)
         {
             GameHost host = new GameHost();
             try
             {
+                host.Server.World.mapID = mapID;      // the map the server stand-in puts the master in
                 host.BootToLoginScreen();
                 if (!host.RunUntil(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.GetRole(host.Server.World.roles[0].guid) != null))
                     throw new InvalidOperationException(string.Join("\n", host.Log));
@@ -36,7 +37,7 @@ namespace Game.Tests
             }
         }
 
-        static string Toast()
+        internal static string Toast()
         {
             UIPanel toast = UIManager.Instance.GetPanel("ToastPanel");
             return toast != null && toast.visible ? toast.transform.Find("MsgTxt").GetComponent<Text>().text : null;
