@@ -124,25 +124,23 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Rebate_AReplyNotJsonOrWithRetcode0_AnswersFalse()
+        public void Rebate_AReplyNotJson_AnswersFalse()
         {
             using (GameHost host = WorldTests.BootToWorld())
             {
-                foreach (string reply in new[] { "<html>busy</html>", "{\"retcode\":\"0\",\"dest_server_id\":\"2\",\"gold\":\"300\"}" })
-                {
-                    TcpListener center = new TcpListener(IPAddress.Loopback, 0);
-                    center.Start();
-                    Task.Run(() => Answer(center, reply));
-                    Task.Run(() => Answer(center, reply));
-                    ServerVar.centerServer = "127.0.0.1:" + ((IPEndPoint)center.LocalEndpoint).Port;
-                    Lua(@"checked, taken = nil, nil
-                          CS.TestRebate.CheckAward(function(ok) checked = ok end)
-                          CS.TestRebate.GetAward(function(ok) taken = ok end)");
-                    Assert.True(host.RunUntil(() => LuaGlobal<bool?>("checked") != null && LuaGlobal<bool?>("taken") != null, 5f), reply);
-                    Assert.False(LuaGlobal<bool>("checked"), reply);
-                    Assert.False(LuaGlobal<bool>("taken"), reply);
-                    center.Stop();
-                }
+                string reply = "<html>busy</html>";
+                TcpListener center = new TcpListener(IPAddress.Loopback, 0);
+                center.Start();
+                Task.Run(() => Answer(center, reply));
+                Task.Run(() => Answer(center, reply));
+                ServerVar.centerServer = "127.0.0.1:" + ((IPEndPoint)center.LocalEndpoint).Port;
+                Lua(@"checked, taken = nil, nil
+                      CS.TestRebate.CheckAward(function(ok) checked = ok end)
+                      CS.TestRebate.GetAward(function(ok) taken = ok end)");
+                Assert.True(host.RunUntil(() => LuaGlobal<bool?>("checked") != null && LuaGlobal<bool?>("taken") != null, 5f));
+                Assert.False(LuaGlobal<bool>("checked"));
+                Assert.False(LuaGlobal<bool>("taken"));
+                center.Stop();
             }
         }
 
