@@ -90,10 +90,13 @@ namespace Game.Tests
         {
             using (GameHost host = WorldTests.BootToWorld())
             {
-                Lua("CS.UIManager.Instance:ShowPanel('ToastPanel', 'low memory'); CS.UIManager.Instance:HidePanel('ToastPanel')");
+                Lua(@"CS.UIManager.Instance:ShowPanel('ToastPanel', 'low memory'); CS.UIManager.Instance:HidePanel('ToastPanel')
+                      CS.UIManager.Instance:ShowPanel('AutoFindPathPanel'); CS.UIManager.Instance:HidePanel('AutoFindPathPanel')");
                 Assert.NotNull(UIManager.Instance.GetPanel("ToastPanel"));
                 GameObject.Find("SDKInterface").GetComponent<SDKInterface>().SDKCallback_OnLowMemory(string.Empty);
                 Assert.Null(UIManager.Instance.GetPanel("ToastPanel"));
+                Assert.NotNull(UIManager.Instance.GetPanel("AutoFindPathPanel"));     // PanelRules: not released
+                Assert.NotNull(UIManager.Instance.GetPanel("MainPanel"));             // resident
             }
         }
 

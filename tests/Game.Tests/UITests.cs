@@ -61,11 +61,6 @@ namespace Game.Tests
                 Assert.Null(UIManager.Instance.GetPanel("GatherPanel"));
                 Assert.NotNull(UIManager.Instance.GetPanel("AutoFindPathPanel"));
                 Assert.True(Shown("MainPanel"));
-
-                UIManager.Instance.AutoRelease();                                 // low memory: every recorded panel goes
-                Assert.Null(UIManager.Instance.GetPanel("DebugPanel"));
-                Assert.NotNull(UIManager.Instance.GetPanel("AutoFindPathPanel"));
-                Assert.NotNull(UIManager.Instance.GetPanel("MainPanel"));
             }
         }
 
