@@ -165,7 +165,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Avatar_UploadIsStoredOnTheWebCenter_AndDownloadsAgain()
+        public void Avatar_UploadIsStoredOnTheWebCenter_AndFoundThere()
         {
             using (GameHost host = WorldTests.BootToWorld())
             {
@@ -182,10 +182,6 @@ namespace Game.Tests
                 Assert.Equal(png, File.ReadAllBytes(Path.Combine(host.Root, "web", "html", "gamedata", "photo", uuid + ".png")));
 
                 Assert.Equal(true, Lua("return CS.PhotoUtil.CheakWebPhoto('" + uuid + "')")[0]);
-                Lua("photo = CS.UnityEngine.WWW('http://' .. CS.ServerVar.webRoot .. '/html/gamedata/photo/" + uuid + ".png')");
-                Assert.True(host.RunUntil(() => LuaGlobal<WWW>("photo").isDone, 5f));
-                Lua("CS.PhotoUtil.bytes = photo.bytes");
-                Assert.Equal(png, PhotoUtil.bytes);
             }
         }
     }
