@@ -43,17 +43,30 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Mount_PropertySeatsBodyOnGuadianZq_ClearingTakesItOff()
+        public void Mount_PropertySeatsBodyOnGuadianZq_RidesWithTheMountedActions_ClearingTakesItOff()
         {
             using (GameHost host = BootToWorld())
             {
                 Master master = RoleManager.Instance.master;
+                Animator animator = master.body.GetComponent<Animator>();
+                animator.runtimeAnimatorController = new RuntimeAnimatorController();     // the model's controller (no art)
+                animator.avatar = new Avatar();
                 Props(host, master.uuid, (PlayerPropertyType.MOUNT, 1));
-                Assert.True(host.RunUntil(() => master.hasMount && master.realBody != master.body && master.body.parent == master.realBody.Find("guadian_zq"), 10), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => master.hasMount && master.realBody != master.body && master.body.parent == master.realBody.Find("guadian_zq")
+                    && ((MountLogic)master.GetLogic(LogicType.Mount)).mountActionType == MountActionType.Ride, 10), string.Join("\n", host.Log));
                 Transform mount = master.realBody;
                 Assert.Equal("Mounts/mount_001.prefab", ((MountLogic)master.GetLogic(LogicType.Mount)).modelUrl);     // mount_proto 1's res_id
+                Assert.Equal(ActionType.ZQ_IDLE, master.CurAction);
+                Assert.True(master.MoveTo(master.position + new Vector3(3, 0, 0)));
+                Assert.Equal(ActionType.ZQ_MOVING, master.CurAction);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE, 5));
+                Assert.Equal(ActionType.ZQ_IDLE, master.CurAction);
+
                 Props(host, master.uuid, (PlayerPropertyType.MOUNT, 0));
-                Assert.True(host.RunUntil(() => !master.hasMount && master.body.parent == master.transform && mount == null, 10), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => !master.hasMount && master.CurAction == ActionType.ZQ_DOWN, 5), master.CurAction);
+                Assert.True(host.RunUntil(() => master.body.parent == master.transform && mount == null, 10), string.Join("\n", host.Log));
+                Assert.True(master.MoveTo(master.position + new Vector3(3, 0, 0)));
+                Assert.Equal(ActionType.MOVING, master.CurAction);
             }
         }
 
@@ -174,30 +187,6 @@ namespace Game.Tests
                 float start = Time.time;
                 Assert.True(host.RunUntil(() => Flat(partner.position, master.position) < 0.01f, 5));
                 Assert.True(Time.time - start < 0.5f, "pulled, not walked: " + (Time.time - start));     // FollowLogic checks every 0.3 s
-            }
-        }
-
-        [Fact]
-        public void Mounted_IdleAndRunUseTheMountedActions_OnFootWhenDismounted()
-        {
-            using (GameHost host = BootToWorld())
-            {
-                Master master = RoleManager.Instance.master;
-                Animator animator = master.body.GetComponent<Animator>();
-                animator.runtimeAnimatorController = new RuntimeAnimatorController();     // the model's controller (no art)
-                animator.avatar = new Avatar();
-                Props(host, master.uuid, (PlayerPropertyType.MOUNT, 1));
-                Assert.True(host.RunUntil(() => master.hasMount && ((MountLogic)master.GetLogic(LogicType.Mount)).mountActionType == MountActionType.Ride, 10), string.Join("\n", host.Log));
-                Assert.Equal(ActionType.ZQ_IDLE, master.CurAction);
-                Assert.True(master.MoveTo(master.position + new Vector3(3, 0, 0)));
-                Assert.Equal(ActionType.ZQ_MOVING, master.CurAction);
-                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE, 5));
-                Assert.Equal(ActionType.ZQ_IDLE, master.CurAction);
-
-                Props(host, master.uuid, (PlayerPropertyType.MOUNT, 0));
-                Assert.True(host.RunUntil(() => !master.hasMount && master.CurAction == ActionType.ZQ_DOWN, 5), master.CurAction);
-                Assert.True(master.MoveTo(master.position + new Vector3(3, 0, 0)));
-                Assert.Equal(ActionType.MOVING, master.CurAction);
             }
         }
 
