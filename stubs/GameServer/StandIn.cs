@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: starts the CDN, login server and gateway stand-ins on loopback and stops them.
+// Stand-in for the game's servers: starts the CDN, login server, gateway and web center stand-ins on loopback and stops them.
 using System;
 using System.Net;
 

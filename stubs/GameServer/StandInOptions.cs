@@ -1,11 +1,11 @@
-// Stand-in for the game's servers: the settings the CDN, login server and gateway stand-ins start with.
+// Stand-in for the game's servers: the settings the CDN, login server, gateway and web center stand-ins start with.
 using System;
 
 namespace GameServer
 {
     public class StandInOptions
     {
-        public string Address = "127.0.0.1";    // the address all three listen on (and the gateway address 001002 gives)
+        public string Address = "127.0.0.1";    // the address all of them listen on (and the gateway address 001002 gives)
         public string CdnRoot;                  // folder the CDN serves; null = no CDN
         public int CdnPort;                     // 0 = a free port (see StandIn.Cdn.Port)
         public string WebRoot;                  // folder the web center stores avatars in; null = no web center
