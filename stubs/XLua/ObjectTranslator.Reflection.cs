@@ -112,6 +112,8 @@ namespace XLua
         /// <summary>
         /// Calls the first overload whose parameters take the Lua arguments from start on; a first pass wants
         /// Lua integers for int/long and Lua floats for double/float, a second pass takes any numeric parameter.
+        /// As in xLua, `out` parameters take no Lua argument, a `params` array takes the remaining ones, and the
+        /// values of `out`/`ref` parameters are returned after the result.
         /// </summary>
         int Invoke(IntPtr L, MethodBase[] candidates, object target, int start, string name)
         {
@@ -122,8 +124,19 @@ namespace XLua
             {
                 ParameterInfo[] ps = m.GetParameters();
                 object[] args = new object[ps.Length];
+                int idx = start;
                 for (int i = 0; i < ps.Length; i++)
-                    args[i] = i < count ? GetObject(L, start + i, ps[i].ParameterType) : ps[i].DefaultValue;
+                {
+                    Type t = ps[i].ParameterType.IsByRef ? ps[i].ParameterType.GetElementType() : ps[i].ParameterType;
+                    if (ps[i].IsOut) args[i] = t.IsValueType ? Activator.CreateInstance(t) : null;
+                    else if (IsParams(ps, i))
+                    {
+                        Array rest = Array.CreateInstance(t.GetElementType(), Math.Max(0, start + count - idx));
+                        for (int j = 0; j < rest.Length; j++) rest.SetValue(GetObject(L, idx++, t.GetElementType()), j);
+                        args[i] = rest;
+                    }
+                    else args[i] = idx < start + count ? GetObject(L, idx++, t) : ps[i].DefaultValue;
+                }
                 object result;
                 try
                 {
@@ -134,27 +147,47 @@ namespace XLua
                     return LuaAPI.luaL_error(L, "c# exception:" + e.InnerException);
                 }
                 MethodInfo method = m as MethodInfo;
-                if (method != null && method.ReturnType == typeof(void)) return 0;
-                PushAny(L, result);
-                return 1;
+                int pushed = 0;
+                if (method == null || method.ReturnType != typeof(void)) { PushAny(L, result); pushed++; }
+                for (int i = 0; i < ps.Length; i++)
+                    if (ps[i].ParameterType.IsByRef) { PushAny(L, args[i]); pushed++; }
+                return pushed;
             }
             return LuaAPI.luaL_error(L, "invalid arguments to " + name);
         }
 
+        static bool IsParams(ParameterInfo[] ps, int i)
+        {
+            return i == ps.Length - 1 && ps[i].IsDefined(typeof(ParamArrayAttribute), false);
+        }
+
         bool Matches(IntPtr L, ParameterInfo[] ps, int start, int count, bool strict)
         {
-            if (count > ps.Length) return false;
+            int idx = start, end = start + count;
             for (int i = 0; i < ps.Length; i++)
             {
                 Type t = ps[i].ParameterType;
-                if (i >= count) { if (!ps[i].IsOptional) return false; }
-                else if (t.IsByRef || !Assignable(L, start + i, t)) return false;
-                else if (strict && Native.lua_type(L, start + i) == (int)LuaTypes.LUA_TNUMBER)
+                if (ps[i].IsOut) continue;
+                if (t.IsByRef) t = t.GetElementType();
+                if (IsParams(ps, i))
                 {
-                    Type u = Nullable.GetUnderlyingType(t) ?? t;
-                    bool integer = Native.lua_isinteger(L, start + i) != 0;
-                    if (integer ? !(u == typeof(int) || u == typeof(long) || u.IsEnum) : !(u == typeof(double) || u == typeof(float))) return false;
+                    for (; idx < end; idx++) if (!Accepts(L, idx, t.GetElementType(), strict)) return false;
+                    return true;
                 }
+                if (idx >= end) { if (!ps[i].IsOptional) return false; }
+                else if (!Accepts(L, idx++, t, strict)) return false;
+            }
+            return idx >= end;
+        }
+
+        bool Accepts(IntPtr L, int idx, Type t, bool strict)
+        {
+            if (!Assignable(L, idx, t)) return false;
+            if (strict && Native.lua_type(L, idx) == (int)LuaTypes.LUA_TNUMBER)
+            {
+                Type u = Nullable.GetUnderlyingType(t) ?? t;
+                bool integer = Native.lua_isinteger(L, idx) != 0;
+                if (integer ? !(u == typeof(int) || u == typeof(long) || u.IsEnum) : !(u == typeof(double) || u == typeof(float))) return false;
             }
             return true;
         }

@@ -2,7 +2,12 @@
 local Command = {}
 
 function Command.QuitGameAlert() CS.UnityEngine.Application.Quit() end
-function Command.UpdateBind(key) end
+function Command.UpdateBind(key)
+    local data = require('Core/DataCenter').Instance
+    local value = data
+    for name in string.gmatch(key, "[^%.]+") do value = value and value[name] end
+    data.binding:UpdateBinding(key, value)
+end
 function Command.GetShieldPrecent() return 0 end
 function Command.GetNPCStateByNPC(npcID) return 0 end
 function Command.IsEscorting() return false end
