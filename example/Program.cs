@@ -61,6 +61,7 @@ static class Program
                     GameObject go = new GameObject(name);
                     if (type != null) go.AddComponent(type);
                 }
+                if (scene.name.StartsWith("map")) MapScene();
             };
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
@@ -71,6 +72,16 @@ static class Program
                 .Select(i => ui.transform.GetChild(i).gameObject).Where(g => g.activeSelf).Select(g => g.name)));
         }
         return 0;
+    }
+
+    // A map scene also holds the ground under Root: the terrain's collider, its top at height 1 where the world's roles stand.
+    static void MapScene()
+    {
+        GameObject ground = new GameObject("Terrain");
+        ground.transform.SetParent(GameObject.Find("Root").transform, false);
+        BoxCollider collider = ground.AddComponent<BoxCollider>();
+        collider.center = new Vector3(0, 0.5f, 0);
+        collider.size = new Vector3(2000, 1, 2000);
     }
 
     static uint Version(string file)

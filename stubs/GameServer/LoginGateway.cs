@@ -44,6 +44,7 @@ namespace GameServer
             public ulong guid;
             public uint createTime;
             public uint firstLoadedSceneTime;
+            public float posX, posY;     // where the master stands (002003 moves it), from the world's start
         }
 
         private readonly TcpListener loginListener;
@@ -178,7 +179,7 @@ namespace GameServer
                     {
                         if (!roles.TryGetValue(account, out session.role))
                         {
-                            session.role = new Role { account = account, guid = nextGuid++, createTime = now };
+                            session.role = new Role { account = account, guid = nextGuid++, createTime = now, posX = world.master.posX, posY = world.master.posY };
                             roles.Add(account, session.role);
                         }
                     }
@@ -195,7 +196,7 @@ namespace GameServer
                     World.Master m = world.master;
                     Send(session, 1010, 0, new UserProto001010 { loginType = session.loginType, roleGuid = session.role.guid,
                         roleName = session.role.account, career = m.career, level = m.level, curExp = m.exp, curHP = m.hp,
-                        maxHp = m.maxHp, mapID = world.mapID, curPosX = m.posX, curPosY = m.posY, curPosHeight = m.height,
+                        maxHp = m.maxHp, mapID = world.mapID, curPosX = session.role.posX, curPosY = session.role.posY, curPosHeight = m.height,
                         serverUnixTime = now, firstLoadedSceneTime = session.role.firstLoadedSceneTime });
                     break;
                 case 1011:
@@ -217,6 +218,10 @@ namespace GameServer
                     Send(session, 1044, 0, new UserProto001044 { serverUnixTime = now });
                     break;
                 case 2003:
+                    if (session.role == null) return;
+                    UserProto002003 move = (UserProto002003)msg;
+                    session.role.posX = move.destPosX;
+                    session.role.posY = move.destPosY;
                     break;
                 default:
                     log("[gateway] not answered: " + msgId.ToString("D6"));
@@ -233,7 +238,7 @@ namespace GameServer
             props[7] = m.hp;            // CUR_HP
             props[18] = m.career;       // PlayerPropertyType.CAREER
             props[19] = m.exp;          // CUR_EXP
-            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, m.posX, m.posY, m.height, props);
+            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, role.posX, role.posY, m.height, props);
             data.plrData.plrName = role.account;
             return data;
         }

@@ -84,12 +84,24 @@ namespace Game.Tests
             Host.Logger = (type, message) => { lock (Log) Log.Add((type == LogType.Log ? "" : "[" + type + "] ") + message); };
             // The login scene holds the LoginScene object (the engine has no scene files).
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Login") new GameObject("LoginScene").AddComponent<LoginScene>(); };
-            // The map scene holds the Root object the camera and story objects hang under.
-            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1001") new GameObject("Root"); };
+            // The map scene holds the Root object the camera and story objects hang under, and the ground.
+            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1001") MapScene(); };
             PlayerPrefs.SetString("account", Account);
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
             return this;
+        }
+
+        /// <summary>Map 1001's scene objects: Root with the ground (a collider whose top is at height 1, where the world's
+        /// roles stand).</summary>
+        static void MapScene()
+        {
+            GameObject root = new GameObject("Root");
+            GameObject ground = new GameObject("Terrain");
+            ground.transform.SetParent(root.transform, false);
+            BoxCollider collider = ground.AddComponent<BoxCollider>();
+            collider.center = new Vector3(0, 0.5f, 0);
+            collider.size = new Vector3(2000, 1, 2000);
         }
 
         /// <summary>Boots against a CDN whose versions are the shipped ones and runs until the login screen shows.</summary>

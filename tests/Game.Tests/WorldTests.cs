@@ -19,7 +19,7 @@ namespace Game.Tests
             return host.Server.Received.Where(m => m.Port == port).Select(m => m.Message).OfType<T>().FirstOrDefault();
         }
 
-        static GameHost BootToWorld()
+        internal static GameHost BootToWorld()
         {
             GameHost host = new GameHost();
             try
