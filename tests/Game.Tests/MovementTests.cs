@@ -66,5 +66,67 @@ namespace Game.Tests
                 Assert.True((RoleManager.Instance.master.position - npc.position).magnitude <= 2.1f);
             }
         }
+
+        [Fact]
+        public void Joystick_MoveManualFromLua_MovesRelativeToCamera_SyncsEveryQuarterSecond()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                Vector3 start = master.position;
+                Vector3 right = CameraManager.Instance.main.transform.right;
+                int before = Syncs(host).Length;
+                for (int i = 0; i < 20; i++)
+                {
+                    Assert.True((bool)Global.luaEnv.DoString("return CS.RoleManager.Instance.master:MoveManual(1, 0)")[0]);
+                    Host.Frame();
+                }
+                Vector3 moved = master.position - start;
+                Assert.True(Vector3.Angle(moved, new Vector3(right.x, 0, right.z)) < 1 && moved.magnitude > 2, moved.ToString());
+                Assert.Equal(BehaviourType.MOVING, master.behaviour);
+                Assert.True(host.RunUntil(() => Syncs(host).Count(s => s.moveMode == 2) >= 2), string.Join("\n", host.Log));
+                UserProto002003 last = Syncs(host).Last(s => s.moveMode == 2);
+                Assert.True(Near(new Vector3(last.destPosX, 0, last.destPosY), new Vector3(master.position.x, 0, master.position.z), 1.5f));
+            }
+        }
+
+        [Fact]
+        public void AutoPath_GlobalAutoDataFromLua_WalksToThePoint_DispatchesReach()
+        {
+            using (GameHost host = Enter())
+            {
+                object reached = null;
+                EventManager.Instance.AddEventListener(GlobalEvent.Get("REACH"), p => reached = p);
+                Global.luaEnv.DoString(@"
+                    CS.Global.autoData = CS.CommandStruct('gotoPos', CS.Global.mapID, CS.UnityEngine.Vector3(44, 1, 35), 'spot')
+                    CS.RoleManager.Instance.master:MoveTo(CS.Global.autoData.NextPos)");
+                Assert.True(host.RunUntil(() => reached != null), string.Join("\n", host.Log));
+                Assert.Equal("spot", reached);
+                Assert.True(Near(RoleManager.Instance.master.position, new Vector3(44, 1, 35)));
+                Assert.Null(Global.autoData);
+            }
+        }
+
+        [Fact]
+        public void WalkingIntoJumpPoint_LeapsToItsEnd_SyncsTheLeap_ThenTheAutoPathGoesOn()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                LeapStruct leap = GraphUtil.leapdic["1"];
+                Vector3 beyond = leap.startPos + (leap.startPos - master.position) / 2;       // the straight walk crosses the jump point
+                object reached = null;
+                EventManager.Instance.AddEventListener(GlobalEvent.Get("REACH"), p => reached = p);
+                Global.autoData = new CommandStruct("gotoPos", Global.mapID, beyond, "beyond");
+                master.MoveTo(Global.autoData.NextPos);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.LEAPING), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => master.behaviour != BehaviourType.LEAPING));     // the same frame walks on a step
+                Assert.True(Near(master.position, leap.endPos, 0.5f), master.position.ToString());
+                Assert.Contains(Syncs(host), s => s.moveMode == 4 && s.jumpId == leap.id && s.destPosX == leap.endPos.x && s.destPosY == leap.endPos.z);
+                Assert.True(host.RunUntil(() => reached != null), string.Join("\n", host.Log));
+                Assert.True(Near(master.position, beyond));
+                Assert.False(Global.disableManual);
+            }
+        }
     }
 }

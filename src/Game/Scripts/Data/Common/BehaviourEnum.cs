@@ -6,6 +6,7 @@ public class BehaviourEnum {
   public const int BE_SKILL = BehaviourType.SKILL;
   public const int BE_STRIKE = BehaviourType.STRIKE;
   public const int BE_DIE = BehaviourType.DEATH;
-  public const int BE_JUMP = BehaviourType.JUMP;
+  // Master's jump is the leap: leaving it gives input back (Master.ExitBehaviour), as the leap took it (MasterMoveLogic.StartLeap)
+  public const int BE_JUMP = BehaviourType.LEAPING;
   public const int BE_GATHER = BehaviourType.GATHER;
 }
