@@ -73,6 +73,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ObjectUtil_CreateItemGroup_FromLua_CreatesAFewEachFrameThenCallsBack()
+        {
+            using (GameHost host = new GameHost().BootToLoginScreen())
+            {
+                Transform parent = (Transform)Global.luaEnv.DoString(@"
+                    local source = CS.UnityEngine.GameObject('Source')
+                    local parent = CS.UnityEngine.GameObject('Grid').transform
+                    done, created = 0, {}
+                    CS.ObjectUtil.CreateItemGroup(source.transform, parent, true, 'Item{0}', 1, 5, 2,
+                        function() done = done + 1 end, function(i) created[#created + 1] = i end)
+                    return parent")[0];
+                Host.Frame();
+                Assert.Equal(2, parent.childCount);
+                Assert.True(host.RunUntil(() => Global.luaEnv.Global.Get<int>("done") == 1, 1));
+                Assert.Equal(5, parent.childCount);
+                Assert.Equal("Item5", parent.GetChild(4).name);
+                Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Array.ConvertAll(Global.luaEnv.DoString("return table.unpack(created)"), Convert.ToInt32));
+            }
+        }
+
+        [Fact]
         public void SummonDrawing_DragInRangeDrawsAndReleaseCaptures_OutOfRangeAddsNoPoint()
         {
             using (GameHost host = WorldTests.BootToWorld())
