@@ -49,6 +49,7 @@ namespace UnityEngine
         public void Play(string stateName, int layer, float normalizedTime)
         {
             states[Math.Max(layer, 0)] = new AnimatorStateInfo { name = stateName, normalizedTime = normalizedTime };
+            (runtimeAnimatorController as StateValuesController)?.Apply(stateName, this);
         }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return states.TryGetValue(layerIndex, out AnimatorStateInfo s) ? s : new AnimatorStateInfo(); }
         public T[] GetBehaviours<T>() where T : StateMachineBehaviour

@@ -16,6 +16,9 @@
 //                                         { "assets": [ descriptions... ], "dependencies": { "bundle": ["other bundle", ...] } }
 //                                         (the dependencies answer AssetBundleManifest.GetAllDependencies).
 // A missing description gives an empty GameObject named after the asset; other types give a blank object of that type.
+// A child's "stretch": true anchors its RectTransform to fill the parent; "position": [x, y] is its anchoredPosition.
+// An animator controller file (e.g. Animations/UIPanelAlpha.controller) is { "states": { "Alpha0": { "CanvasGroup.alpha": 0 } } }:
+// the end values each state gives the animated object's component properties (StateValuesController).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -69,6 +72,8 @@ namespace UnityEngine
                 if (root.TryGetProperty("dependencies", out JsonElement deps))
                     foreach (JsonProperty p in deps.EnumerateObject()) b.dependencies[p.Name] = p.Value.EnumerateArray().Select(e => e.GetString()).ToArray();
             }
+            else if (root.TryGetProperty("states", out JsonElement states))
+                b.assets.Add(new StateValuesController { name = main, values = states.EnumerateObject().ToDictionary(s => s.Name, s => s.Value.EnumerateObject().ToDictionary(v => v.Name, v => v.Value.GetSingle())) });
             else b.assets.Add(AssetLoader.Build(root, main));
             return b;
         }
@@ -93,6 +98,22 @@ namespace UnityEngine
     {
         internal AssetBundle bundle;
         public string[] GetAllDependencies(string assetBundleName) { return bundle.dependencies.TryGetValue(assetBundleName, out string[] d) ? d : new string[0]; }
+    }
+
+    // A controller whose states set end values at once: Animator.Play(state) sets them on the animated object's components.
+    internal sealed class StateValuesController : RuntimeAnimatorController
+    {
+        internal Dictionary<string, Dictionary<string, float>> values;     // state → "Component.property" → end value
+        internal void Apply(string state, Animator animator)
+        {
+            if (!values.TryGetValue(state, out Dictionary<string, float> set)) return;
+            foreach (KeyValuePair<string, float> v in set)
+            {
+                int dot = v.Key.LastIndexOf('.');
+                Component c = animator.GetComponent(AssetLoader.FindType(v.Key.Substring(0, dot)));
+                if (c != null) c.GetType().GetProperty(v.Key.Substring(dot + 1)).SetValue(c, v.Value);
+            }
+        }
     }
 
     internal static class AssetLoader
@@ -133,6 +154,8 @@ namespace UnityEngine
                     if (c.ValueKind == JsonValueKind.Object) Set(added, c);
                 }
             if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
+            if (d.TryGetProperty("stretch", out JsonElement st) && st.GetBoolean() && g.transform is RectTransform rt) { rt.anchorMin = Vector2.zero; rt.anchorMax = new Vector2(1, 1); rt.sizeDelta = Vector2.zero; }
+            if (d.TryGetProperty("position", out JsonElement pos)) g.transform.localPosition = new Vector3(pos[0].GetSingle(), pos[1].GetSingle(), 0);
             if (d.TryGetProperty("children", out JsonElement ch))
                 foreach (JsonElement c in ch.EnumerateArray()) Build(c, "GameObject", g.transform);
             return g;
