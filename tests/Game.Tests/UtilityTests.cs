@@ -31,6 +31,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ConfigUtil_AdvanceKeyedByShape_TowerPositions_KartingRotationNearANode()
+        {
+            using (GameHost host = new GameHost().BootToLoginScreen())
+            {
+                Assert.Equal("wing_001", ConfigUtil.GetAdvance<ConfigWingStruct>("1").model_id);
+                Assert.Null(ConfigUtil.GetAdvance<ConfigWingStruct>("404"));
+                Assert.Equal(1, ConfigUtil.buildingTowerPosList[0].pos_index);
+                Assert.Equal(90f, ConfigUtil.GetKartingNodeRotation(new Vector3(10.5f, 0, 9.5f)).eulerAngles.y, 3);
+                Assert.Equal(Quaternion.identity, ConfigUtil.GetKartingNodeRotation(new Vector3(12, 0, 10)));
+            }
+        }
+
+        [Fact]
         public void MapUtil_PositionToRatioAndBack_DataCenterLevel_BindingReachesItsListener()
         {
             using (GameHost host = WorldTests.BootToWorld())
