@@ -93,15 +93,31 @@ namespace Game.Tests
         }
 
         /// <summary>Map 1001's scene objects: Root with the ground (a collider whose top is at height 1, where the world's
-        /// roles stand).</summary>
+        /// roles stand), and the story glide juqing/juqing01 of scene_glide_config: its trigger _01, its landing _02 and
+        /// the master model's glide actor (an animator with one clip, the camera Camera001 looking at Camera001.Target).</summary>
         static void MapScene()
         {
             GameObject root = new GameObject("Root");
-            GameObject ground = new GameObject("Terrain");
-            ground.transform.SetParent(root.transform, false);
-            BoxCollider collider = ground.AddComponent<BoxCollider>();
-            collider.center = new Vector3(0, 0.5f, 0);
-            collider.size = new Vector3(2000, 1, 2000);
+            BoxCollider ground = Child(root, "Terrain", Vector3.zero).AddComponent<BoxCollider>();
+            ground.center = new Vector3(0, 0.5f, 0);
+            ground.size = new Vector3(2000, 1, 2000);
+            GameObject glide = Child(new GameObject("juqing"), "juqing01", new Vector3(40, 1, 46));
+            BoxCollider trigger = Child(glide, "juqing01_01", new Vector3(40, 1, 46)).AddComponent<BoxCollider>();
+            trigger.center = new Vector3(0, 3, 0);
+            trigger.size = new Vector3(2, 6, 2);
+            Child(glide, "juqing01_02", new Vector3(30, 1, 60));
+            GameObject actor = Child(glide, "char_zhanshi_002@glide", new Vector3(40, 1, 46));
+            actor.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { new AnimationClip { length = 2 } } };
+            Child(actor, "Camera001", new Vector3(36, 6, 40));
+            Child(actor, "Camera001.Target", new Vector3(40, 1, 46));
+        }
+
+        static GameObject Child(GameObject parent, string name, Vector3 position)
+        {
+            GameObject child = new GameObject(name);
+            child.transform.SetParent(parent.transform, false);
+            child.transform.position = position;
+            return child;
         }
 
         /// <summary>Boots against a CDN whose versions are the shipped ones and runs until the login screen shows.</summary>

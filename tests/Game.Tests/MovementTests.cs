@@ -128,5 +128,26 @@ namespace Game.Tests
                 Assert.False(Global.disableManual);
             }
         }
+
+        [Fact]
+        public void WalkingIntoStoryGlide_LooksThroughTheActorsCamera_LandsTheMaster_SendsGlideId()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                StoryJumpInfoStruct glide = ConfigUtil.Get<StoryJumpInfoStruct>("1");
+                Vector3 trigger = new Vector3(glide.src_pos_x, glide.src_pos_y, glide.src_pos_z);
+                Vector3 landing = new Vector3(glide.dst_pos_x, glide.dst_pos_y, glide.dst_pos_z);
+                master.MoveTo(trigger + (trigger - master.position) / 4);
+                Assert.True(host.RunUntil(() => host.Server.Received.Any(m => m.Message is UserProto002053)), string.Join("\n", host.Log));
+                Assert.Equal((uint)glide.glide_id, host.Server.Received.Select(m => m.Message).OfType<UserProto002053>().Single().glideConfigID);
+                Assert.True(Near(master.position, landing), master.position.ToString());
+                Assert.Equal("Camera001", CameraManager.Instance.main.transform.parent.name);
+                Assert.True(Global.disableManual);
+                Assert.True(host.RunUntil(() => !Global.isStoryJumping));      // the actor's clip has played
+                Assert.Equal("Root", CameraManager.Instance.main.transform.parent.name);
+                Assert.False(Global.disableManual);
+            }
+        }
     }
 }

@@ -1,4 +1,4 @@
--- 剧情跳跃点
+-- 剧情跳跃点: 场景 juqing/juqingNN 的触发点 (src_pos) 与落点 (dst_pos), x/y/z 同 Unity
 return {
-    ["1"] = { id = 1, glide_id = 1, src_map_id = 1002, dst_pos_x = 50, dst_pos_y = 1, dst_pos_z = 50, trans_effect = 1 },
+    ["1"] = { glide_id = 1, map_id = 1001, src_pos_x = 40, src_pos_y = 1, src_pos_z = 46, dst_pos_x = 30, dst_pos_y = 1, dst_pos_z = 60, trans_effect = "" },
 }
