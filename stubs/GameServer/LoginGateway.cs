@@ -223,6 +223,14 @@ namespace GameServer
                     session.role.posX = move.destPosX;
                     session.role.posY = move.destPosY;
                     break;
+                case 2037:      // the roll jump: the master lands where it asked, on the world's ground
+                    if (session.role == null) return;
+                    UserProto002037 jump = (UserProto002037)msg;
+                    session.role.posX = jump.destPosX;
+                    session.role.posY = jump.destPosY;
+                    Send(session, 2038, 0, new UserProto002038 { objectGuid = session.role.guid, destPosX = jump.destPosX,
+                        destPosY = jump.destPosY, destPosHeight = world.master.height });
+                    break;
                 default:
                     log("[gateway] not answered: " + msgId.ToString("D6"));
                     break;

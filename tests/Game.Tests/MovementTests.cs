@@ -149,5 +149,21 @@ namespace Game.Tests
                 Assert.False(Global.disableManual);
             }
         }
+
+        [Fact]
+        public void RollJumpFromLua_AsksTheServer_RollsForwardToTheAnsweredPoint()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                Vector3 expected = master.position + master.body.forward.normalized * 6f;
+                Global.luaEnv.DoString("CS.RoleManager.Instance.master:Jump()");
+                Assert.True(Global.isJumping);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.JUMP), string.Join("\n", host.Log));
+                UserProto002037 asked = host.Server.Received.Select(m => m.Message).OfType<UserProto002037>().Single();
+                Assert.True(Near(new Vector3(asked.destPosX, 1, asked.destPosY), expected));
+                Assert.True(host.RunUntil(() => Near(master.position, expected), 1), master.position.ToString());
+            }
+        }
     }
 }
