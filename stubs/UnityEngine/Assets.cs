@@ -3,10 +3,11 @@
 //
 // Prefab description (JSON):
 //   { "name": "HotfixPanel", "active": true, "tag": "Untagged",
-//     "components": [ "RectTransform", "UnityEngine.UI.Text" ],
+//     "components": [ "RectTransform", "UnityEngine.UI.Text", { "type": "BoxCollider", "fields": { "isTrigger": true, "size": [2, 4, 2] } } ],
 //     "children": [ { "name": "Fill", ... } ] }
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
-// game's); use the full name when a short one is ambiguous.
+// game's); use the full name when a short one is ambiguous. "fields" sets public properties and fields: booleans, numbers,
+// strings, and arrays of 3 numbers for a Vector3.
 //
 // Where descriptions are looked up:
 //   Resources.Load("UI/HotfixPanel")   -> <Host.ResourcesPath>/UI/HotfixPanel.json (an extension on the path is dropped);
@@ -125,10 +126,12 @@ namespace UnityEngine
             if (d.TryGetProperty("components", out JsonElement comps))
                 foreach (JsonElement c in comps.EnumerateArray())
                 {
-                    string typeName = c.GetString();
+                    string typeName = c.ValueKind == JsonValueKind.String ? c.GetString() : Str(c, "type");
                     Type type = FindType(typeName);
                     if (type == null) { Debug.LogWarning("Prefab " + name + ": no component type " + typeName); continue; }
-                    g.AddComponent(type);
+                    Component comp = g.AddComponent(type);
+                    if (c.ValueKind == JsonValueKind.Object && c.TryGetProperty("fields", out JsonElement f))
+                        foreach (JsonProperty p in f.EnumerateObject()) Set(comp, p.Name, p.Value);
                 }
             if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
             if (d.TryGetProperty("children", out JsonElement ch))
@@ -136,6 +139,16 @@ namespace UnityEngine
             return g;
         }
         static string Str(JsonElement d, string key) { return d.ValueKind == JsonValueKind.Object && d.TryGetProperty(key, out JsonElement v) ? v.GetString() : null; }
+        static void Set(Component c, string member, JsonElement v)
+        {
+            PropertyInfo p = c.GetType().GetProperty(member);
+            FieldInfo f = p == null ? c.GetType().GetField(member) : null;
+            Type type = p?.PropertyType ?? f?.FieldType;
+            if (type == null) { Debug.LogWarning(c.GetType().Name + " has no field " + member); return; }
+            object value = type == typeof(bool) ? v.GetBoolean() : type == typeof(string) ? v.GetString()
+                : type == typeof(Vector3) ? new Vector3(v[0].GetSingle(), v[1].GetSingle(), v[2].GetSingle()) : System.Convert.ChangeType(v.GetDouble(), type);
+            if (p != null) p.SetValue(c, value); else f.SetValue(c, value);
+        }
 
         static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
         internal static Type FindType(string n)

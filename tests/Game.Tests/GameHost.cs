@@ -85,22 +85,23 @@ namespace Game.Tests
             // The login scene holds the LoginScene object (the engine has no scene files).
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Login") new GameObject("LoginScene").AddComponent<LoginScene>(); };
             // The map scene holds the Root object the camera and story objects hang under, and the ground.
-            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1001") MapScene(); };
+            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name.StartsWith("map")) MapScene(scene.name); };
             PlayerPrefs.SetString("account", Account);
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
             return this;
         }
 
-        /// <summary>Map 1001's scene objects: Root with the ground (a collider whose top is at height 1, where the world's
-        /// roles stand), and the story glide juqing/juqing01 of scene_glide_config: its trigger _01, its landing _02 and
+        /// <summary>A map scene's objects: Root with the ground (a collider whose top is at height 1, where the world's
+        /// roles stand); map 1001 also holds the story glide juqing/juqing01 of scene_glide_config: its trigger _01, its landing _02 and
         /// the master model's glide actor (an animator with one clip, the camera Camera001 looking at Camera001.Target).</summary>
-        static void MapScene()
+        static void MapScene(string name)
         {
             GameObject root = new GameObject("Root");
             BoxCollider ground = Child(root, "Terrain", Vector3.zero).AddComponent<BoxCollider>();
             ground.center = new Vector3(0, 0.5f, 0);
             ground.size = new Vector3(2000, 1, 2000);
+            if (name != "map1001") return;
             GameObject glide = Child(new GameObject("juqing"), "juqing01", new Vector3(40, 1, 46));
             BoxCollider trigger = Child(glide, "juqing01_01", new Vector3(40, 1, 46)).AddComponent<BoxCollider>();
             trigger.center = new Vector3(0, 3, 0);

@@ -165,5 +165,29 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => Near(master.position, expected), 1), master.position.ToString());
             }
         }
+
+        [Fact]
+        public void TowerPointOnMap2185_EmptyPointOffersTheTowerChoice_BuiltTowerShowsItsFireRange()
+        {
+            using (GameHost host = new GameHost())
+            {
+                host.Server.World.mapID = 2185;
+                host.BootToLoginScreen();
+                bool entered = false;
+                EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
+                Assert.True(host.RunUntil(() => entered && !Global.disableManual), string.Join("\n", host.Log));
+                Master master = RoleManager.Instance.master;
+                BuildingTowerPosStruct point = ConfigUtil.buildingTowerPosList[0];
+                Transform fireRange = GameObject.Find("EmptyBuildingTowers").transform.Find("Pos1/FireRange");
+                master.MoveTo(new Vector3(point.pos_x, master.position.y, point.pos_y));
+                Assert.True(host.RunUntil(() => UIManager.Instance.IsShow("JMDLDefTowerSelectPanel")), string.Join("\n", host.Log));
+                Assert.Equal(0, fireRange.childCount);
+
+                Global.luaEnv.DoString("require('Core/UICommand').builtTowers[" + point.pos_index + "] = true");
+                EventManager.Instance.DispatchEvent(GlobalEvent.Get("DEF_TOWER_MOD"));
+                Assert.True(host.RunUntil(() => fireRange.childCount > 0), string.Join("\n", host.Log));
+                Assert.False(UIManager.Instance.IsShow("JMDLDefTowerSelectPanel"));
+            }
+        }
     }
 }

@@ -4,4 +4,9 @@ return {
                  clipping_plane = 100, scene_hang = "", hang_type = 1, is_auto_pick = 1, is_mirror = 0,
                  scene_camera_type = 0, camera_params = { 45, 10, 12, 30, 0 },
                  is_monster_disabled = 0, no_delay_close = 0, same_faction_fight_word = 0, special_scene_show_player_info = 0 },
+    ["2185"] = { map_id = 2185, type = 2, sub_type = 0, unity_scene = "map2185", scene_effect = "", enter_min_level = 1, monster_points = { { 55, 1, 52 } },
+                 clipping_plane = 100, scene_hang = "", hang_type = 1, is_auto_pick = 1, is_mirror = 0,
+                 scene_camera_type = 0, camera_params = { 45, 10, 12, 30, 0 },
+                 is_monster_disabled = 0, no_delay_close = 0, same_faction_fight_word = 0, special_scene_show_player_info = 0 },
 }
+
