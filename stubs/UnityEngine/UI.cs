@@ -211,15 +211,34 @@ namespace UnityEngine.EventSystems
     }
     public abstract class BaseRaycaster : UIBehaviour { }
 
-    // Raycasts hit nothing: there is no rendered UI; the host raises UI events by calling the components directly.
+    // Raycasts hit the active raycast-target Graphics whose rect holds the point, the UI's world units taken as screen
+    // pixels (an overlay canvas); the host raises UI events by calling the components directly.
     public class EventSystem : UIBehaviour
     {
         static readonly List<EventSystem> systems = new List<EventSystem>();
         public static EventSystem current { get { systems.RemoveAll(s => s == null); return systems.Count > 0 ? systems[0] : null; } set { } }
         protected override void OnEnable() { systems.Add(this); }
         protected override void OnDisable() { systems.Remove(this); }
-        public bool IsPointerOverGameObject() { return false; }
-        public bool IsPointerOverGameObject(int pointerId) { return false; }
-        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { raycastResults.Clear(); }
+        public bool IsPointerOverGameObject() { return IsPointerOverGameObject(-1); }
+        public bool IsPointerOverGameObject(int pointerId)
+        {
+            var hits = new List<RaycastResult>();
+            RaycastAll(new PointerEventData(this) { position = Input.mousePosition }, hits);
+            return hits.Count > 0;
+        }
+        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)
+        {
+            raycastResults.Clear();
+            Vector2 p = eventData.position;
+            foreach (GameObject g in World.Objects())
+                foreach (Component c in g.comps)
+                    if (c is UI.Graphic graphic && graphic.raycastTarget && graphic.isActiveAndEnabled && graphic.rectTransform != null)
+                    {
+                        Rect r = graphic.rectTransform.rect;
+                        Vector3 a = graphic.transform.TransformPoint(new Vector3(r.x, r.y, 0)), b = graphic.transform.TransformPoint(new Vector3(r.x + r.width, r.y + r.height, 0));
+                        if (p.x >= Math.Min(a.x, b.x) && p.x <= Math.Max(a.x, b.x) && p.y >= Math.Min(a.y, b.y) && p.y <= Math.Max(a.y, b.y))
+                            raycastResults.Add(new RaycastResult { gameObject = g, worldPosition = new Vector3(p.x, p.y, 0) });
+                    }
+        }
     }
 }

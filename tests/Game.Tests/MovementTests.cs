@@ -189,5 +189,44 @@ namespace Game.Tests
                 Assert.False(UIManager.Instance.IsShow("JMDLDefTowerSelectPanel"));
             }
         }
+
+        [Fact]
+        public void Refused_ClickOnUi_ClickWhileUnclickable_MovesOfADeadMaster()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                Vector3 start = master.position, target = start + new Vector3(4, 0, 3);
+                Action stays = () =>
+                {
+                    for (int i = 0; i < 10; i++) Host.Frame();
+                    Assert.Equal(start, master.position);
+                    Assert.NotEqual(BehaviourType.MOVING, master.behaviour);
+                };
+
+                // A widget of the main panel under the pointer takes the click.
+                GameObject widget = new GameObject("Widget");
+                widget.AddComponent<RectTransform>();
+                widget.AddComponent<UnityEngine.UI.Image>();
+                widget.transform.SetParent(UIManager.Instance.GetPanel("MainPanel").transform, false);
+                Vector3 screen = CameraManager.Instance.main.WorldToScreenPoint(target);
+                widget.transform.position = new Vector3(screen.x, screen.y, 0);
+                Click(host, target);
+                stays();
+                UnityEngine.Object.Destroy(widget);
+
+                Global.clickable = false;
+                Click(host, target);
+                stays();
+                Global.clickable = true;
+
+                Assert.True(master.Dead());
+                Click(host, target);
+                Assert.False(master.MoveManual(1, 0));
+                Assert.False(master.MoveTo(target));
+                stays();
+                Assert.DoesNotContain(Syncs(host), s => s.moveMode == 2 || s.moveMode == 3);
+            }
+        }
     }
 }
