@@ -17,12 +17,13 @@ namespace Game.Tests
             GameHost host = WorldTests.BootToWorld();
             bool entered = false;
             EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
-            Assert.True(host.RunUntil(() => entered && !Global.disableManual), string.Join("\n", host.Log));
-            return host;
+            if (host.RunUntil(() => entered && !Global.disableManual)) return host;
+            host.Dispose();     // the next test boots a cold game
+            throw new InvalidOperationException(string.Join("\n", host.Log));
         }
 
         /// A left click (one frame down) at the screen point where the main camera sees the world point.
-        static void Click(GameHost host, Vector3 world)
+        static void Click(Vector3 world)
         {
             Host.MousePosition = CameraManager.Instance.main.WorldToScreenPoint(world);
             Host.MouseButtons[0] = true;
@@ -44,7 +45,7 @@ namespace Game.Tests
             {
                 Master master = RoleManager.Instance.master;
                 Vector3 target = master.position + new Vector3(4, 0, 3);
-                Click(host, target);
+                Click(target);
                 Assert.Equal(BehaviourType.MOVING, master.behaviour);
                 Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE), string.Join("\n", host.Log));
                 Assert.True(Near(master.position, target), master.position.ToString());
@@ -52,7 +53,7 @@ namespace Game.Tests
 
                 // Arrival stopped the agent; the next click walks again.
                 Vector3 next = target + new Vector3(-3, 0, 2);
-                Click(host, next);
+                Click(next);
                 Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE && Near(master.position, next), 5), master.position.ToString());
             }
         }
@@ -65,7 +66,7 @@ namespace Game.Tests
                 Npc npc = (Npc)RoleManager.Instance.GetRole(900002);
                 object requested = null;
                 EventManager.Instance.AddEventListener(GlobalEvent.Get("REQUEST_NPC"), p => requested = p);
-                Click(host, npc.position + Vector3.up);
+                Click(npc.position + Vector3.up);
                 Assert.True(host.RunUntil(() => requested != null), string.Join("\n", host.Log));
                 Assert.Equal("20001", requested);
                 Assert.True((RoleManager.Instance.master.position - npc.position).magnitude <= 2.1f);
@@ -216,17 +217,17 @@ namespace Game.Tests
                 widget.transform.SetParent(UIManager.Instance.GetPanel("MainPanel").transform, false);
                 Vector3 screen = CameraManager.Instance.main.WorldToScreenPoint(target);
                 widget.transform.position = new Vector3(screen.x, screen.y, 0);
-                Click(host, target);
+                Click(target);
                 stays();
                 UnityEngine.Object.Destroy(widget);
 
                 Global.clickable = false;
-                Click(host, target);
+                Click(target);
                 stays();
                 Global.clickable = true;
 
                 Assert.True(master.Dead());
-                Click(host, target);
+                Click(target);
                 Assert.False(master.MoveManual(1, 0));
                 Assert.False(master.MoveTo(target));
                 stays();
