@@ -3,11 +3,11 @@
 //
 // Prefab description (JSON):
 //   { "name": "HotfixPanel", "active": true, "tag": "Untagged",
-//     "components": [ "RectTransform", "UnityEngine.UI.Text", { "type": "BoxCollider", "fields": { "isTrigger": true, "size": [2, 4, 2] } } ],
+//     "components": [ "RectTransform", "UnityEngine.UI.Text", { "type": "ParticleSystem", "duration": 1, "loop": false } ],
 //     "children": [ { "name": "Fill", ... } ] }
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
-// game's); use the full name when a short one is ambiguous. "fields" sets public properties and fields: booleans, numbers,
-// strings, and arrays of 3 numbers for a Vector3.
+// game's); use the full name when a short one is ambiguous. In the object form the other keys set its public properties:
+// numbers, booleans, strings, [x, y, z] for a Vector3, an object for an engine object (e.g. a clip: { "name": "story1", "length": 2.5 }), arrays.
 //
 // Where descriptions are looked up:
 //   Resources.Load("UI/HotfixPanel")   -> <Host.ResourcesPath>/UI/HotfixPanel.json (an extension on the path is dropped);
@@ -16,6 +16,9 @@
 //                                         { "assets": [ descriptions... ], "dependencies": { "bundle": ["other bundle", ...] } }
 //                                         (the dependencies answer AssetBundleManifest.GetAllDependencies).
 // A missing description gives an empty GameObject named after the asset; other types give a blank object of that type.
+// A child's "stretch": true anchors its RectTransform to fill the parent; "position": [x, y] is its anchoredPosition.
+// An animator controller file (e.g. Animations/UIPanelAlpha.controller) is { "states": { "Alpha0": { "CanvasGroup.alpha": 0 } } }:
+// the end values each state gives the animated object's component properties (StateValuesController).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -69,6 +72,8 @@ namespace UnityEngine
                 if (root.TryGetProperty("dependencies", out JsonElement deps))
                     foreach (JsonProperty p in deps.EnumerateObject()) b.dependencies[p.Name] = p.Value.EnumerateArray().Select(e => e.GetString()).ToArray();
             }
+            else if (root.TryGetProperty("states", out JsonElement states))
+                b.assets.Add(new StateValuesController { name = main, values = states.EnumerateObject().ToDictionary(s => s.Name, s => s.Value.EnumerateObject().ToDictionary(v => v.Name, v => v.Value.GetSingle())) });
             else b.assets.Add(AssetLoader.Build(root, main));
             return b;
         }
@@ -93,6 +98,22 @@ namespace UnityEngine
     {
         internal AssetBundle bundle;
         public string[] GetAllDependencies(string assetBundleName) { return bundle.dependencies.TryGetValue(assetBundleName, out string[] d) ? d : new string[0]; }
+    }
+
+    // A controller whose states set end values at once: Animator.Play(state) sets them on the animated object's components.
+    internal sealed class StateValuesController : RuntimeAnimatorController
+    {
+        internal Dictionary<string, Dictionary<string, float>> values;     // state → "Component.property" → end value
+        internal void Apply(string state, Animator animator)
+        {
+            if (!values.TryGetValue(state, out Dictionary<string, float> set)) return;
+            foreach (KeyValuePair<string, float> v in set)
+            {
+                int dot = v.Key.LastIndexOf('.');
+                Component c = animator.GetComponent(AssetLoader.FindType(v.Key.Substring(0, dot)));
+                if (c != null) c.GetType().GetProperty(v.Key.Substring(dot + 1)).SetValue(c, v.Value);
+            }
+        }
     }
 
     internal static class AssetLoader
@@ -126,29 +147,44 @@ namespace UnityEngine
             if (d.TryGetProperty("components", out JsonElement comps))
                 foreach (JsonElement c in comps.EnumerateArray())
                 {
-                    string typeName = c.ValueKind == JsonValueKind.String ? c.GetString() : Str(c, "type");
+                    string typeName = c.ValueKind == JsonValueKind.Object ? Str(c, "type") : c.GetString();
                     Type type = FindType(typeName);
                     if (type == null) { Debug.LogWarning("Prefab " + name + ": no component type " + typeName); continue; }
-                    Component comp = g.AddComponent(type);
-                    if (c.ValueKind == JsonValueKind.Object && c.TryGetProperty("fields", out JsonElement f))
-                        foreach (JsonProperty p in f.EnumerateObject()) Set(comp, p.Name, p.Value);
+                    Component added = g.AddComponent(type);
+                    if (c.ValueKind == JsonValueKind.Object) Set(added, c);
                 }
             if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
+            if (d.TryGetProperty("stretch", out JsonElement st) && st.GetBoolean() && g.transform is RectTransform rt) { rt.anchorMin = Vector2.zero; rt.anchorMax = new Vector2(1, 1); rt.sizeDelta = Vector2.zero; }
+            if (d.TryGetProperty("position", out JsonElement pos)) g.transform.localPosition = new Vector3(pos[0].GetSingle(), pos[1].GetSingle(), 0);
             if (d.TryGetProperty("children", out JsonElement ch))
                 foreach (JsonElement c in ch.EnumerateArray()) Build(c, "GameObject", g.transform);
             return g;
         }
-        static string Str(JsonElement d, string key) { return d.ValueKind == JsonValueKind.Object && d.TryGetProperty(key, out JsonElement v) ? v.GetString() : null; }
-        static void Set(Component c, string member, JsonElement v)
+        // Sets the public properties named by the description's keys (other than "type").
+        static void Set(object target, JsonElement d)
         {
-            PropertyInfo p = c.GetType().GetProperty(member);
-            FieldInfo f = p == null ? c.GetType().GetField(member) : null;
-            Type type = p?.PropertyType ?? f?.FieldType;
-            if (type == null) { Debug.LogWarning(c.GetType().Name + " has no field " + member); return; }
-            object value = type == typeof(bool) ? v.GetBoolean() : type == typeof(string) ? v.GetString()
-                : type == typeof(Vector3) ? new Vector3(v[0].GetSingle(), v[1].GetSingle(), v[2].GetSingle()) : System.Convert.ChangeType(v.GetDouble(), type);
-            if (p != null) p.SetValue(c, value); else f.SetValue(c, value);
+            foreach (JsonProperty p in d.EnumerateObject())
+            {
+                PropertyInfo prop = target.GetType().GetProperty(p.Name);
+                if (prop != null && prop.CanWrite) prop.SetValue(target, Value(p.Value, prop.PropertyType));
+            }
         }
+        static object Value(JsonElement v, Type type)
+        {
+            if (type.IsArray)
+            {
+                Array a = Array.CreateInstance(type.GetElementType(), v.GetArrayLength());
+                int i = 0;
+                foreach (JsonElement e in v.EnumerateArray()) a.SetValue(Value(e, type.GetElementType()), i++);
+                return a;
+            }
+            if (v.ValueKind == JsonValueKind.Object) { object o = Activator.CreateInstance(type, true); Set(o, v); return o; }
+            if (type == typeof(string)) return v.GetString();
+            if (type == typeof(bool)) return v.GetBoolean();
+            if (type == typeof(Vector3)) return new Vector3(v[0].GetSingle(), v[1].GetSingle(), v[2].GetSingle());
+            return Convert.ChangeType(v.GetDouble(), type);
+        }
+        static string Str(JsonElement d, string key) { return d.ValueKind == JsonValueKind.Object && d.TryGetProperty(key, out JsonElement v) ? v.GetString() : null; }
 
         static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
         internal static Type FindType(string n)

@@ -212,11 +212,11 @@ namespace Game.Tests
 
                 // A widget of the main panel under the pointer takes the click.
                 GameObject widget = new GameObject("Widget");
-                widget.AddComponent<RectTransform>();
+                widget.AddComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
                 widget.AddComponent<UnityEngine.UI.Image>();
                 widget.transform.SetParent(UIManager.Instance.GetPanel("MainPanel").transform, false);
                 Vector3 screen = CameraManager.Instance.main.WorldToScreenPoint(target);
-                widget.transform.position = new Vector3(screen.x, screen.y, 0);
+                widget.transform.position = GameObject.Find("UICamera/Canvas").transform.position + new Vector3(screen.x - Screen.width / 2f, screen.y - Screen.height / 2f, 0);
                 Click(target);
                 stays();
                 UnityEngine.Object.Destroy(widget);
