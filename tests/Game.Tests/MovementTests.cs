@@ -81,7 +81,6 @@ namespace Game.Tests
                 Master master = RoleManager.Instance.master;
                 Vector3 start = master.position;
                 Vector3 right = CameraManager.Instance.main.transform.right;
-                int before = Syncs(host).Length;
                 for (int i = 0; i < 20; i++)
                 {
                     Assert.True((bool)Global.luaEnv.DoString("return CS.RoleManager.Instance.master:MoveManual(1, 0)")[0]);
