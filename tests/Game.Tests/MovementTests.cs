@@ -17,12 +17,13 @@ namespace Game.Tests
             GameHost host = WorldTests.BootToWorld();
             bool entered = false;
             EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
-            Assert.True(host.RunUntil(() => entered && !Global.disableManual), string.Join("\n", host.Log));
-            return host;
+            if (host.RunUntil(() => entered && !Global.disableManual)) return host;
+            host.Dispose();     // the next test boots a cold game
+            throw new InvalidOperationException(string.Join("\n", host.Log));
         }
 
         /// A left click (one frame down) at the screen point where the main camera sees the world point.
-        static void Click(GameHost host, Vector3 world)
+        static void Click(Vector3 world)
         {
             Host.MousePosition = CameraManager.Instance.main.WorldToScreenPoint(world);
             Host.MouseButtons[0] = true;
@@ -44,11 +45,16 @@ namespace Game.Tests
             {
                 Master master = RoleManager.Instance.master;
                 Vector3 target = master.position + new Vector3(4, 0, 3);
-                Click(host, target);
+                Click(target);
                 Assert.Equal(BehaviourType.MOVING, master.behaviour);
                 Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE), string.Join("\n", host.Log));
                 Assert.True(Near(master.position, target), master.position.ToString());
                 Assert.True(host.RunUntil(() => Syncs(host).Any(s => s.moveMode == 3 && Near(new Vector3(s.destPosX, 1, s.destPosY), target))));
+
+                // Arrival stopped the agent; the next click walks again.
+                Vector3 next = target + new Vector3(-3, 0, 2);
+                Click(next);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE && Near(master.position, next), 5), master.position.ToString());
             }
         }
 
@@ -60,7 +66,7 @@ namespace Game.Tests
                 Npc npc = (Npc)RoleManager.Instance.GetRole(900002);
                 object requested = null;
                 EventManager.Instance.AddEventListener(GlobalEvent.Get("REQUEST_NPC"), p => requested = p);
-                Click(host, npc.position + Vector3.up);
+                Click(npc.position + Vector3.up);
                 Assert.True(host.RunUntil(() => requested != null), string.Join("\n", host.Log));
                 Assert.Equal("20001", requested);
                 Assert.True((RoleManager.Instance.master.position - npc.position).magnitude <= 2.1f);
@@ -75,7 +81,6 @@ namespace Game.Tests
                 Master master = RoleManager.Instance.master;
                 Vector3 start = master.position;
                 Vector3 right = CameraManager.Instance.main.transform.right;
-                int before = Syncs(host).Length;
                 for (int i = 0; i < 20; i++)
                 {
                     Assert.True((bool)Global.luaEnv.DoString("return CS.RoleManager.Instance.master:MoveManual(1, 0)")[0]);
@@ -126,6 +131,106 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => reached != null), string.Join("\n", host.Log));
                 Assert.True(Near(master.position, beyond));
                 Assert.False(Global.disableManual);
+            }
+        }
+
+        [Fact]
+        public void WalkingIntoStoryGlide_LooksThroughTheActorsCamera_LandsTheMaster_SendsGlideId()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                StoryJumpInfoStruct glide = ConfigUtil.Get<StoryJumpInfoStruct>("1");
+                Vector3 trigger = new Vector3(glide.src_pos_x, glide.src_pos_y, glide.src_pos_z);
+                Vector3 landing = new Vector3(glide.dst_pos_x, glide.dst_pos_y, glide.dst_pos_z);
+                master.MoveTo(trigger + (trigger - master.position) / 4);
+                Assert.True(host.RunUntil(() => host.Server.Received.Any(m => m.Message is UserProto002053)), string.Join("\n", host.Log));
+                Assert.Equal((uint)glide.glide_id, host.Server.Received.Select(m => m.Message).OfType<UserProto002053>().Single().glideConfigID);
+                Assert.True(Near(master.position, landing), master.position.ToString());
+                Assert.Equal("Camera001", CameraManager.Instance.main.transform.parent.name);
+                Assert.True(Global.disableManual);
+                Assert.True(host.RunUntil(() => !Global.isStoryJumping));      // the actor's clip has played
+                Assert.Equal("Root", CameraManager.Instance.main.transform.parent.name);
+                Assert.False(Global.disableManual);
+            }
+        }
+
+        [Fact]
+        public void RollJumpFromLua_AsksTheServer_RollsForwardToTheAnsweredPoint()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                Vector3 expected = master.position + master.body.forward.normalized * 6f;
+                Global.luaEnv.DoString("CS.RoleManager.Instance.master:Jump()");
+                Assert.True(Global.isJumping);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.JUMP), string.Join("\n", host.Log));
+                UserProto002037 asked = host.Server.Received.Select(m => m.Message).OfType<UserProto002037>().Single();
+                Assert.True(Near(new Vector3(asked.destPosX, 1, asked.destPosY), expected));
+                Assert.True(host.RunUntil(() => Near(master.position, expected), 1), master.position.ToString());
+            }
+        }
+
+        [Fact]
+        public void TowerPointOnMap2185_EmptyPointOffersTheTowerChoice_BuiltTowerShowsItsFireRange()
+        {
+            using (GameHost host = new GameHost())
+            {
+                host.Server.World.mapID = 2185;
+                host.BootToLoginScreen();
+                bool entered = false;
+                EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
+                Assert.True(host.RunUntil(() => entered && !Global.disableManual), string.Join("\n", host.Log));
+                Master master = RoleManager.Instance.master;
+                BuildingTowerPosStruct point = ConfigUtil.buildingTowerPosList[0];
+                Transform fireRange = GameObject.Find("EmptyBuildingTowers").transform.Find("Pos1/FireRange");
+                master.MoveTo(new Vector3(point.pos_x, master.position.y, point.pos_y));
+                Assert.True(host.RunUntil(() => UIManager.Instance.IsShow("JMDLDefTowerSelectPanel")), string.Join("\n", host.Log));
+                Assert.Equal(0, fireRange.childCount);
+
+                Global.luaEnv.DoString("require('Core/UICommand').builtTowers[" + point.pos_index + "] = true");
+                EventManager.Instance.DispatchEvent(GlobalEvent.Get("DEF_TOWER_MOD"));
+                Assert.True(host.RunUntil(() => fireRange.childCount > 0), string.Join("\n", host.Log));
+                Assert.False(UIManager.Instance.IsShow("JMDLDefTowerSelectPanel"));
+            }
+        }
+
+        [Fact]
+        public void Refused_ClickOnUi_ClickWhileUnclickable_MovesOfADeadMaster()
+        {
+            using (GameHost host = Enter())
+            {
+                Master master = RoleManager.Instance.master;
+                Vector3 start = master.position, target = start + new Vector3(4, 0, 3);
+                Action stays = () =>
+                {
+                    for (int i = 0; i < 10; i++) Host.Frame();
+                    Assert.Equal(start, master.position);
+                    Assert.NotEqual(BehaviourType.MOVING, master.behaviour);
+                };
+
+                // A widget of the main panel under the pointer takes the click.
+                GameObject widget = new GameObject("Widget");
+                widget.AddComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
+                widget.AddComponent<UnityEngine.UI.Image>();
+                widget.transform.SetParent(UIManager.Instance.GetPanel("MainPanel").transform, false);
+                Vector3 screen = CameraManager.Instance.main.WorldToScreenPoint(target);
+                widget.transform.position = GameObject.Find("UICamera/Canvas").transform.position + new Vector3(screen.x - Screen.width / 2f, screen.y - Screen.height / 2f, 0);
+                Click(target);
+                stays();
+                UnityEngine.Object.Destroy(widget);
+
+                Global.clickable = false;
+                Click(target);
+                stays();
+                Global.clickable = true;
+
+                Assert.True(master.Dead());
+                Click(target);
+                Assert.False(master.MoveManual(1, 0));
+                Assert.False(master.MoveTo(target));
+                stays();
+                Assert.DoesNotContain(Syncs(host), s => s.moveMode == 2 || s.moveMode == 3);
             }
         }
     }

@@ -11,8 +11,8 @@ function AlertSimplePanel.new(transform)
     end
     button("ConfirmBtn", "confirm")
     button("CancelBtn", "cancel")
-    function panel:Show() self.visible = true end
-    function panel:Hide() self.visible = false end
+    function panel:Show() self.visible = true; transform.gameObject:SetActive(true) end
+    function panel:Hide() self.visible = false; transform.gameObject:SetActive(false) end
     function panel:SetData(data)
         transform:Find("MsgTxt"):GetComponent(typeof(CS.UnityEngine.UI.Text)).text = data[0]
         self.confirm, self.cancel = data[1], data[2]

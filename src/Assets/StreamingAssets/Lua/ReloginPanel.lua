@@ -6,8 +6,8 @@ function ReloginPanel.new(transform)
     local Button = typeof(CS.UnityEngine.UI.Button)
     transform:Find("ReconnectBtn"):GetComponent(Button).onClick:AddListener(ReloginPanel.Reconnect)
     transform:Find("ReloginBtn"):GetComponent(Button).onClick:AddListener(ReloginPanel.Relogin)
-    function panel:Show() self.visible = true end
-    function panel:Hide() self.visible = false end
+    function panel:Show() self.visible = true; transform.gameObject:SetActive(true) end
+    function panel:Hide() self.visible = false; transform.gameObject:SetActive(false) end
     function panel:SetData(param) end
     function panel:OnUpdate() end
     function panel:OnDestory() end

@@ -2,4 +2,5 @@
 return {
     map1001 = { size = 5138 },
     map1002 = { size = 5138 },
+    map2185 = { size = 4096 },
 }
