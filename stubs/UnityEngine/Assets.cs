@@ -5,6 +5,10 @@
 //   { "name": "HotfixPanel", "active": true, "tag": "Untagged",
 //     "components": [ "RectTransform", "UnityEngine.UI.Text" ],
 //     "children": [ { "name": "Fill", ... } ] }
+// A model's animator controller is described beside it, on the object with the Animator (which then gets an avatar):
+//   "animator": { "states": [ { "name": "idle", "action": 0, "length": 1, "loop": true },
+//                             { "name": "skill1", "action": 8, "length": 0.8, "next": "idle", "behaviours": [ "RoleActionExitStateBehaviour" ] } ] }
+// (see Animator: the first state is the default one; "action" is the value of the parameter "action" that enters it).
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
 // game's); use the full name when a short one is ambiguous.
 //
@@ -130,22 +134,41 @@ namespace UnityEngine
                     if (type == null) { Debug.LogWarning("Prefab " + name + ": no component type " + typeName); continue; }
                     g.AddComponent(type);
                 }
+            if (d.TryGetProperty("animator", out JsonElement an) && g.GetComponent<Animator>() is Animator animator) Describe(animator, an, name);
             if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
             if (d.TryGetProperty("children", out JsonElement ch))
                 foreach (JsonElement c in ch.EnumerateArray()) Build(c, "GameObject", g.transform);
             return g;
         }
+        static void Describe(Animator animator, JsonElement d, string name)
+        {
+            var c = new RuntimeAnimatorController { name = name };
+            foreach (JsonElement e in d.GetProperty("states").EnumerateArray())
+            {
+                var s = new AnimatorState { name = Str(e, "name"), next = Str(e, "next") };
+                if (e.TryGetProperty("action", out JsonElement v)) s.action = v.GetInt32();
+                if (e.TryGetProperty("length", out v)) s.length = v.GetSingle();
+                if (e.TryGetProperty("loop", out v)) s.loop = v.GetBoolean();
+                if (e.TryGetProperty("behaviours", out v))
+                    s.behaviours = v.EnumerateArray().Select(b => FindType(b.GetString(), typeof(StateMachineBehaviour))).Where(t => t != null).ToArray();
+                c.states.Add(s);
+            }
+            c.animationClips = c.states.Select(s => new AnimationClip { name = s.name, length = s.length }).ToArray();
+            animator.runtimeAnimatorController = c;
+            animator.avatar = new Avatar { name = name };
+        }
         static string Str(JsonElement d, string key) { return d.ValueKind == JsonValueKind.Object && d.TryGetProperty(key, out JsonElement v) ? v.GetString() : null; }
 
         static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
-        internal static Type FindType(string n)
+        internal static Type FindType(string n, Type baseType = null)
         {
-            if (types.TryGetValue(n, out Type t)) return t;
+            baseType = baseType ?? typeof(Component);
+            if (types.TryGetValue(baseType.Name + ":" + n, out Type t)) return t;
             var all = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null); } })
-                .Where(x => typeof(Component).IsAssignableFrom(x)).ToList();
+                .Where(x => baseType.IsAssignableFrom(x)).ToList();
             t = all.FirstOrDefault(x => x.FullName == n)
                 ?? all.Where(x => x.Name == n).OrderBy(x => x.Assembly == typeof(Object).Assembly ? 0 : 1).FirstOrDefault();
-            return types[n] = t;
+            return types[baseType.Name + ":" + n] = t;
         }
     }
 }

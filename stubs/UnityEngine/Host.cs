@@ -39,7 +39,7 @@ namespace UnityEngine.Hosting
         internal static void Log(LogType type, object message) { Logger?.Invoke(type, message); }
         internal static float RealTime() { return FrameDelta > 0 ? Time.unscaledTime : (float)clock.Elapsed.TotalSeconds; }
 
-        // One frame, in Unity's order: FixedUpdate, triggers, Start, Update, coroutines, agents, LateUpdate, end of frame, destroys.
+        // One frame, in Unity's order: FixedUpdate, triggers, Start, Update, coroutines, agents, animators, LateUpdate, end of frame, destroys.
         public static void Frame()
         {
             float dt = FrameDelta;
@@ -62,6 +62,7 @@ namespace UnityEngine.Hosting
             World.Tick("Update");
             Coroutines.Run(Coroutines.Phase.Update);
             AI.NavMeshAgent.MoveAll(Time.deltaTime);
+            Animator.UpdateAll(Time.deltaTime);
             World.Tick("LateUpdate");
             Coroutines.Run(Coroutines.Phase.EndOfFrame);
             World.FlushDestroys();
@@ -81,6 +82,7 @@ namespace UnityEngine.Hosting
             Coroutines.Reset();
             SceneManagement.SceneManager.Reset();
             AI.NavMeshAgent.agents.Clear();
+            Animator.Reset();
             Physics.Reset();
             PlayerPrefs.Reset();
             Resources.Reset();

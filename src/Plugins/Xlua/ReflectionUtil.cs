@@ -50,7 +50,7 @@ public class ReflectionUtil {
         Assembly assembly = null;
         if (assemblyName == null) {
             if (AssemblyCSharp == null) {
-                AssemblyCSharp = GetAssembly("Assembly-CSharp");
+                AssemblyCSharp = GetAssembly("Assembly-CSharp") ?? typeof(ReflectionUtil).Assembly; // one game assembly outside Unity
             }
 
             assembly = AssemblyCSharp;

@@ -12,7 +12,7 @@ public class ScriptableUtil {
         Type typeEventManager = ReflectionUtil.GetType("EventManager");
         if (typeEventManager != null) {
             eventMgr = typeEventManager.GetProperty("Instance").GetValue(null, null);
-            EventManager_Instance_DispatchEvent = typeEventManager.GetMethod("DispatchEvent");
+            EventManager_Instance_DispatchEvent = typeEventManager.GetMethod("DispatchEvent", new Type[] { typeof(string), typeof(object) });
         }
 
         Type typeGlobalEvent = ReflectionUtil.GetType("GlobalEvent");
