@@ -205,6 +205,8 @@ namespace GameServer
                 case 2001:
                     if (session.role == null) { log("[gateway] 002001 before a role was chosen: not answered"); return; }
                     if (session.role.firstLoadedSceneTime == 0) session.role.firstLoadedSceneTime = now;
+                    lock (hps) hps.Clear();     // the world's hp again
+
                     Send(session, 2002, 0, new UserProto002002 { playerCreationData = MasterData(session.role) });
                     UserProto002008 others = new UserProto002008();
                     foreach (World.Role role in world.roles)
@@ -218,10 +220,84 @@ namespace GameServer
                     break;
                 case 2003:
                     break;
+                case 3001:
+                    OnCastSkill(session, (UserProto003001)msg);
+                    break;
                 default:
                     log("[gateway] not answered: " + msgId.ToString("D6"));
                     break;
             }
+        }
+
+        // Combat (003001): the answer 003002, then a hit on each monster the request names within HIT_RANGE of its target
+        // position: a fifth of the monster's max hp per skill level (skill id = number * 1000 + level), its new hp (002012),
+        // the hits to the caster (003006, castResult 2 when the hp reaches 0); each monster left alive fights back with its
+        // world "skill" (003004) and hits the master by the same rule; a master at 0 hp is relived after RELIVE_MS (003008).
+        public const float HIT_RANGE = 6f;
+        public const int RELIVE_MS = 3000;
+        private const uint TEXT_HIT = 2 << 16;                  // castResult high 16 bits: the floating text (2 = a hit)
+        private readonly Dictionary<ulong, ulong> hps = new Dictionary<ulong, ulong>();
+
+        private void OnCastSkill(Session session, UserProto003001 req)
+        {
+            ulong master = session.role.guid;
+            Send(session, 3002, 0, new UserProto003002());
+            List<World.Role> struck = new List<World.Role>();
+            UserProto003006 hits = new UserProto003006 { casterGuid = master, castSkillID = req.skillID };
+            UserProto002012 hpUpdate = new UserProto002012();
+            foreach (World.Role r in world.roles)
+            {
+                bool named = r.guid == req.mainTargetGuid || (req.otherTargetGuids != null && req.otherTargetGuids.Contains(r.guid));
+                float dx = r.posX - req.targetPos.posX, dy = r.posY - req.targetPos.posY;
+                if (r.type != 2 || !named || dx * dx + dy * dy > HIT_RANGE * HIT_RANGE || Hp(r.guid, MaxHp(r, 7)) == 0) continue;
+                hits.castResults.Add(Strike(r.guid, Hp(r.guid, MaxHp(r, 7)), MaxHp(r, 6), req.skillID, hpUpdate));
+                struck.Add(r);
+            }
+            if (struck.Count == 0) return;
+            Send(session, 2012, 0, hpUpdate);
+            Send(session, 3006, 0, hits);
+            foreach (World.Role r in struck)
+            {
+                if (Hp(r.guid, 0) == 0) continue;
+                uint skill = r.skill * 1000 + 1;
+                Send(session, 3004, 0, new UserProto003004 { casterGuid = r.guid, castSkillID = skill, mainTargetGuid = master });
+                hpUpdate = new UserProto002012();
+                hits = new UserProto003006 { casterGuid = r.guid, castSkillID = skill };
+                hits.castResults.Add(Strike(master, Hp(master, world.master.hp), world.master.maxHp, skill, hpUpdate));
+                Send(session, 2012, 0, hpUpdate);
+                Send(session, 3006, 0, hits);
+                if (Hp(master, 0) == 0)
+                {
+                    Task.Delay(RELIVE_MS).ContinueWith(t =>
+                    {
+                        lock (hps) hps[master] = world.master.maxHp;
+                        Send(session, 3008, 0, new UserProto003008 { relivePlayerGuid = master, reliveHp = world.master.maxHp });
+                    });
+                    break;
+                }
+            }
+        }
+
+        private static ulong MaxHp(World.Role r, uint prop)
+        {
+            return r.props.TryGetValue(prop, out ulong hp) || r.props.TryGetValue(6, out hp) ? hp : 0;
+        }
+
+        // The role's hp, the world's until it is hit.
+        private ulong Hp(ulong guid, ulong worldHp)
+        {
+            lock (hps) return hps.TryGetValue(guid, out ulong hp) ? hp : worldHp;
+        }
+
+        // A hit on the role: its new hp (into hpUpdate, prop 7 = CUR_HP) and the cast result.
+        private tagProtoSkillCastResult Strike(ulong guid, ulong hp, ulong maxHp, uint skillID, UserProto002012 hpUpdate)
+        {
+            ulong damage = Math.Min(hp, maxHp / 5 * (skillID % 1000));
+            lock (hps) hps[guid] = hp - damage;
+            tagProtoSingleObjectPropUpdate update = new tagProtoSingleObjectPropUpdate { objGuid = guid };
+            update.updateProps.Add(new tagProtoObjectSinglePropData { propIndex = 7, propValue = hp - damage });
+            hpUpdate.updateObjects.Add(update);
+            return new tagProtoSkillCastResult { targetGuid = guid, castResult = TEXT_HIT | (hp == damage ? 2u : 1u), damageValue = (uint)damage };
         }
 
         private tagProtoSingleObjectCreationData MasterData(Role role)

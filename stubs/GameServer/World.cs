@@ -7,9 +7,10 @@ namespace GameServer
 {
     /// <summary>
     /// world.json: { "mapID", "master": {career, level, exp, hp, maxHp, posX, posY, height, props},
-    /// "roles": [{guid, type, name, posX, posY, height, props}] }. posX/posY are the server's X/Y
+    /// "roles": [{guid, type, name, posX, posY, height, props, skill}] }. posX/posY are the server's X/Y
     /// (Unity x/z), height is Unity y. props = {propIndex: propValue} (RolePropertyType/PlayerPropertyType);
     /// index 0 (guid) and 1 (type) are added by the server. Role types as RoleManager: 1 player, 2 monster, 4 NPC.
+    /// skill: the skill number a monster fights back with (the gateway's combat rule).
     /// </summary>
     public class World
     {
@@ -27,6 +28,7 @@ namespace GameServer
             public string name = string.Empty;
             public float posX, posY, height;
             public Dictionary<uint, ulong> props = new Dictionary<uint, ulong>();
+            public uint skill;
         }
 
         public uint mapID;

@@ -148,6 +148,7 @@ namespace Game.Tests
             connections.SetValue(null, new Dictionary<string, SocketConnection>());
             ProtocolUtil.UnregisterAll();
             SetStatic(typeof(EventManager), "_instance", null);
+            SetStatic(typeof(ScriptableUtil), "eventMgr", EventManager.Instance);     // kept by its static constructor
             SetStatic(typeof(EventManager), "_managers", new Dictionary<string, EventManager>());
             Host.Reset();
             Host.Logger = (type, message) => Console.WriteLine(message);

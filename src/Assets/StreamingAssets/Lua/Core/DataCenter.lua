@@ -3,7 +3,8 @@ local DataCenter = {}
 
 DataCenter.Instance = {
     playerData = { level = 1, vipLevel = 0, fightPower = 0, attackMode = 1, isCavalryWar = 0 },
-    skillData = {},
+    -- 主角技能: attackList 普攻连段, hangList 技能栏顺序 (挂机按此顺序放技能)
+    skillData = { attackList = { 1001, 1002, 1003 }, hangList = { 1101, 1201 } },
     currencyData = { Cash = 0 },
 }
 
