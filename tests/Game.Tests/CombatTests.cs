@@ -117,19 +117,21 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Hit_ShowsFloatingDamageText_LowersTheMonstersHpAndHpBar()
+        public void Hit_StrikesTheMonster_ShowsFloatingDamageText_LowersItsHpAndHpBar()
         {
-            using (GameHost host = Boot())
+            using (GameHost host = Boot(world => world.roles[0].skill = 0))     // a monster that does not fight back
             {
                 Role monster = Monster();
                 Lua("master:Attack()");
-                Assert.True(host.RunUntil(() => monster.roleData.hp == 400), string.Join("\n", host.Log));   // a fifth of its 500 hp
+                Assert.True(host.RunUntil(() => State(monster) == "hit"), string.Join("\n", host.Log));
+                Assert.Equal(400ul, monster.roleData.hp);       // a fifth of its 500 hp
                 Assert.True(host.RunUntil(() => FloatingTexts("Canvas_MonsterHit", "Skin_MonsterHit").Contains("100")));
                 Transform bar = monster.GetComponentsInChildren<Transform>(true).First(t => t.name == "BloodRed");
                 Assert.True(host.RunUntil(() => Mathf.Approximately(bar.localScale.x, 0.8f)));
                 Assert.True(bar.parent.gameObject.activeInHierarchy);
-                // The floating text goes back to its pool when its tween ends.
+                // The floating text goes back to its pool when its tween ends; the strike's action ends in idle.
                 Assert.True(host.RunUntil(() => FloatingTexts("Canvas_MonsterHit", "Skin_MonsterHit").Count == 0));
+                Assert.Equal(BehaviourType.IDLE, monster.behaviour);
             }
         }
 
