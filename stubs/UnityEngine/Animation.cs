@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.dll): an Animator that plays the states of a controller described beside a model, animation assets, audio and particles (inert).
+// Stand-in for the Unity engine (UnityEngine.dll): an Animator that plays the states of a controller described beside a model, animation assets, audio (inert) and particles (durations only).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -89,6 +89,7 @@ namespace UnityEngine
             AnimatorState s = Described()?.Find(x => x.name == stateName);
             if (s != null) { asked = s; askedTime = normalizedTime; return; }
             states[Math.Max(layer, 0)] = new AnimatorStateInfo { name = stateName, normalizedTime = normalizedTime };
+            (runtimeAnimatorController as StateValuesController)?.Apply(stateName, this);
         }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
