@@ -102,9 +102,9 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => State(master) == "skill1"));
                 Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE));
                 Assert.InRange(Time.time - start, 1f, 1.15f);
-                // The effect goes back to the pool after its particles' time (ParticleUtil.GetTime: 5 s).
+                // The effect goes back to the pool after its particles' time (ParticleUtil.GetTime: 1.5 s).
                 Assert.True(host.RunUntil(() => !effect.gameObject.activeSelf));
-                Assert.InRange(Time.time - start, 5f, 5.2f);
+                Assert.InRange(Time.time - start, 1.5f, 1.6f);
                 Assert.Same(PoolManager.Instance.transform, effect.parent);
 
                 // A CAST_BUFF skill goes to UseBuffSkill: cast on the master itself, without an action.
