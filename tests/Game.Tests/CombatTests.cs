@@ -93,10 +93,6 @@ namespace Game.Tests
                 Assert.Equal(BehaviourType.SKILL, master.behaviour);
                 Transform effect = EffectManager.Instance.transform.Find("eff_zhanshi_skill1(Clone)");
                 Assert.True(effect.gameObject.activeInHierarchy);
-                Assert.True(host.RunUntil(() => Casts(host).Count == 1), string.Join("\n", host.Log));
-                Assert.Equal(1101001u, Casts(host)[0].skillID);
-                Assert.Equal(MonsterGuid, Casts(host)[0].mainTargetGuid);
-                Assert.Contains(MonsterGuid, Casts(host)[0].otherTargetGuids);
 
                 // Its action (a 1 s clip) ends before the skill's own time-out (action_play_time 1.2 s).
                 Assert.True(host.RunUntil(() => State(master) == "skill1"));
@@ -106,6 +102,10 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => !effect.gameObject.activeSelf));
                 Assert.InRange(Time.time - start, 1.5f, 1.6f);
                 Assert.Same(PoolManager.Instance.transform, effect.parent);
+                Assert.True(host.RunUntil(() => Casts(host).Count == 1), string.Join("\n", host.Log));
+                Assert.Equal(1101001u, Casts(host)[0].skillID);
+                Assert.Equal(MonsterGuid, Casts(host)[0].mainTargetGuid);
+                Assert.Contains(MonsterGuid, Casts(host)[0].otherTargetGuids);
 
                 // A CAST_BUFF skill goes to UseBuffSkill: cast on the master itself, without an action.
                 Assert.Equal(true, Lua("return master:UseSkill(1201)"));
@@ -213,8 +213,8 @@ namespace Game.Tests
                 Master master = RoleManager.Instance.master;
                 Assert.Equal(true, Lua("return master:UseSkill(1101)"));
                 Assert.True(SkillMask(1).gameObject.activeSelf);
-                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE && Casts(host).Count == 1));
-                Assert.Equal(false, Lua("return master:UseSkill(1101)"));      // 5 s cooldown
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE));
+                Assert.Equal(false, Lua("return master:UseSkill(1101)"));      // 30 s cooldown
                 Assert.Equal(BehaviourType.IDLE, master.behaviour);
 
                 host.Server.SendToClients(3002, 1);

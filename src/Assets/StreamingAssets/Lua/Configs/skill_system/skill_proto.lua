@@ -11,7 +11,7 @@ return {
                  cast_range = 3, cd_time = 0, no_target_cast = 1, fill_target_type = 1, fill_target_params = {}, max_target = 1,
                  effect_name = "eff_zhanshi_attack", effect_time = 0, xuli_time = 0, is_offset = 0, skill_effect_guadian = "", sound = "" },
     ["1101"] = { skill_id = 1101, level = 1, name = "旋风斩", type = 2, ui_pos = 1, action_type = 0, action_play_time = 1200, allow_next_time = 500,
-                 cast_range = 5, cd_time = 5000, no_target_cast = 0, fill_target_type = 3, fill_target_params = { 5 }, max_target = 3,
+                 cast_range = 5, cd_time = 30000, no_target_cast = 0, fill_target_type = 3, fill_target_params = { 5 }, max_target = 3,
                  shake_info = { { 0, 200, 0.1, 50 } }, effect_name = "eff_zhanshi_skill1", effect_time = 0, xuli_time = 0, is_offset = 0,
                  skill_effect_guadian = "", sound = "" },
     ["1201"] = { skill_id = 1201, level = 1, name = "战意", type = 3, ui_pos = 2, action_type = 3, action_play_time = 0, allow_next_time = 0,
