@@ -247,7 +247,8 @@ namespace GameServer
         // Combat (003001): the answer 003002, then a hit on each monster the request names within HIT_RANGE of its target
         // position: a fifth of the monster's max hp per skill level (skill id = number * 1000 + level), its new hp (002012),
         // the hits to the caster (003006, castResult 2 when the hp reaches 0); each monster left alive that has a world
-        // "skill" fights back with it (003004) and hits the master by the same rule; a master at 0 hp is relived after RELIVE_MS (003008).
+        // "skill" fights back with it (003004) and hits the master by the same rule; a master at 0 hp is relived after
+        // RELIVE_MS (003008).
         public const float HIT_RANGE = 6f;
         public const int RELIVE_MS = 3000;
         private const uint TEXT_HIT = 2 << 16;                  // castResult high 16 bits: the floating text (2 = a hit)
