@@ -44,6 +44,7 @@ namespace GameServer
             public ulong guid;
             public uint createTime;
             public uint firstLoadedSceneTime;
+            public float posX, posY;     // where the master stands (002003 moves it), from the world's start
         }
 
         private readonly TcpListener loginListener;
@@ -186,7 +187,7 @@ namespace GameServer
                     {
                         if (!roles.TryGetValue(account, out session.role))
                         {
-                            session.role = new Role { account = account, guid = nextGuid++, createTime = now };
+                            session.role = new Role { account = account, guid = nextGuid++, createTime = now, posX = world.master.posX, posY = world.master.posY };
                             roles.Add(account, session.role);
                         }
                     }
@@ -203,7 +204,7 @@ namespace GameServer
                     World.Master m = world.master;
                     Send(session, 1010, 0, new UserProto001010 { loginType = session.loginType, roleGuid = session.role.guid,
                         roleName = session.role.account, career = m.career, level = m.level, curExp = m.exp, curHP = m.hp,
-                        maxHp = m.maxHp, mapID = world.mapID, curPosX = m.posX, curPosY = m.posY, curPosHeight = m.height,
+                        maxHp = m.maxHp, mapID = world.mapID, curPosX = session.role.posX, curPosY = session.role.posY, curPosHeight = m.height,
                         serverUnixTime = now, firstLoadedSceneTime = session.role.firstLoadedSceneTime });
                     break;
                 case 1011:
@@ -229,6 +230,18 @@ namespace GameServer
                     Send(session, 1044, 0, new UserProto001044 { serverUnixTime = now });
                     break;
                 case 2003:
+                    if (session.role == null) return;
+                    UserProto002003 move = (UserProto002003)msg;
+                    session.role.posX = move.destPosX;
+                    session.role.posY = move.destPosY;
+                    break;
+                case 2037:      // the roll jump: the master lands where it asked, on the world's ground
+                    if (session.role == null) return;
+                    UserProto002037 jump = (UserProto002037)msg;
+                    session.role.posX = jump.destPosX;
+                    session.role.posY = jump.destPosY;
+                    Send(session, 2038, 0, new UserProto002038 { objectGuid = session.role.guid, destPosX = jump.destPosX,
+                        destPosY = jump.destPosY, destPosHeight = world.master.height });
                     break;
                 case 3001:
                     OnCastSkill(session, (UserProto003001)msg);
@@ -325,7 +338,7 @@ namespace GameServer
             props[7] = m.hp;            // CUR_HP
             props[18] = m.career;       // PlayerPropertyType.CAREER
             props[19] = m.exp;          // CUR_EXP
-            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, m.posX, m.posY, m.height, props);
+            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, role.posX, role.posY, m.height, props);
             data.plrData.plrName = role.account;
             return data;
         }

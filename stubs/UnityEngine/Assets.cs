@@ -11,7 +11,7 @@
 // (see Animator: the first state is the default one; "action" is the value of the parameter "action" that enters it).
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
 // game's); use the full name when a short one is ambiguous. In the object form the other keys set its public properties:
-// numbers, booleans, strings, an object for an engine object (e.g. a clip: { "name": "story1", "length": 2.5 }), arrays.
+// numbers, booleans, strings, [x, y, z] for a Vector3, an object for an engine object (e.g. a clip: { "name": "story1", "length": 2.5 }), arrays.
 //
 // Where descriptions are looked up:
 //   Resources.Load("UI/HotfixPanel")   -> <Host.ResourcesPath>/UI/HotfixPanel.json (an extension on the path is dropped);
@@ -203,6 +203,7 @@ namespace UnityEngine
             if (v.ValueKind == JsonValueKind.Object) { object o = Activator.CreateInstance(type, true); Set(o, v); return o; }
             if (type == typeof(string)) return v.GetString();
             if (type == typeof(bool)) return v.GetBoolean();
+            if (type == typeof(Vector3)) return new Vector3(v[0].GetSingle(), v[1].GetSingle(), v[2].GetSingle());
             return Convert.ChangeType(v.GetDouble(), type);
         }
         static string Str(JsonElement d, string key) { return d.ValueKind == JsonValueKind.Object && d.TryGetProperty(key, out JsonElement v) ? v.GetString() : null; }
