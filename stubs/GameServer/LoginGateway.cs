@@ -45,6 +45,7 @@ namespace GameServer
             public uint createTime;
             public uint firstLoadedSceneTime;
             public float posX, posY;     // where the master stands (002003 moves it), from the world's start
+            public uint mountBattleMode; // 002039 opType
         }
 
         private readonly TcpListener loginListener;
@@ -56,6 +57,12 @@ namespace GameServer
         private readonly Dictionary<string, string> keys = new Dictionary<string, string>();   // gate/relogin key → account
         private readonly Dictionary<string, Role> roles = new Dictionary<string, Role>();      // account → its role
         private ulong nextGuid = 10001;
+        // Issue 12: a killed monster goes after REMOVE_DELAY_MS leaving one drop, and comes back after RESPAWN_DELAY_MS.
+        public const int REMOVE_DELAY_MS = 1000, RESPAWN_DELAY_MS = 6000;
+        public const uint DROP_TYPE = 6, DROP_ITEM = 300300001;      // RoleManager.CreateRole: objectType 6; the coin row of item_proto
+        private readonly Dictionary<ulong, World.Role> drops = new Dictionary<ulong, World.Role>();   // drops lying in the world
+        private readonly HashSet<ulong> dead = new HashSet<ulong>();                                  // killed world monsters
+        private ulong nextDropGuid = 800001;
 
         /// <summary>When set, 001001 is answered with authResult = AUTH_FAIL and this errorDesc.</summary>
         public string LoginFailDesc;
@@ -210,6 +217,7 @@ namespace GameServer
                     UserProto002008 others = new UserProto002008();
                     foreach (World.Role role in world.roles)
                     {
+                        lock (dead) if (dead.Contains(role.guid)) continue;
                         tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, role.posX, role.posY, role.height, role.props);
                         data.monsterData.monsterName = role.name;
                         others.createObjectList.Add(data);
@@ -223,6 +231,18 @@ namespace GameServer
                     session.role.posX = move.destPosX;
                     session.role.posY = move.destPosY;
                     break;
+                case 2019:
+                    ulong loot = ((UserProto002019)msg).lootItemGuid;
+                    bool lying;
+                    lock (drops) lying = drops.Remove(loot);
+                    if (lying) Send(session, 2010, 0, Removal(loot));
+                    break;
+                case 2039:
+                    // The mount's battle mode: kept as the client sent it, and told back.
+                    if (session.role == null) return;
+                    session.role.mountBattleMode = ((UserProto002039)msg).opType;
+                    Send(session, 2040, 0, new UserProto002040 { opType = session.role.mountBattleMode });
+                    break;
                 case 15099:
                     // A recharge order for the item asked; no payment is ever confirmed here.
                     Send(session, 15100, 0, new UserProto015100 { rechargeShopItemID = ((UserProto015099)msg).rechargeShopItemID,
@@ -232,6 +252,47 @@ namespace GameServer
                     log("[gateway] not answered: " + msgId.ToString("D6"));
                     break;
             }
+        }
+
+        /// <summary>A world monster killed by the session's master: removed after a short delay, leaving one drop of the master's
+        /// where it died; it comes back at its world-file place later.</summary>
+        private void MonsterKilled(Session session, World.Role monster, float posX, float posY)
+        {
+            lock (dead) if (!dead.Add(monster.guid)) return;
+            ulong owner = session.role.guid;
+            Task.Delay(REMOVE_DELAY_MS).ContinueWith(t =>
+            {
+                SendToClients(2010, 0, Removal(monster.guid));
+                World.Role drop;
+                lock (drops)
+                {
+                    drop = new World.Role { guid = nextDropGuid++, type = DROP_TYPE, posX = posX, posY = posY, height = monster.height };
+                    drops.Add(drop.guid, drop);
+                }
+                // DropStruct: 2 item id, 3 amount, 7 ownerType (1: a player), 8 owner, 12 openTime, 13 dropType (1: an item)
+                ulong[][] props = { new ulong[] { 2, DROP_ITEM }, new ulong[] { 3, 1 }, new ulong[] { 7, 1 }, new ulong[] { 8, owner },
+                    new ulong[] { 12, (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() }, new ulong[] { 13, 1 } };
+                foreach (ulong[] p in props) drop.props[(uint)p[0]] = p[1];
+                UserProto002008 created = new UserProto002008();
+                created.createObjectList.Add(Creation(drop.guid, drop.type, drop.posX, drop.posY, drop.height, drop.props));
+                SendToClients(2008, 0, created);
+            });
+            Task.Delay(RESPAWN_DELAY_MS).ContinueWith(t =>
+            {
+                lock (dead) dead.Remove(monster.guid);
+                UserProto002008 back = new UserProto002008();
+                tagProtoSingleObjectCreationData data = Creation(monster.guid, monster.type, monster.posX, monster.posY, monster.height, monster.props);
+                data.monsterData.monsterName = monster.name;
+                back.createObjectList.Add(data);
+                SendToClients(2008, 0, back);
+            });
+        }
+
+        private static UserProto002010 Removal(ulong guid)
+        {
+            UserProto002010 removal = new UserProto002010();
+            removal.removeObjectGuids.Add(guid);
+            return removal;
         }
 
         private tagProtoSingleObjectCreationData MasterData(Role role)

@@ -7,6 +7,12 @@ function Command.GetShieldPrecent() return 0 end
 function Command.GetNPCStateByNPC(npcID) return 0 end
 function Command.IsEscorting() return false end
 function Command.CallMount(isMount, isForce) end
-function Command.ExecuteCommand(command, ...) end
+-- gotoPos(mapID, x, y, z, param): the master walks there by the auto path; REACH(param) on arrival
+function Command.ExecuteCommand(command, mapID, x, y, z, param)
+    if command == 'gotoPos' then
+        CS.Global.autoData = CS.CommandStruct(command, mapID, CS.UnityEngine.Vector3(x, y, z), param)
+        CS.RoleManager.Instance.master:MoveTo(CS.Global.autoData.NextPos)
+    end
+end
 
 return Command

@@ -3,7 +3,7 @@ local DataCenter = {}
 
 DataCenter.Instance = {
     playerData = { level = 1, vipLevel = 0, fightPower = 0, attackMode = 1, isCavalryWar = 0 },
-    skillData = {},
+    skillData = { attackList = { 1001001 }, hangList = {} },
     currencyData = { Cash = 0 },
 }
 
