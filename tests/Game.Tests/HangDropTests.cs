@@ -45,6 +45,8 @@ namespace Game.Tests
             }
         }
 
+        static int Attacks(GameHost host) { return host.Server.Received.Count(m => m.MsgId == 3001); }
+
         static UserProto002019[] Pickups(GameHost host)
         {
             return host.Server.Received.Select(m => m.Message).OfType<UserProto002019>().ToArray();
@@ -64,6 +66,26 @@ namespace Game.Tests
                 Master master = RoleManager.Instance.master;
                 Assert.True(host.RunUntil(() => (master.position - monster.position).magnitude <= 3), master.position + " " + monster.position + " " + master.behaviour + " " + (master.selectedTarget == null));
                 Assert.True(host.RunUntil(() => host.Server.Received.Any(m => m.MsgId == 3001)), string.Join("\n", host.Log));
+            }
+        }
+
+        [Fact]
+        public void StopHangFromLua_StopsTheAttacks_FiresFalse()
+        {
+            using (GameHost host = Enter())
+            {
+                Global.luaEnv.DoString(@"
+                    hangEvents = {}
+                    CS.RoleUtil.AddHangEvent(function(on) table.insert(hangEvents, on) end)
+                    CS.RoleUtil.StartHang()");
+                Assert.True(host.RunUntil(() => Attacks(host) > 0), string.Join("\n", host.Log));
+                Global.luaEnv.DoString("CS.RoleUtil.StopHang()");
+                Assert.Equal(false, Global.luaEnv.DoString("return hangEvents[2]")[0]);
+                RunFor(2);                                          // the swing under way ends
+                int attacks = Attacks(host);
+                RunFor(5);
+                Assert.Equal(attacks, Attacks(host));
+                Assert.False(RoleUtil.IsHanging);
             }
         }
 
