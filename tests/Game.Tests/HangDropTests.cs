@@ -64,8 +64,17 @@ namespace Game.Tests
                 Assert.Equal(true, Global.luaEnv.DoString("return hangEvents[1]")[0]);
                 Monster monster = (Monster)RoleManager.Instance.GetRole(900001);
                 Master master = RoleManager.Instance.master;
-                Assert.True(host.RunUntil(() => (master.position - monster.position).magnitude <= 3), master.position + " " + monster.position + " " + master.behaviour + " " + (master.selectedTarget == null));
-                Assert.True(host.RunUntil(() => host.Server.Received.Any(m => m.MsgId == 3001)), string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => Attacks(host) > 0), master.position + " " + monster.position + " " + master.behaviour + string.Join("\n", host.Log));
+                Assert.True((master.position - monster.position).magnitude <= 5);                 // the cast_range of hangList's first skill
+                Assert.True(host.RunUntil(() => RoleManager.Instance.nearbyDrops.Count == 1), string.Join("\n", host.Log));
+                Drop drop = (Drop)RoleManager.Instance.nearbyDrops[0];
+                Assert.True(monster == null);                                   // removed by the gateway (002010)
+                Assert.True(host.RunUntil(() => drop == null), string.Join("\n", host.Log));
+                Assert.Equal(new ulong[] { drop.uuid }, Pickups(host).Select(p => p.lootItemGuid).ToArray());
+                int attacks = Attacks(host);
+                Assert.True(host.RunUntil(() => RoleManager.Instance.GetRole(900001) != null), string.Join("\n", host.Log));
+                Assert.Equal(new Vector3(55, 1, 52), RoleManager.Instance.GetRole(900001).position);   // back at its world.json place
+                Assert.True(host.RunUntil(() => Attacks(host) > attacks), string.Join("\n", host.Log));
             }
         }
 
