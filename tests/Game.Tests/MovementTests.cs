@@ -49,6 +49,11 @@ namespace Game.Tests
                 Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE), string.Join("\n", host.Log));
                 Assert.True(Near(master.position, target), master.position.ToString());
                 Assert.True(host.RunUntil(() => Syncs(host).Any(s => s.moveMode == 3 && Near(new Vector3(s.destPosX, 1, s.destPosY), target))));
+
+                // Arrival stopped the agent; the next click walks again.
+                Vector3 next = target + new Vector3(-3, 0, 2);
+                Click(host, next);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE && Near(master.position, next), 5), master.position.ToString());
             }
         }
 

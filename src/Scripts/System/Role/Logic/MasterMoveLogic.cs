@@ -168,7 +168,6 @@ public class MasterMoveLogic : MoveLogic
             return false;
 
        totalPathPoint = -1;//重置一次路径个数，因为可能上一个状态打断正在跳跃
-        agent.isStopped = false;
         agent.SetDestination(target);
         isPointMove = true;
         lastTarget = target;
