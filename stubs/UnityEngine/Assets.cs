@@ -3,14 +3,15 @@
 //
 // Prefab description (JSON):
 //   { "name": "HotfixPanel", "active": true, "tag": "Untagged",
-//     "components": [ "RectTransform", "UnityEngine.UI.Text" ],
+//     "components": [ "RectTransform", "UnityEngine.UI.Text", { "type": "ParticleSystem", "duration": 1, "loop": false } ],
 //     "children": [ { "name": "Fill", ... } ] }
 // A model's animator controller is described beside it, on the object with the Animator (which then gets an avatar):
 //   "animator": { "states": [ { "name": "idle", "action": 0, "length": 1, "loop": true },
 //                             { "name": "skill1", "action": 8, "length": 0.8, "next": "idle", "behaviours": [ "RoleActionExitStateBehaviour" ] } ] }
 // (see Animator: the first state is the default one; "action" is the value of the parameter "action" that enters it).
 // A component is named by its full or short type name, looked up in every loaded assembly (engine types first, then the
-// game's); use the full name when a short one is ambiguous.
+// game's); use the full name when a short one is ambiguous. In the object form the other keys set its public properties:
+// numbers, booleans, strings, an object for an engine object (e.g. a clip: { "name": "story1", "length": 2.5 }), arrays.
 //
 // Where descriptions are looked up:
 //   Resources.Load("UI/HotfixPanel")   -> <Host.ResourcesPath>/UI/HotfixPanel.json (an extension on the path is dropped);
@@ -19,6 +20,9 @@
 //                                         { "assets": [ descriptions... ], "dependencies": { "bundle": ["other bundle", ...] } }
 //                                         (the dependencies answer AssetBundleManifest.GetAllDependencies).
 // A missing description gives an empty GameObject named after the asset; other types give a blank object of that type.
+// A child's "stretch": true anchors its RectTransform to fill the parent; "position": [x, y] is its anchoredPosition.
+// An animator controller file (e.g. Animations/UIPanelAlpha.controller) is { "states": { "Alpha0": { "CanvasGroup.alpha": 0 } } }:
+// the end values each state gives the animated object's component properties (StateValuesController).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -72,6 +76,8 @@ namespace UnityEngine
                 if (root.TryGetProperty("dependencies", out JsonElement deps))
                     foreach (JsonProperty p in deps.EnumerateObject()) b.dependencies[p.Name] = p.Value.EnumerateArray().Select(e => e.GetString()).ToArray();
             }
+            else if (root.TryGetProperty("states", out JsonElement states))
+                b.assets.Add(new StateValuesController { name = main, values = states.EnumerateObject().ToDictionary(s => s.Name, s => s.Value.EnumerateObject().ToDictionary(v => v.Name, v => v.Value.GetSingle())) });
             else b.assets.Add(AssetLoader.Build(root, main));
             return b;
         }
@@ -96,6 +102,22 @@ namespace UnityEngine
     {
         internal AssetBundle bundle;
         public string[] GetAllDependencies(string assetBundleName) { return bundle.dependencies.TryGetValue(assetBundleName, out string[] d) ? d : new string[0]; }
+    }
+
+    // A controller whose states set end values at once: Animator.Play(state) sets them on the animated object's components.
+    internal sealed class StateValuesController : RuntimeAnimatorController
+    {
+        internal Dictionary<string, Dictionary<string, float>> values;     // state → "Component.property" → end value
+        internal void Apply(string state, Animator animator)
+        {
+            if (!values.TryGetValue(state, out Dictionary<string, float> set)) return;
+            foreach (KeyValuePair<string, float> v in set)
+            {
+                int dot = v.Key.LastIndexOf('.');
+                Component c = animator.GetComponent(AssetLoader.FindType(v.Key.Substring(0, dot)));
+                if (c != null) c.GetType().GetProperty(v.Key.Substring(dot + 1)).SetValue(c, v.Value);
+            }
+        }
     }
 
     internal static class AssetLoader
@@ -129,13 +151,16 @@ namespace UnityEngine
             if (d.TryGetProperty("components", out JsonElement comps))
                 foreach (JsonElement c in comps.EnumerateArray())
                 {
-                    string typeName = c.GetString();
+                    string typeName = c.ValueKind == JsonValueKind.Object ? Str(c, "type") : c.GetString();
                     Type type = FindType(typeName);
                     if (type == null) { Debug.LogWarning("Prefab " + name + ": no component type " + typeName); continue; }
-                    g.AddComponent(type);
+                    Component added = g.AddComponent(type);
+                    if (c.ValueKind == JsonValueKind.Object) Set(added, c);
                 }
             if (d.TryGetProperty("animator", out JsonElement an) && g.GetComponent<Animator>() is Animator animator) Describe(animator, an, name);
             if (parent != null) { g.transform.parentT = parent; parent.children.Add(g.transform); }
+            if (d.TryGetProperty("stretch", out JsonElement st) && st.GetBoolean() && g.transform is RectTransform rt) { rt.anchorMin = Vector2.zero; rt.anchorMax = new Vector2(1, 1); rt.sizeDelta = Vector2.zero; }
+            if (d.TryGetProperty("position", out JsonElement pos)) g.transform.localPosition = new Vector3(pos[0].GetSingle(), pos[1].GetSingle(), 0);
             if (d.TryGetProperty("children", out JsonElement ch))
                 foreach (JsonElement c in ch.EnumerateArray()) Build(c, "GameObject", g.transform);
             return g;
@@ -156,6 +181,29 @@ namespace UnityEngine
             c.animationClips = c.states.Select(s => new AnimationClip { name = s.name, length = s.length }).ToArray();
             animator.runtimeAnimatorController = c;
             animator.avatar = new Avatar { name = name };
+        }
+        // Sets the public properties named by the description's keys (other than "type").
+        static void Set(object target, JsonElement d)
+        {
+            foreach (JsonProperty p in d.EnumerateObject())
+            {
+                PropertyInfo prop = target.GetType().GetProperty(p.Name);
+                if (prop != null && prop.CanWrite) prop.SetValue(target, Value(p.Value, prop.PropertyType));
+            }
+        }
+        static object Value(JsonElement v, Type type)
+        {
+            if (type.IsArray)
+            {
+                Array a = Array.CreateInstance(type.GetElementType(), v.GetArrayLength());
+                int i = 0;
+                foreach (JsonElement e in v.EnumerateArray()) a.SetValue(Value(e, type.GetElementType()), i++);
+                return a;
+            }
+            if (v.ValueKind == JsonValueKind.Object) { object o = Activator.CreateInstance(type, true); Set(o, v); return o; }
+            if (type == typeof(string)) return v.GetString();
+            if (type == typeof(bool)) return v.GetBoolean();
+            return Convert.ChangeType(v.GetDouble(), type);
         }
         static string Str(JsonElement d, string key) { return d.ValueKind == JsonValueKind.Object && d.TryGetProperty(key, out JsonElement v) ? v.GetString() : null; }
 

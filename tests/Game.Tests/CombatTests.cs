@@ -93,19 +93,19 @@ namespace Game.Tests
                 Assert.Equal(BehaviourType.SKILL, master.behaviour);
                 Transform effect = EffectManager.Instance.transform.Find("eff_zhanshi_skill1(Clone)");
                 Assert.True(effect.gameObject.activeInHierarchy);
-                Assert.True(host.RunUntil(() => Casts(host).Count == 1), string.Join("\n", host.Log));
-                Assert.Equal(1101001u, Casts(host)[0].skillID);
-                Assert.Equal(MonsterGuid, Casts(host)[0].mainTargetGuid);
-                Assert.Contains(MonsterGuid, Casts(host)[0].otherTargetGuids);
 
                 // Its action (a 1 s clip) ends before the skill's own time-out (action_play_time 1.2 s).
                 Assert.True(host.RunUntil(() => State(master) == "skill1"));
                 Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE));
                 Assert.InRange(Time.time - start, 1f, 1.15f);
-                // The effect goes back to the pool after its particles' time (ParticleUtil.GetTime: 5 s).
+                // The effect goes back to the pool after its particles' time (ParticleUtil.GetTime: 1.5 s).
                 Assert.True(host.RunUntil(() => !effect.gameObject.activeSelf));
-                Assert.InRange(Time.time - start, 5f, 5.2f);
+                Assert.InRange(Time.time - start, 1.5f, 1.6f);
                 Assert.Same(PoolManager.Instance.transform, effect.parent);
+                Assert.True(host.RunUntil(() => Casts(host).Count == 1), string.Join("\n", host.Log));
+                Assert.Equal(1101001u, Casts(host)[0].skillID);
+                Assert.Equal(MonsterGuid, Casts(host)[0].mainTargetGuid);
+                Assert.Contains(MonsterGuid, Casts(host)[0].otherTargetGuids);
 
                 // A CAST_BUFF skill goes to UseBuffSkill: cast on the master itself, without an action.
                 Assert.Equal(true, Lua("return master:UseSkill(1201)"));
@@ -117,19 +117,21 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Hit_ShowsFloatingDamageText_LowersTheMonstersHpAndHpBar()
+        public void Hit_StrikesTheMonster_ShowsFloatingDamageText_LowersItsHpAndHpBar()
         {
-            using (GameHost host = Boot())
+            using (GameHost host = Boot(world => world.roles[0].skill = 0))     // a monster that does not fight back
             {
                 Role monster = Monster();
                 Lua("master:Attack()");
-                Assert.True(host.RunUntil(() => monster.roleData.hp == 400), string.Join("\n", host.Log));   // a fifth of its 500 hp
+                Assert.True(host.RunUntil(() => State(monster) == "hit"), string.Join("\n", host.Log));
+                Assert.Equal(400ul, monster.roleData.hp);       // a fifth of its 500 hp
                 Assert.True(host.RunUntil(() => FloatingTexts("Canvas_MonsterHit", "Skin_MonsterHit").Contains("100")));
                 Transform bar = monster.GetComponentsInChildren<Transform>(true).First(t => t.name == "BloodRed");
                 Assert.True(host.RunUntil(() => Mathf.Approximately(bar.localScale.x, 0.8f)));
                 Assert.True(bar.parent.gameObject.activeInHierarchy);
-                // The floating text goes back to its pool when its tween ends.
+                // The floating text goes back to its pool when its tween ends; the strike's action ends in idle.
                 Assert.True(host.RunUntil(() => FloatingTexts("Canvas_MonsterHit", "Skin_MonsterHit").Count == 0));
+                Assert.Equal(BehaviourType.IDLE, monster.behaviour);
             }
         }
 
@@ -211,8 +213,8 @@ namespace Game.Tests
                 Master master = RoleManager.Instance.master;
                 Assert.Equal(true, Lua("return master:UseSkill(1101)"));
                 Assert.True(SkillMask(1).gameObject.activeSelf);
-                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE && Casts(host).Count == 1));
-                Assert.Equal(false, Lua("return master:UseSkill(1101)"));      // 5 s cooldown
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE));
+                Assert.Equal(false, Lua("return master:UseSkill(1101)"));      // 30 s cooldown
                 Assert.Equal(BehaviourType.IDLE, master.behaviour);
 
                 host.Server.SendToClients(3002, 1);
