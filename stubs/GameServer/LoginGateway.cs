@@ -257,6 +257,14 @@ namespace GameServer
                 case 3001:
                     OnCastSkill(session, (UserProto003001)msg);
                     break;
+                case 2037:      // the roll jump: the master lands where it asked, on the world's ground
+                    if (session.role == null) return;
+                    UserProto002037 jump = (UserProto002037)msg;
+                    session.role.posX = jump.destPosX;
+                    session.role.posY = jump.destPosY;
+                    Send(session, 2038, 0, new UserProto002038 { objectGuid = session.role.guid, destPosX = jump.destPosX,
+                        destPosY = jump.destPosY, destPosHeight = world.master.height });
+                    break;
                 case 15099:
                     // A recharge order for the item asked; no payment is ever confirmed here.
                     Send(session, 15100, 0, new UserProto015100 { rechargeShopItemID = ((UserProto015099)msg).rechargeShopItemID,
