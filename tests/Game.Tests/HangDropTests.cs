@@ -64,14 +64,17 @@ namespace Game.Tests
                 Assert.Equal(true, Global.luaEnv.DoString("return hangEvents[1]")[0]);
                 Monster monster = (Monster)RoleManager.Instance.GetRole(900001);
                 Master master = RoleManager.Instance.master;
-                Assert.True(host.RunUntil(() => Attacks(host) > 0), master.position + " " + monster.position + " " + master.behaviour + string.Join("\n", host.Log));
+                Assert.True(host.RunUntil(() => Attacks(host) > 0), string.Join("\n", host.Log));
                 Assert.True((master.position - monster.position).magnitude <= 5);                 // the cast_range of hangList's first skill
                 Assert.Equal(1101001u, host.Server.Received.Select(m => m.Message).OfType<UserProto003001>().First().skillID);
                 Assert.True(host.RunUntil(() => RoleManager.Instance.nearbyDrops.Count == 1), string.Join("\n", host.Log));
                 Drop drop = (Drop)RoleManager.Instance.nearbyDrops[0];
+                ulong dropId = drop.uuid;
                 Assert.True(monster == null);                                   // removed by the gateway (002010)
-                Assert.True(host.RunUntil(() => drop == null), string.Join("\n", host.Log));
-                Assert.Equal(new ulong[] { drop.uuid }, Pickups(host).Select(p => p.lootItemGuid).ToArray());
+                Assert.Equal(new Vector3(55, 1, 52), drop.position);            // where the monster died
+                Assert.Equal(master.uuid, drop.dropData.owner);
+                Assert.True(host.RunUntil(() => drop == null), string.Join("\n", host.Log));   // picked (002019), then removed (002010)
+                Assert.Equal(new ulong[] { dropId }, Pickups(host).Select(p => p.lootItemGuid).ToArray());
                 UserProto003001[] casts = host.Server.Received.Select(m => m.Message).OfType<UserProto003001>().ToArray();
                 Assert.True(casts.Any(c => c.skillID == 1001001), string.Join(",", casts.Select(c => c.skillID)));   // then the attack
                 int attacks = Attacks(host);
