@@ -5,8 +5,8 @@ local ACCOUNT_KEY = "account"        -- 上次登录的账号 (PlayerPrefs)
 
 function RegisterPanel.new(transform)
     local panel = { transform = transform, visible = false, updateType = 0, bgType = 0 }
-    function panel:Show() self.visible = true; RegisterPanel.Login() end
-    function panel:Hide() self.visible = false end
+    function panel:Show() self.visible = true; transform.gameObject:SetActive(true); RegisterPanel.Login() end
+    function panel:Hide() self.visible = false; transform.gameObject:SetActive(false) end
     function panel:SetData(param) end
     function panel:OnUpdate() end
     function panel:OnDestory() end
