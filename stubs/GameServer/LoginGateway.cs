@@ -249,10 +249,9 @@ namespace GameServer
                     if (lying) Send(session, 2010, 0, Removal(loot));
                     break;
                 case 2039:
-                    // The mount's battle mode: kept as the client sent it, and told back.
+                    // The mount's battle mode: kept as the client sent it.
                     if (session.role == null) return;
                     session.role.mountBattleMode = ((UserProto002039)msg).opType;
-                    Send(session, 2040, 0, new UserProto002040 { opType = session.role.mountBattleMode });
                     break;
                 case 3001:
                     OnCastSkill(session, (UserProto003001)msg);
