@@ -45,6 +45,7 @@ namespace GameServer
             public uint createTime;
             public uint firstLoadedSceneTime;
             public float posX, posY;     // where the master stands (002003 moves it), from the world's start
+            public uint mountBattleMode; // 002039 opType
         }
 
         private readonly TcpListener loginListener;
@@ -57,6 +58,11 @@ namespace GameServer
         private readonly Dictionary<string, string> reloginKeys = new Dictionary<string, string>();   // relogin key (001004) → account
         private readonly Dictionary<string, Role> roles = new Dictionary<string, Role>();      // account → its role
         private ulong nextGuid = 10001;
+        // Issue 12: a killed monster goes after REMOVE_DELAY_MS leaving one drop, and comes back after RESPAWN_DELAY_MS.
+        public const int REMOVE_DELAY_MS = 1000, RESPAWN_DELAY_MS = 6000;
+        public const uint DROP_TYPE = 6, DROP_ITEM = 300300001;      // RoleManager.CreateRole: objectType 6; the coin row of item_proto
+        private readonly Dictionary<ulong, World.Role> drops = new Dictionary<ulong, World.Role>();   // drops lying in the world
+        private ulong nextDropGuid = 800001;
 
         /// <summary>When set, 001001 is answered with authResult = AUTH_FAIL and this errorDesc.</summary>
         public string LoginFailDesc;
@@ -221,6 +227,7 @@ namespace GameServer
                     UserProto002008 others = new UserProto002008();
                     foreach (World.Role role in world.roles)
                     {
+                        if (Hp(role.guid, 1) == 0) continue;        // killed, not back yet
                         tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, role.posX, role.posY, role.height, role.props);
                         data.monsterData.monsterName = role.name;
                         if (role.type == PLAYER_TYPE) data.plrData.plrName = role.name;
@@ -235,6 +242,20 @@ namespace GameServer
                     session.role.posX = move.destPosX;
                     session.role.posY = move.destPosY;
                     break;
+                case 2019:
+                    ulong loot = ((UserProto002019)msg).lootItemGuid;
+                    bool lying;
+                    lock (drops) lying = drops.Remove(loot);
+                    if (lying) Send(session, 2010, 0, Removal(loot));
+                    break;
+                case 2039:
+                    // The mount's battle mode: kept as the client sent it.
+                    if (session.role == null) return;
+                    session.role.mountBattleMode = ((UserProto002039)msg).opType;
+                    break;
+                case 3001:
+                    OnCastSkill(session, (UserProto003001)msg);
+                    break;
                 case 2037:      // the roll jump: the master lands where it asked, on the world's ground
                     if (session.role == null) return;
                     UserProto002037 jump = (UserProto002037)msg;
@@ -242,9 +263,6 @@ namespace GameServer
                     session.role.posY = jump.destPosY;
                     Send(session, 2038, 0, new UserProto002038 { objectGuid = session.role.guid, destPosX = jump.destPosX,
                         destPosY = jump.destPosY, destPosHeight = world.master.height });
-                    break;
-                case 3001:
-                    OnCastSkill(session, (UserProto003001)msg);
                     break;
                 case 15099:
                     // A recharge order for the item asked; no payment is ever confirmed here.
@@ -255,6 +273,46 @@ namespace GameServer
                     log("[gateway] not answered: " + msgId.ToString("D6"));
                     break;
             }
+        }
+
+        /// <summary>A world monster killed by the session's master: removed after a short delay, leaving one drop of the master's
+        /// where it died; it comes back at its world-file place later.</summary>
+        private void MonsterKilled(Session session, World.Role monster)
+        {
+            ulong owner = session.role.guid;
+            Task.Delay(REMOVE_DELAY_MS).ContinueWith(t =>
+            {
+                SendToClients(2010, 0, Removal(monster.guid));
+                World.Role drop;
+                lock (drops)
+                {
+                    drop = new World.Role { guid = nextDropGuid++, type = DROP_TYPE, posX = monster.posX, posY = monster.posY, height = monster.height };
+                    drops.Add(drop.guid, drop);
+                }
+                // DropStruct: 2 item id, 3 amount, 7 ownerType (1: a player), 8 owner, 12 openTime, 13 dropType (1: an item)
+                ulong[][] props = { new ulong[] { 2, DROP_ITEM }, new ulong[] { 3, 1 }, new ulong[] { 7, 1 }, new ulong[] { 8, owner },
+                    new ulong[] { 12, (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() }, new ulong[] { 13, 1 } };
+                foreach (ulong[] p in props) drop.props[(uint)p[0]] = p[1];
+                UserProto002008 created = new UserProto002008();
+                created.createObjectList.Add(Creation(drop.guid, drop.type, drop.posX, drop.posY, drop.height, drop.props));
+                SendToClients(2008, 0, created);
+            });
+            Task.Delay(RESPAWN_DELAY_MS).ContinueWith(t =>
+            {
+                lock (hps) hps.Remove(monster.guid);        // back with the world's hp
+                UserProto002008 back = new UserProto002008();
+                tagProtoSingleObjectCreationData data = Creation(monster.guid, monster.type, monster.posX, monster.posY, monster.height, monster.props);
+                data.monsterData.monsterName = monster.name;
+                back.createObjectList.Add(data);
+                SendToClients(2008, 0, back);
+            });
+        }
+
+        private static UserProto002010 Removal(ulong guid)
+        {
+            UserProto002010 removal = new UserProto002010();
+            removal.removeObjectGuids.Add(guid);
+            return removal;
         }
 
         // Combat (003001): the answer 003002, then a hit on each monster the request names within HIT_RANGE of its target
@@ -287,6 +345,7 @@ namespace GameServer
             Send(session, 3006, 0, hits);
             foreach (World.Role r in struck)
             {
+                if (Hp(r.guid, 0) == 0) MonsterKilled(session, r);
                 if (Hp(r.guid, 0) == 0 || r.skill == 0) continue;
                 uint skill = r.skill * 1000 + 1;
                 Send(session, 3004, 0, new UserProto003004 { casterGuid = r.guid, castSkillID = skill, mainTargetGuid = master });
