@@ -19,6 +19,7 @@ static class Program
     {
         { "Login", new[] { "LoginScene" } },
         { "map1001", new[] { "Root" } },
+        { "map1002", new[] { "Root" } },
     };
 
     static int Main(string[] args)

@@ -28,6 +28,8 @@ namespace GameServer
         public const uint AUTH_SUCCESS = 0;
         public const uint AUTH_FAIL = 1;
         public const uint PLAYER_TYPE = 1;      // RoleManager.CreateRole: objectType 1 = player
+        public const uint MOVE_PATH = 3;        // 002004.moveType of a walk (4 would be a leap)
+        public const int PATROL_REST_MS = 2000; // a patrolling role waits this long at each point
 
         private class Session
         {
@@ -36,6 +38,7 @@ namespace GameServer
             public NetworkStream stream;
             public uint loginType;
             public Role role;
+            public uint inMap;                  // the map whose scene the client entered (002001), 0 while it changes maps
         }
 
         private class Role
@@ -44,6 +47,8 @@ namespace GameServer
             public ulong guid;
             public uint createTime;
             public uint firstLoadedSceneTime;
+            public uint map;                    // where the role is: its map and position (server X/Y, height)
+            public float posX, posY, height;
         }
 
         private readonly TcpListener loginListener;
@@ -55,6 +60,9 @@ namespace GameServer
         private readonly Dictionary<string, string> keys = new Dictionary<string, string>();   // gate/relogin key → account
         private readonly Dictionary<string, Role> roles = new Dictionary<string, Role>();      // account → its role
         private ulong nextGuid = 10001;
+        private readonly Dictionary<ulong, int> patrolSteps = new Dictionary<ulong, int>();       // patrolling role → legs walked
+        private readonly Dictionary<ulong, DateTime> patrolDue = new Dictionary<ulong, DateTime>(); // → when it walks the next leg
+        private volatile bool stopped;
 
         /// <summary>When set, 001001 is answered with authResult = AUTH_FAIL and this errorDesc.</summary>
         public string LoginFailDesc;
@@ -79,6 +87,7 @@ namespace GameServer
             gatewayListener.Start();
             Task.Run(() => AcceptLoop(loginListener, "login"));
             Task.Run(() => AcceptLoop(gatewayListener, "gateway"));
+            Task.Run(PatrolLoop);
         }
 
         private async Task AcceptLoop(TcpListener listener, string port)
@@ -178,7 +187,8 @@ namespace GameServer
                     {
                         if (!roles.TryGetValue(account, out session.role))
                         {
-                            session.role = new Role { account = account, guid = nextGuid++, createTime = now };
+                            session.role = new Role { account = account, guid = nextGuid++, createTime = now, map = world.mapID,
+                                posX = world.master.posX, posY = world.master.posY, height = world.master.height };
                             roles.Add(account, session.role);
                         }
                     }
@@ -195,7 +205,7 @@ namespace GameServer
                     World.Master m = world.master;
                     Send(session, 1010, 0, new UserProto001010 { loginType = session.loginType, roleGuid = session.role.guid,
                         roleName = session.role.account, career = m.career, level = m.level, curExp = m.exp, curHP = m.hp,
-                        maxHp = m.maxHp, mapID = world.mapID, curPosX = m.posX, curPosY = m.posY, curPosHeight = m.height,
+                        maxHp = m.maxHp, mapID = session.role.map, curPosX = session.role.posX, curPosY = session.role.posY, curPosHeight = session.role.height,
                         serverUnixTime = now, firstLoadedSceneTime = session.role.firstLoadedSceneTime });
                     break;
                 case 1011:
@@ -207,14 +217,29 @@ namespace GameServer
                     if (session.role.firstLoadedSceneTime == 0) session.role.firstLoadedSceneTime = now;
                     Send(session, 2002, 0, new UserProto002002 { playerCreationData = MasterData(session.role) });
                     UserProto002008 others = new UserProto002008();
-                    foreach (World.Role role in world.roles)
+                    foreach (World.Role role in world.RolesOf(session.role.map))
                     {
-                        tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, role.posX, role.posY, role.height, role.props);
+                        float[] at = PatrolPosition(role);
+                        tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, at[0], at[1], role.height, role.props);
                         data.monsterData.monsterName = role.name;
                         others.createObjectList.Add(data);
                     }
                     Send(session, 2008, 0, others);
                     Send(session, 1044, 0, new UserProto001044 { serverUnixTime = now });
+                    session.inMap = session.role.map;
+                    break;
+                case 2005:
+                    // Teleport: the role goes where the client asks, on the ground (the master's start height); another
+                    // map is entered by the client's 002001 once it loaded that scene.
+                    if (session.role == null) { log("[gateway] 002005 before a role was chosen: not answered"); return; }
+                    UserProto002005 teleport = (UserProto002005)msg;
+                    if (teleport.destSceneID != session.role.map) session.inMap = 0;
+                    session.role.map = teleport.destSceneID;
+                    session.role.posX = teleport.destPosX;
+                    session.role.posY = teleport.destPosY;
+                    session.role.height = world.master.height;
+                    Send(session, 2006, 0, new UserProto002006 { descSceneID = session.role.map, destPosX = session.role.posX,
+                        destPosY = session.role.posY, destHeight = session.role.height });
                     break;
                 case 2003:
                     break;
@@ -233,9 +258,53 @@ namespace GameServer
             props[7] = m.hp;            // CUR_HP
             props[18] = m.career;       // PlayerPropertyType.CAREER
             props[19] = m.exp;          // CUR_EXP
-            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, m.posX, m.posY, m.height, props);
+            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, role.posX, role.posY, role.height, props);
             data.plrData.plrName = role.account;
             return data;
+        }
+
+        /// <summary>Where a role is: its world position until it walks its patrol, then the patrol point it walked to.</summary>
+        private float[] PatrolPosition(World.Role role)
+        {
+            int steps;
+            lock (patrolSteps) patrolSteps.TryGetValue(role.guid, out steps);
+            return steps == 0 ? new[] { role.posX, role.posY } : role.patrol[(steps - 1) % role.patrol.Count];
+        }
+
+        /// <summary>Walks each role with a patrol to its next point (002004 to the clients in its map) once it rested
+        /// PATROL_REST_MS there, while a client is in that map.</summary>
+        private async Task PatrolLoop()
+        {
+            List<uint> maps = new List<uint>(world.maps.Keys) { world.mapID };
+            while (!stopped)
+            {
+                await Task.Delay(100);
+                DateTime now = DateTime.UtcNow;
+                foreach (uint map in maps)
+                {
+                    Session[] here;
+                    lock (sessions) here = sessions.FindAll(s => s.inMap == map).ToArray();
+                    foreach (World.Role role in world.RolesOf(map))
+                    {
+                        DateTime due;
+                        if (role.patrol.Count == 0) continue;
+                        if (here.Length == 0) { patrolDue.Remove(role.guid); continue; }
+                        if (!patrolDue.TryGetValue(role.guid, out due)) { patrolDue[role.guid] = now.AddMilliseconds(PATROL_REST_MS); continue; }
+                        if (now < due) continue;
+                        float[] from = PatrolPosition(role);
+                        lock (patrolSteps) patrolSteps[role.guid] = (patrolSteps.TryGetValue(role.guid, out int steps) ? steps : 0) + 1;
+                        float[] to = PatrolPosition(role);
+                        UserProto002004 move = new UserProto002004();
+                        move.objMovmentList.Add(new tagProtoSingleObjectMovmentData { objGuid = role.guid, moveType = MOVE_PATH,
+                            srcPosX = from[0], srcPosY = from[1], srcHeight = role.height, destPosX = to[0], destPosY = to[1], destHeight = role.height });
+                        foreach (Session session in here) Send(session, 2004, 0, move);
+                        // it walks at its speed (RolePropertyType.SPEED, cm/s) before it rests again
+                        ulong speed;
+                        float seconds = role.props.TryGetValue(8, out speed) && speed > 0 ? (float)Math.Sqrt(Math.Pow(to[0] - from[0], 2) + Math.Pow(to[1] - from[1], 2)) / (speed / 100f) : 0;
+                        patrolDue[role.guid] = now.AddMilliseconds(seconds * 1000 + PATROL_REST_MS);
+                    }
+                }
+            }
         }
 
         private static tagProtoSingleObjectCreationData Creation(ulong guid, uint type, float x, float y, float height, Dictionary<uint, ulong> props)
@@ -313,6 +382,7 @@ namespace GameServer
 
         public void Dispose()
         {
+            stopped = true;
             loginListener.Stop();
             gatewayListener.Stop();
             Session[] all;

@@ -85,7 +85,7 @@ namespace Game.Tests
             // The login scene holds the LoginScene object (the engine has no scene files).
             SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Login") new GameObject("LoginScene").AddComponent<LoginScene>(); };
             // The map scene holds the Root object the camera and story objects hang under.
-            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1001") new GameObject("Root"); };
+            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1001" || scene.name == "map1002") new GameObject("Root"); };
             PlayerPrefs.SetString("account", Account);
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();

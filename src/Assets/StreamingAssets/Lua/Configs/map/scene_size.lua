@@ -1,4 +1,5 @@
 -- 场景包大小 (KB), LoadingModule 按 unity_scene 取
 return {
     map1001 = { size = 5138 },
+    map1002 = { size = 5138 },
 }
