@@ -47,7 +47,7 @@ namespace GameServer
             public ulong guid;
             public uint createTime;
             public uint firstLoadedSceneTime;
-            public uint map;                    // where the role is: its map and position (server X/Y, height)
+            public uint map;                    // where the role is: its map and position (server X/Y, height; 002003 moves it)
             public float posX, posY, height;
         }
 
@@ -242,6 +242,10 @@ namespace GameServer
                         destPosY = session.role.posY, destHeight = session.role.height });
                     break;
                 case 2003:
+                    if (session.role == null) return;
+                    UserProto002003 move = (UserProto002003)msg;
+                    session.role.posX = move.destPosX;
+                    session.role.posY = move.destPosY;
                     break;
                 default:
                     log("[gateway] not answered: " + msgId.ToString("D6"));
