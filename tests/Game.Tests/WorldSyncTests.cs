@@ -52,14 +52,14 @@ namespace Game.Tests
             {
                 Role monster = RoleManager.Instance.GetRole(MONSTER);
                 IRoleLogic canvas = monster.GetLogic(LogicType.CANVAS);
-                Assert.Equal(true, canvas.Call("UpdateHpBar") is bool);
+                Assert.True((bool)canvas.Call("UpdateHpBar"));
                 UserProto002010 remove = new UserProto002010();
                 remove.removeObjectGuids.Add(MONSTER);
                 host.Server.SendToClients(2010, 0, remove);
                 Assert.True(host.RunUntil(() => RoleManager.Instance.GetRole(MONSTER) == null), string.Join("\n", host.Log));
                 host.RunUntil(() => monster == null, 1);
                 Assert.True(monster == null);                       // destroyed
-                Assert.Equal(false, canvas.Call("UpdateHpBar"));   // an exited logic answers no command
+                Assert.False((bool)canvas.Call("UpdateHpBar"));    // an exited logic answers no command
                 Assert.NotNull(RoleManager.Instance.GetRole(900002));
             }
         }
@@ -161,14 +161,20 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void SyncName_RenamesThePlayersGuildAndCouple()
+        public void SyncName_RenamesThePlayersGuildAndCouple_OnItsCanvas()
         {
             using (GameHost host = BootToWorld())
             {
                 Master master = RoleManager.Instance.master;
+                UserProto002012 joins = new UserProto002012();      // the master is in a guild: its canvas shows the guild's name
+                joins.updateObjects.Add(new tagProtoSingleObjectPropUpdate { objGuid = master.uuid });
+                joins.updateObjects[0].updateProps.Add(new tagProtoObjectSinglePropData { propIndex = 21, propValue = 11 });     // GUILD_DATA
+                host.Server.SendToClients(2012, 0, joins);
                 host.Server.SendToClients(2036, 0, new UserProto002036 { playerGuid = master.uuid, newGuildName = "Guild", newCoupleName = "Mate" });
                 Assert.True(host.RunUntil(() => master.playerData.gangName == "Guild"), string.Join("\n", host.Log));
                 Assert.Equal("Mate", master.playerData.coupleName);
+                TextMesh name = master.GetComponentsInChildren<TextMesh>(true).First(t => t.name == "NameTxt");
+                Assert.Contains("·Guild ", name.text);
             }
         }
 
@@ -219,7 +225,7 @@ namespace Game.Tests
                 Role teleporter = RoleManager.Instance.GetRole(TeleporterUuid(2));
                 RoleManager.Instance.master.MoveTo(teleporter.position);
                 Assert.True(host.RunUntil(() => Toast() == "30级才能进入"), string.Join("\n", host.Log));
-                host.RunUntil(() => false, 2);
+                System.Threading.Thread.Sleep(300);     // what the client sent with the toast has reached the gateway
                 Assert.DoesNotContain(host.Server.Received, m => m.Message is UserProto002005);
                 Assert.Equal(1001u, Global.mapID);
             }
