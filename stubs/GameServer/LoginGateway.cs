@@ -293,12 +293,11 @@ namespace GameServer
         /// PATROL_REST_MS there, while a client is in that map.</summary>
         private async Task PatrolLoop()
         {
-            List<uint> maps = new List<uint>(world.maps.Keys) { world.mapID };
             while (!stopped)
             {
                 await Task.Delay(100);
                 DateTime now = DateTime.UtcNow;
-                foreach (uint map in maps)
+                foreach (uint map in new HashSet<uint>(world.maps.Keys) { world.mapID })
                 {
                     Session[] here;
                     lock (sessions) here = sessions.FindAll(s => s.inMap == map).ToArray();
