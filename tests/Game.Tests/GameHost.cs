@@ -163,10 +163,14 @@ namespace Game.Tests
                 if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
                     SetStatic(type.BaseType, "_instance", null);
             SetStatic(typeof(Global), "isApplicationQuit", false);
+            SetStatic(typeof(Global), "cancelInput", false);     // a camera drag's "swallow the next click" (CameraController)
             SetStatic(typeof(MainModule), "relogin", false);
             SetStatic(typeof(MainModule), "initialize", false);
             SetStatic(typeof(UIManager), "initialize", false);
             ConfigUtil.Destory();
+            // AssetLoader's asset cache and its loads in flight (a load the reset cut off would hold the next boot's same load).
+            foreach (string field in new[] { "_Pool", "_LoadingCallbackDict", "_LoadingParamDict" })
+                ((System.Collections.IDictionary)typeof(AssetLoader).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             SetStatic(typeof(gcloud_voice.GCloudVoice), "engine", null);     // the voice SDK's engine, with the old VoiceManager's handlers
             // The game's sockets, message handlers and event listeners are static too (modules uninstalled on quit keep theirs).
             servers.Dispose();

@@ -23,6 +23,9 @@ namespace Game.Tests
                 host.BootToLoginScreen();
                 if (!host.RunUntil(() => UIManager.Instance.IsShow("MainPanel") && RoleManager.Instance.GetRole(MONSTER) != null))
                     throw new InvalidOperationException(string.Join("\n", host.Log));
+                bool entered = false;       // the drop-down entry has ended: the master walks
+                EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
+                if (!host.RunUntil(() => entered && !Global.disableManual)) throw new InvalidOperationException(string.Join("\n", host.Log));
                 return host;
             }
             catch (Exception)
