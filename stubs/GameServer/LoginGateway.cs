@@ -231,6 +231,7 @@ namespace GameServer
                         float[] at = PatrolPosition(role);
                         tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, at[0], at[1], role.height, role.props);
                         data.monsterData.monsterName = role.name;
+                        if (role.type == PLAYER_TYPE) data.plrData.plrName = role.name;
                         others.createObjectList.Add(data);
                     }
                     Send(session, 2008, 0, others);
@@ -255,6 +256,14 @@ namespace GameServer
                     UserProto002003 move = (UserProto002003)msg;
                     session.role.posX = move.destPosX;
                     session.role.posY = move.destPosY;
+                    break;
+                case 2037:      // the roll jump: the master lands where it asked, on the world's ground
+                    if (session.role == null) return;
+                    UserProto002037 jump = (UserProto002037)msg;
+                    session.role.posX = jump.destPosX;
+                    session.role.posY = jump.destPosY;
+                    Send(session, 2038, 0, new UserProto002038 { objectGuid = session.role.guid, destPosX = jump.destPosX,
+                        destPosY = jump.destPosY, destPosHeight = world.master.height });
                     break;
                 case 15099:
                     // A recharge order for the item asked; no payment is ever confirmed here.

@@ -13,7 +13,7 @@ namespace Game.Tests
     /// rules send them) and the teleport that moves the master within the map or to another map (J12).
     public class WorldSyncTests
     {
-        const ulong MONSTER = 900001, PATROL = 900003, OTHER_PLAYER = 900050;
+        const ulong MONSTER = 900001, PATROL = 900004, OTHER_PLAYER = 900050;
 
         static GameHost BootToWorld()
         {
