@@ -49,6 +49,7 @@ namespace GameServer
             public uint firstLoadedSceneTime;
             public uint map;                    // where the role is: its map and position (server X/Y, height; 002003 moves it)
             public float posX, posY, height;
+            public uint mountBattleMode; // 002039 opType
         }
 
         private readonly TcpListener loginListener;
@@ -64,6 +65,11 @@ namespace GameServer
         private readonly Dictionary<ulong, int> patrolSteps = new Dictionary<ulong, int>();       // patrolling role → legs walked
         private readonly Dictionary<ulong, DateTime> patrolDue = new Dictionary<ulong, DateTime>(); // → when it walks the next leg
         private volatile bool stopped;
+        // Issue 12: a killed monster goes after REMOVE_DELAY_MS leaving one drop, and comes back after RESPAWN_DELAY_MS.
+        public const int REMOVE_DELAY_MS = 1000, RESPAWN_DELAY_MS = 6000;
+        public const uint DROP_TYPE = 6, DROP_ITEM = 300300001;      // RoleManager.CreateRole: objectType 6; the coin row of item_proto
+        private readonly Dictionary<ulong, World.Role> drops = new Dictionary<ulong, World.Role>();   // drops lying in the world
+        private ulong nextDropGuid = 800001;
 
         /// <summary>When set, 001001 is answered with authResult = AUTH_FAIL and this errorDesc.</summary>
         public string LoginFailDesc;
@@ -224,10 +230,13 @@ namespace GameServer
                 case 2001:
                     if (session.role == null) { log("[gateway] 002001 before a role was chosen: not answered"); return; }
                     if (session.role.firstLoadedSceneTime == 0) session.role.firstLoadedSceneTime = now;
+                    lock (hps) hps.Clear();     // the world's hp again
+
                     Send(session, 2002, 0, new UserProto002002 { playerCreationData = MasterData(session.role) });
                     UserProto002008 others = new UserProto002008();
                     foreach (World.Role role in world.RolesOf(session.role.map))
                     {
+                        if (Hp(role.guid, 1) == 0) continue;        // killed, not back yet
                         float[] at = PatrolPosition(role);
                         tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, at[0], at[1], role.height, role.props);
                         data.monsterData.monsterName = role.name;
@@ -257,6 +266,20 @@ namespace GameServer
                     session.role.posX = move.destPosX;
                     session.role.posY = move.destPosY;
                     break;
+                case 2019:
+                    ulong loot = ((UserProto002019)msg).lootItemGuid;
+                    bool lying;
+                    lock (drops) lying = drops.Remove(loot);
+                    if (lying) Send(session, 2010, 0, Removal(loot));
+                    break;
+                case 2039:
+                    // The mount's battle mode: kept as the client sent it.
+                    if (session.role == null) return;
+                    session.role.mountBattleMode = ((UserProto002039)msg).opType;
+                    break;
+                case 3001:
+                    OnCastSkill(session, (UserProto003001)msg);
+                    break;
                 case 2037:      // the roll jump: the master lands where it asked, on the world's ground
                     if (session.role == null) return;
                     UserProto002037 jump = (UserProto002037)msg;
@@ -274,6 +297,122 @@ namespace GameServer
                     log("[gateway] not answered: " + msgId.ToString("D6"));
                     break;
             }
+        }
+
+        /// <summary>A world monster killed by the session's master: removed after a short delay, leaving one drop of the master's
+        /// where it died; it comes back at its world-file place later.</summary>
+        private void MonsterKilled(Session session, World.Role monster)
+        {
+            ulong owner = session.role.guid;
+            Task.Delay(REMOVE_DELAY_MS).ContinueWith(t =>
+            {
+                SendToClients(2010, 0, Removal(monster.guid));
+                World.Role drop;
+                lock (drops)
+                {
+                    float[] at = PatrolPosition(monster);
+                    drop = new World.Role { guid = nextDropGuid++, type = DROP_TYPE, posX = at[0], posY = at[1], height = monster.height };
+                    drops.Add(drop.guid, drop);
+                }
+                // DropStruct: 2 item id, 3 amount, 7 ownerType (1: a player), 8 owner, 12 openTime, 13 dropType (1: an item)
+                ulong[][] props = { new ulong[] { 2, DROP_ITEM }, new ulong[] { 3, 1 }, new ulong[] { 7, 1 }, new ulong[] { 8, owner },
+                    new ulong[] { 12, (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() }, new ulong[] { 13, 1 } };
+                foreach (ulong[] p in props) drop.props[(uint)p[0]] = p[1];
+                UserProto002008 created = new UserProto002008();
+                created.createObjectList.Add(Creation(drop.guid, drop.type, drop.posX, drop.posY, drop.height, drop.props));
+                SendToClients(2008, 0, created);
+            });
+            Task.Delay(RESPAWN_DELAY_MS).ContinueWith(t =>
+            {
+                lock (hps) hps.Remove(monster.guid);        // back with the world's hp
+                lock (patrolSteps) patrolSteps.Remove(monster.guid);
+                UserProto002008 back = new UserProto002008();
+                tagProtoSingleObjectCreationData data = Creation(monster.guid, monster.type, monster.posX, monster.posY, monster.height, monster.props);
+                data.monsterData.monsterName = monster.name;
+                back.createObjectList.Add(data);
+                SendToClients(2008, 0, back);
+            });
+        }
+
+        private static UserProto002010 Removal(ulong guid)
+        {
+            UserProto002010 removal = new UserProto002010();
+            removal.removeObjectGuids.Add(guid);
+            return removal;
+        }
+
+        // Combat (003001): the answer 003002, then a hit on each monster the request names within HIT_RANGE of its target
+        // position: a fifth of the monster's max hp per skill level (skill id = number * 1000 + level), its new hp (002012),
+        // the hits to the caster (003006, castResult 2 when the hp reaches 0); each monster left alive that has a world
+        // "skill" fights back with it (003004) and hits the master by the same rule; a master at 0 hp is relived after
+        // RELIVE_MS (003008).
+        public const float HIT_RANGE = 6f;
+        public const int RELIVE_MS = 3000;
+        private const uint TEXT_HIT = 2 << 16;                  // castResult high 16 bits: the floating text (2 = a hit)
+        private readonly Dictionary<ulong, ulong> hps = new Dictionary<ulong, ulong>();
+
+        private void OnCastSkill(Session session, UserProto003001 req)
+        {
+            ulong master = session.role.guid;
+            Send(session, 3002, 0, new UserProto003002());
+            List<World.Role> struck = new List<World.Role>();
+            UserProto003006 hits = new UserProto003006 { casterGuid = master, castSkillID = req.skillID };
+            UserProto002012 hpUpdate = new UserProto002012();
+            foreach (World.Role r in world.RolesOf(session.role.map))
+            {
+                bool named = r.guid == req.mainTargetGuid || (req.otherTargetGuids != null && req.otherTargetGuids.Contains(r.guid));
+                float[] at = PatrolPosition(r);
+                float dx = at[0] - req.targetPos.posX, dy = at[1] - req.targetPos.posY;
+                if (r.type != 2 || !named || dx * dx + dy * dy > HIT_RANGE * HIT_RANGE || Hp(r.guid, MaxHp(r, 7)) == 0) continue;
+                hits.castResults.Add(Strike(r.guid, Hp(r.guid, MaxHp(r, 7)), MaxHp(r, 6), req.skillID, hpUpdate));
+                struck.Add(r);
+            }
+            if (struck.Count == 0) return;
+            Send(session, 2012, 0, hpUpdate);
+            Send(session, 3006, 0, hits);
+            foreach (World.Role r in struck)
+            {
+                if (Hp(r.guid, 0) == 0) MonsterKilled(session, r);
+                if (Hp(r.guid, 0) == 0 || r.skill == 0) continue;
+                uint skill = r.skill * 1000 + 1;
+                Send(session, 3004, 0, new UserProto003004 { casterGuid = r.guid, castSkillID = skill, mainTargetGuid = master });
+                hpUpdate = new UserProto002012();
+                hits = new UserProto003006 { casterGuid = r.guid, castSkillID = skill };
+                hits.castResults.Add(Strike(master, Hp(master, world.master.hp), world.master.maxHp, skill, hpUpdate));
+                Send(session, 2012, 0, hpUpdate);
+                Send(session, 3006, 0, hits);
+                if (Hp(master, 0) == 0)
+                {
+                    Task.Delay(RELIVE_MS).ContinueWith(t =>
+                    {
+                        lock (hps) hps[master] = world.master.maxHp;
+                        Send(session, 3008, 0, new UserProto003008 { relivePlayerGuid = master, reliveHp = world.master.maxHp });
+                    });
+                    break;
+                }
+            }
+        }
+
+        private static ulong MaxHp(World.Role r, uint prop)
+        {
+            return r.props.TryGetValue(prop, out ulong hp) || r.props.TryGetValue(6, out hp) ? hp : 0;
+        }
+
+        // The role's hp, the world's until it is hit.
+        private ulong Hp(ulong guid, ulong worldHp)
+        {
+            lock (hps) return hps.TryGetValue(guid, out ulong hp) ? hp : worldHp;
+        }
+
+        // A hit on the role: its new hp (into hpUpdate, prop 7 = CUR_HP) and the cast result.
+        private tagProtoSkillCastResult Strike(ulong guid, ulong hp, ulong maxHp, uint skillID, UserProto002012 hpUpdate)
+        {
+            ulong damage = Math.Min(hp, maxHp / 5 * (skillID % 1000));
+            lock (hps) hps[guid] = hp - damage;
+            tagProtoSingleObjectPropUpdate update = new tagProtoSingleObjectPropUpdate { objGuid = guid };
+            update.updateProps.Add(new tagProtoObjectSinglePropData { propIndex = 7, propValue = hp - damage });
+            hpUpdate.updateObjects.Add(update);
+            return new tagProtoSkillCastResult { targetGuid = guid, castResult = TEXT_HIT | (hp == damage ? 2u : 1u), damageValue = (uint)damage };
         }
 
         private tagProtoSingleObjectCreationData MasterData(Role role)
@@ -313,7 +452,7 @@ namespace GameServer
                     foreach (World.Role role in world.RolesOf(map))
                     {
                         DateTime due;
-                        if (role.patrol.Count == 0) continue;
+                        if (role.patrol.Count == 0 || Hp(role.guid, 1) == 0) continue;     // a killed role walks again once back
                         if (here.Length == 0) { patrolDue.Remove(role.guid); continue; }
                         if (!patrolDue.TryGetValue(role.guid, out due)) { patrolDue[role.guid] = now.AddMilliseconds(PATROL_REST_MS); continue; }
                         if (now < due) continue;

@@ -7,10 +7,11 @@ namespace GameServer
 {
     /// <summary>
     /// world.json: { "mapID", "master": {career, level, exp, hp, maxHp, posX, posY, height, props},
-    /// "roles": [{guid, type, name, posX, posY, height, props, patrol}], "maps": {mapID: [roles]} }: roles are those of
+    /// "roles": [{guid, type, name, posX, posY, height, props, skill, patrol}], "maps": {mapID: [roles]} }: roles are those of
     /// the start map, maps those of the other maps. patrol = [[x, y], …]: the points the gateway walks the role along. posX/posY are the server's X/Y
     /// (Unity x/z), height is Unity y. props = {propIndex: propValue} (RolePropertyType/PlayerPropertyType);
     /// index 0 (guid) and 1 (type) are added by the server. Role types as RoleManager: 1 player, 2 monster, 4 NPC.
+    /// skill: the skill number a monster fights back with (the gateway's combat rule).
     /// </summary>
     public class World
     {
@@ -29,6 +30,7 @@ namespace GameServer
             public float posX, posY, height;
             public Dictionary<uint, ulong> props = new Dictionary<uint, ulong>();
             public List<float[]> patrol = new List<float[]>();
+            public uint skill;
         }
 
         public uint mapID;
