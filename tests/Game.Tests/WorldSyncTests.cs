@@ -101,11 +101,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Patrol_GatewayWalksTheMonsterToItsNextPoint()
+        public void Patrol_GatewayWalksTheMonsterOfTheMapToItsNextPoint()
         {
             using (GameHost host = BootToWorld())
             {
-                World.Role patrol = host.Server.World.roles.Single(r => r.guid == PATROL);
+                World.Role patrol = host.Server.World.maps[1002].Single(r => r.guid == PATROL);
+                RoleManager.Instance.master.MoveTo(RoleManager.Instance.GetRole(TeleporterUuid(2)).position);     // to map 1002, where it patrols
+                Assert.True(host.RunUntil(() => RoleManager.Instance.GetRole(PATROL) != null), string.Join("\n", host.Log));
                 Role monster = RoleManager.Instance.GetRole(PATROL);
                 AssertAt(patrol.posX, patrol.height, patrol.posY, monster);
                 Assert.True(host.RunUntil(() => monster.behaviour == BehaviourType.MOVING, 600), string.Join("\n", host.Log));
