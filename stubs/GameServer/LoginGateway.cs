@@ -28,6 +28,8 @@ namespace GameServer
         public const uint AUTH_SUCCESS = 0;
         public const uint AUTH_FAIL = 1;
         public const uint PLAYER_TYPE = 1;      // RoleManager.CreateRole: objectType 1 = player
+        public const uint MOVE_PATH = 3;        // 002004.moveType of a walk (4 would be a leap)
+        public const int PATROL_REST_MS = 2000; // a patrolling role waits this long at each point
 
         private class Session
         {
@@ -36,6 +38,7 @@ namespace GameServer
             public NetworkStream stream;
             public uint loginType;
             public Role role;
+            public uint inMap;                  // the map whose scene the client entered (002001), 0 while it changes maps
         }
 
         private class Role
@@ -44,7 +47,8 @@ namespace GameServer
             public ulong guid;
             public uint createTime;
             public uint firstLoadedSceneTime;
-            public float posX, posY;     // where the master stands (002003 moves it), from the world's start
+            public uint map;                    // where the role is: its map and position (server X/Y, height; 002003 moves it)
+            public float posX, posY, height;
             public uint mountBattleMode; // 002039 opType
         }
 
@@ -58,6 +62,9 @@ namespace GameServer
         private readonly Dictionary<string, string> reloginKeys = new Dictionary<string, string>();   // relogin key (001004) → account
         private readonly Dictionary<string, Role> roles = new Dictionary<string, Role>();      // account → its role
         private ulong nextGuid = 10001;
+        private readonly Dictionary<ulong, int> patrolSteps = new Dictionary<ulong, int>();       // patrolling role → legs walked
+        private readonly Dictionary<ulong, DateTime> patrolDue = new Dictionary<ulong, DateTime>(); // → when it walks the next leg
+        private volatile bool stopped;
         // Issue 12: a killed monster goes after REMOVE_DELAY_MS leaving one drop, and comes back after RESPAWN_DELAY_MS.
         public const int REMOVE_DELAY_MS = 1000, RESPAWN_DELAY_MS = 6000;
         public const uint DROP_TYPE = 6, DROP_ITEM = 300300001;      // RoleManager.CreateRole: objectType 6; the coin row of item_proto
@@ -93,6 +100,7 @@ namespace GameServer
             gatewayListener.Start();
             Task.Run(() => AcceptLoop(loginListener, "login"));
             Task.Run(() => AcceptLoop(gatewayListener, "gateway"));
+            Task.Run(PatrolLoop);
         }
 
         private async Task AcceptLoop(TcpListener listener, string port)
@@ -193,7 +201,8 @@ namespace GameServer
                     {
                         if (!roles.TryGetValue(account, out session.role))
                         {
-                            session.role = new Role { account = account, guid = nextGuid++, createTime = now, posX = world.master.posX, posY = world.master.posY };
+                            session.role = new Role { account = account, guid = nextGuid++, createTime = now, map = world.mapID,
+                                posX = world.master.posX, posY = world.master.posY, height = world.master.height };
                             roles.Add(account, session.role);
                         }
                     }
@@ -210,7 +219,7 @@ namespace GameServer
                     World.Master m = world.master;
                     Send(session, 1010, 0, new UserProto001010 { loginType = session.loginType, roleGuid = session.role.guid,
                         roleName = session.role.account, career = m.career, level = m.level, curExp = m.exp, curHP = m.hp,
-                        maxHp = m.maxHp, mapID = world.mapID, curPosX = session.role.posX, curPosY = session.role.posY, curPosHeight = m.height,
+                        maxHp = m.maxHp, mapID = session.role.map, curPosX = session.role.posX, curPosY = session.role.posY, curPosHeight = session.role.height,
                         serverUnixTime = now, firstLoadedSceneTime = session.role.firstLoadedSceneTime });
                     break;
                 case 1011:
@@ -225,16 +234,31 @@ namespace GameServer
 
                     Send(session, 2002, 0, new UserProto002002 { playerCreationData = MasterData(session.role) });
                     UserProto002008 others = new UserProto002008();
-                    foreach (World.Role role in world.roles)
+                    foreach (World.Role role in world.RolesOf(session.role.map))
                     {
                         if (Hp(role.guid, 1) == 0) continue;        // killed, not back yet
-                        tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, role.posX, role.posY, role.height, role.props);
+                        float[] at = PatrolPosition(role);
+                        tagProtoSingleObjectCreationData data = Creation(role.guid, role.type, at[0], at[1], role.height, role.props);
                         data.monsterData.monsterName = role.name;
                         if (role.type == PLAYER_TYPE) data.plrData.plrName = role.name;
                         others.createObjectList.Add(data);
                     }
                     Send(session, 2008, 0, others);
                     Send(session, 1044, 0, new UserProto001044 { serverUnixTime = now });
+                    session.inMap = session.role.map;
+                    break;
+                case 2005:
+                    // Teleport: the role goes where the client asks, on the ground (the master's start height); another
+                    // map is entered by the client's 002001 once it loaded that scene.
+                    if (session.role == null) { log("[gateway] 002005 before a role was chosen: not answered"); return; }
+                    UserProto002005 teleport = (UserProto002005)msg;
+                    if (teleport.destSceneID != session.role.map) session.inMap = 0;
+                    session.role.map = teleport.destSceneID;
+                    session.role.posX = teleport.destPosX;
+                    session.role.posY = teleport.destPosY;
+                    session.role.height = world.master.height;
+                    Send(session, 2006, 0, new UserProto002006 { descSceneID = session.role.map, destPosX = session.role.posX,
+                        destPosY = session.role.posY, destHeight = session.role.height });
                     break;
                 case 2003:
                     if (session.role == null) return;
@@ -286,7 +310,8 @@ namespace GameServer
                 World.Role drop;
                 lock (drops)
                 {
-                    drop = new World.Role { guid = nextDropGuid++, type = DROP_TYPE, posX = monster.posX, posY = monster.posY, height = monster.height };
+                    float[] at = PatrolPosition(monster);
+                    drop = new World.Role { guid = nextDropGuid++, type = DROP_TYPE, posX = at[0], posY = at[1], height = monster.height };
                     drops.Add(drop.guid, drop);
                 }
                 // DropStruct: 2 item id, 3 amount, 7 ownerType (1: a player), 8 owner, 12 openTime, 13 dropType (1: an item)
@@ -300,6 +325,7 @@ namespace GameServer
             Task.Delay(RESPAWN_DELAY_MS).ContinueWith(t =>
             {
                 lock (hps) hps.Remove(monster.guid);        // back with the world's hp
+                lock (patrolSteps) patrolSteps.Remove(monster.guid);
                 UserProto002008 back = new UserProto002008();
                 tagProtoSingleObjectCreationData data = Creation(monster.guid, monster.type, monster.posX, monster.posY, monster.height, monster.props);
                 data.monsterData.monsterName = monster.name;
@@ -332,10 +358,11 @@ namespace GameServer
             List<World.Role> struck = new List<World.Role>();
             UserProto003006 hits = new UserProto003006 { casterGuid = master, castSkillID = req.skillID };
             UserProto002012 hpUpdate = new UserProto002012();
-            foreach (World.Role r in world.roles)
+            foreach (World.Role r in world.RolesOf(session.role.map))
             {
                 bool named = r.guid == req.mainTargetGuid || (req.otherTargetGuids != null && req.otherTargetGuids.Contains(r.guid));
-                float dx = r.posX - req.targetPos.posX, dy = r.posY - req.targetPos.posY;
+                float[] at = PatrolPosition(r);
+                float dx = at[0] - req.targetPos.posX, dy = at[1] - req.targetPos.posY;
                 if (r.type != 2 || !named || dx * dx + dy * dy > HIT_RANGE * HIT_RANGE || Hp(r.guid, MaxHp(r, 7)) == 0) continue;
                 hits.castResults.Add(Strike(r.guid, Hp(r.guid, MaxHp(r, 7)), MaxHp(r, 6), req.skillID, hpUpdate));
                 struck.Add(r);
@@ -397,9 +424,52 @@ namespace GameServer
             props[7] = m.hp;            // CUR_HP
             props[18] = m.career;       // PlayerPropertyType.CAREER
             props[19] = m.exp;          // CUR_EXP
-            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, role.posX, role.posY, m.height, props);
+            tagProtoSingleObjectCreationData data = Creation(role.guid, PLAYER_TYPE, role.posX, role.posY, role.height, props);
             data.plrData.plrName = role.account;
             return data;
+        }
+
+        /// <summary>Where a role is: its world position until it walks its patrol, then the patrol point it walked to.</summary>
+        private float[] PatrolPosition(World.Role role)
+        {
+            int steps;
+            lock (patrolSteps) patrolSteps.TryGetValue(role.guid, out steps);
+            return steps == 0 ? new[] { role.posX, role.posY } : role.patrol[(steps - 1) % role.patrol.Count];
+        }
+
+        /// <summary>Walks each role with a patrol to its next point (002004 to the clients in its map) once it rested
+        /// PATROL_REST_MS there, while a client is in that map.</summary>
+        private async Task PatrolLoop()
+        {
+            while (!stopped)
+            {
+                await Task.Delay(100);
+                DateTime now = DateTime.UtcNow;
+                foreach (uint map in new HashSet<uint>(world.maps.Keys) { world.mapID })
+                {
+                    Session[] here;
+                    lock (sessions) here = sessions.FindAll(s => s.inMap == map).ToArray();
+                    foreach (World.Role role in world.RolesOf(map))
+                    {
+                        DateTime due;
+                        if (role.patrol.Count == 0 || Hp(role.guid, 1) == 0) continue;     // a killed role walks again once back
+                        if (here.Length == 0) { patrolDue.Remove(role.guid); continue; }
+                        if (!patrolDue.TryGetValue(role.guid, out due)) { patrolDue[role.guid] = now.AddMilliseconds(PATROL_REST_MS); continue; }
+                        if (now < due) continue;
+                        float[] from = PatrolPosition(role);
+                        lock (patrolSteps) patrolSteps[role.guid] = (patrolSteps.TryGetValue(role.guid, out int steps) ? steps : 0) + 1;
+                        float[] to = PatrolPosition(role);
+                        UserProto002004 move = new UserProto002004();
+                        move.objMovmentList.Add(new tagProtoSingleObjectMovmentData { objGuid = role.guid, moveType = MOVE_PATH,
+                            srcPosX = from[0], srcPosY = from[1], srcHeight = role.height, destPosX = to[0], destPosY = to[1], destHeight = role.height });
+                        foreach (Session session in here) Send(session, 2004, 0, move);
+                        // it walks at its speed (RolePropertyType.SPEED, cm/s) before it rests again
+                        ulong speed;
+                        float seconds = role.props.TryGetValue(8, out speed) && speed > 0 ? (float)Math.Sqrt(Math.Pow(to[0] - from[0], 2) + Math.Pow(to[1] - from[1], 2)) / (speed / 100f) : 0;
+                        patrolDue[role.guid] = now.AddMilliseconds(seconds * 1000 + PATROL_REST_MS);
+                    }
+                }
+            }
         }
 
         private static tagProtoSingleObjectCreationData Creation(ulong guid, uint type, float x, float y, float height, Dictionary<uint, ulong> props)
@@ -489,6 +559,7 @@ namespace GameServer
 
         public void Dispose()
         {
+            stopped = true;
             loginListener.Stop();
             gatewayListener.Stop();
             Session[] all;

@@ -1,4 +1,4 @@
--- 地图表: 1001 是服务器替身 (world.json) 的地图
+-- 地图表: 1001、1002 是服务器替身 (world.json) 的地图
 return {
     ["1001"] = { map_id = 1001, type = 1, sub_type = 0, unity_scene = "map1001", scene_effect = "", enter_min_level = 1, monster_points = { { 55, 1, 52 } },
                  clipping_plane = 100, scene_hang = "", hang_type = 1, is_auto_pick = 1, is_mirror = 0,
