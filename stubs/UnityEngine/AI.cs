@@ -66,7 +66,6 @@ namespace UnityEngine.AI
         {
             if (!isOnNavMesh) { Debug.LogError("\"SetDestination\" can only be called on an active agent that has been placed on a NavMesh."); return false; }
             dest = target;
-            isStopped = false;      // a new destination walks again (the game never sets isStopped back after ExitMove)
             path = new NavMeshPath { corners = new[] { transform.position, target }, status = NavMeshPathStatus.PathComplete };
             float d = Vector3.Distance(transform.position, target);
             moving = d > stoppingDistance;

@@ -168,6 +168,7 @@ public class MasterMoveLogic : MoveLogic
             return false;
 
        totalPathPoint = -1;//重置一次路径个数，因为可能上一个状态打断正在跳跃
+        agent.isStopped = false;    // 打断或 ExitMove 停下的寻路在新目标时恢复
         agent.SetDestination(target);
         isPointMove = true;
         lastTarget = target;

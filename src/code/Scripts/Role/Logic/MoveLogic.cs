@@ -57,6 +57,7 @@ public class MoveLogic : RoleLogic
         if (!agent.isOnNavMesh) return false;
         var target = (Vector3)args[0];
         if (role.position.Equals(target)) return false;
+        agent.isStopped = false;    // ExitMove 停下的寻路在新目标时恢复
         agent.SetDestination(target);
         return true;
     }
