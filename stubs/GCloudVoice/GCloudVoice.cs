@@ -1,4 +1,4 @@
-// Stand-in for the GCloud Voice SDK (gcloud_voice): voice messages kept on this machine (silent recordings, a local folder for the voice server), completions raised from Poll; speech-to-text of silence is empty.
+// Stand-in for the GCloud Voice SDK (gcloud_voice): voice messages kept on this machine (silent recordings, a local folder for the voice server), completions raised from Poll; no speech-to-text.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -166,11 +166,10 @@ namespace gcloud_voice
                 return SUCC;
             }
 
-            // A stored message is silence, so its text is empty; a file id the store does not hold completes with the API error.
+            // No speech recognition here: the request completes with the API error.
             public int SpeechToText(string fileID, int language, int msTimeout)
             {
-                Later(0, () => OnSpeechToText?.Invoke(File.Exists(Path.Combine(Store, Path.GetFileName(fileID ?? string.Empty)))
-                    ? IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_SUCC : IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_APIERR, fileID, string.Empty));
+                Later(0, () => OnSpeechToText?.Invoke(IGCloudVoice.GCloudVoiceCompleteCode.GV_ON_STT_APIERR, fileID, string.Empty));
                 return SUCC;
             }
 

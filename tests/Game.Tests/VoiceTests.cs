@@ -46,7 +46,7 @@ namespace Game.Tests
                 Assert.Equal(2, Voice<int>("seconds"));
                 Assert.True(Voice<bool>("uploaded"));
                 Assert.True(Voice<bool>("downloaded"));     // VoiceManager fetches what it sent
-                Assert.Equal(0, Voice<int>("stt"));         // its text: the recording is silence
+                Assert.Equal(-1, Voice<int>("stt"));        // no speech-to-text here
 
                 Assert.Equal(gcloud_voice.GCloudVoiceErr.GCLOUD_VOICE_SUCC, Lua("return vm:PlayReocrdFile('" + fileID + "', true)")[0]);
                 float start = Time.unscaledTime;
