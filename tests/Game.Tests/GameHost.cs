@@ -84,55 +84,12 @@ namespace Game.Tests
             Host.ScreenWidth = 1280;
             Host.ScreenHeight = 720;
             Host.Logger = (type, message) => { lock (Log) Log.Add((type == LogType.Log ? "" : "[" + type + "] ") + message); };
-            // The login scene holds the LoginScene object (the engine has no scene files).
-            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "Login") new GameObject("LoginScene").AddComponent<LoginScene>(); };
-            // A map scene holds the Root object the camera and story objects hang under, and the ground.
-            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name.StartsWith("map")) MapScene(scene.name); };
-            // The intro map's scene also holds its intro camera (Camera001 playing a 3 s clip, its target) and the hero's mark.
-            SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "map1002") AddIntroScene(); };
+            // Each loaded scene's objects, as the example adds them (the engine has no scene files).
+            SceneManager.sceneLoaded += (scene, mode) => SceneTable.Add(scene.name);
             PlayerPrefs.SetString("account", Account);
             new GameObject("SDKInterface");
             new GameObject("EntranceScene").AddComponent<EntranceScene>();
             return this;
-        }
-
-        /// <summary>A map scene's objects: Root with the ground (a collider whose top is at height 1, where the world's
-        /// roles stand); map 1001 also holds the story glide juqing/juqing01 of scene_glide_config: its trigger _01, its landing _02 and
-        /// the master model's glide actor (an animator with one clip, the camera Camera001 looking at Camera001.Target).</summary>
-        static void MapScene(string name)
-        {
-            GameObject root = new GameObject("Root");
-            BoxCollider ground = Child(root, "Terrain", Vector3.zero).AddComponent<BoxCollider>();
-            ground.center = new Vector3(0, 0.5f, 0);
-            ground.size = new Vector3(2000, 1, 2000);
-            if (name != "map1001") return;
-            GameObject glide = Child(new GameObject("juqing"), "juqing01", new Vector3(40, 1, 46));
-            BoxCollider trigger = Child(glide, "juqing01_01", new Vector3(40, 1, 46)).AddComponent<BoxCollider>();
-            trigger.center = new Vector3(0, 3, 0);
-            trigger.size = new Vector3(2, 6, 2);
-            Child(glide, "juqing01_02", new Vector3(30, 1, 60));
-            GameObject actor = Child(glide, "char_zhanshi_002@glide", new Vector3(40, 1, 46));
-            actor.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { new AnimationClip { length = 2 } } };
-            Child(actor, "Camera001", new Vector3(36, 6, 40));
-            Child(actor, "Camera001.Target", new Vector3(40, 1, 46));
-        }
-
-        static GameObject Child(GameObject parent, string name, Vector3 position)
-        {
-            GameObject child = new GameObject(name);
-            child.transform.SetParent(parent.transform, false);
-            child.transform.position = position;
-            return child;
-        }
-
-        /// <summary>The objects of map1002, the map with a scene intro (as example/Program.cs adds them), besides Root and the ground.</summary>
-        public static void AddIntroScene()
-        {
-            GameObject camera = new GameObject("Camera001");
-            camera.transform.position = new Vector3(44, 8, 34);
-            camera.AddComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { new AnimationClip { name = "Take 001", length = 3 } } };
-            new GameObject("Camera001.Target").transform.position = new Vector3(50, 1, 46);
-            new GameObject("jingqing01").transform.position = new Vector3(50, 1, 46);
         }
 
         /// <summary>Boots against a CDN whose versions are the shipped ones and runs until the login screen shows.</summary>
