@@ -11,26 +11,6 @@ namespace Game.Tests
     /// in the UI (RenderTextureUtil), in the game booted into map 1001 against the gateway stand-in.
     public class ExteriorTests
     {
-        /// Boots into map 1001 and runs until the master has landed (GameModule dispatches ENTER_SCENE after the drop-down).
-        static GameHost BootToWorld()
-        {
-            GameHost host = new GameHost();
-            try
-            {
-                host.BootToLoginScreen();
-                bool entered = false;
-                EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
-                if (!host.RunUntil(() => entered && RoleManager.Instance.GetRole(host.Server.World.roles[0].guid) != null))
-                    throw new InvalidOperationException(string.Join("\n", host.Log));
-                return host;
-            }
-            catch (Exception)
-            {
-                host.Dispose();
-                throw;
-            }
-        }
-
         /// Pushes 002012: the given properties of one role.
         static void Props(GameHost host, ulong guid, params (uint index, ulong value)[] props)
         {
@@ -45,7 +25,7 @@ namespace Game.Tests
         [Fact]
         public void Mount_PropertySeatsBodyOnGuadianZq_RidesWithTheMountedActions_ClearingTakesItOff()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Animator animator = master.body.GetComponent<Animator>();
@@ -73,7 +53,7 @@ namespace Game.Tests
         [Fact]
         public void WingWeaponCloak_EachHangsOnItsPoint_GoesWhenCleared()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 string[] points = { "guadian_cb", "guadian_wq1", "guadian_pf" };
@@ -97,7 +77,7 @@ namespace Game.Tests
         [Fact]
         public void Partner_AppearsBesideMaster_FollowsWhenItWalks()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Props(host, master.uuid, (PlayerPropertyType.PARTNER, 1));
@@ -119,7 +99,7 @@ namespace Game.Tests
         [Fact]
         public void Partner_AssistsOnMastersTarget_Casts7001Or7002()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Monster monster = (Monster)RoleManager.Instance.GetRole(host.Server.World.roles[0].guid);
@@ -145,7 +125,7 @@ namespace Game.Tests
         [Fact]
         public void RenderTexture_CreateByIDFromLua_PutsModelOnRawImage_ReleaseFreesIt()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 object[] r = Global.luaEnv.DoString(@"
                     local raw = CS.UnityEngine.GameObject('ModelImage'):AddComponent(typeof(CS.UnityEngine.UI.RawImage))
@@ -176,7 +156,7 @@ namespace Game.Tests
         [Fact]
         public void Partner_FarFromOwner_IsPutBackBesideIt()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Props(host, master.uuid, (PlayerPropertyType.PARTNER, 1));
@@ -193,7 +173,7 @@ namespace Game.Tests
         [Fact]
         public void DisplayToggle_FromLua_HidesOtherPlayersBodyMountAndPartner()
         {
-            using (GameHost host = BootToWorld())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 World.Role r = host.Server.World.roles.First(x => x.type == 1);
                 Player rider = (Player)RoleManager.Instance.GetRole(r.guid);

@@ -11,15 +11,6 @@ namespace Game.Tests
     /// from EntranceScene on, against the gateway stand-in.
     public class HangDropTests
     {
-        static GameHost Enter()
-        {
-            GameHost host = WorldTests.BootToWorld();
-            bool entered = false;
-            EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
-            Assert.True(host.RunUntil(() => entered && !Global.disableManual), string.Join("\n", host.Log));
-            return host;
-        }
-
         /// 002008 with one drop (type 6) of the coin item at pos, owned by owner, opened `later` seconds from now
         /// (only its owner may pick it until 3 s after).
         static void PushDrop(GameHost host, ulong guid, Vector3 pos, ulong owner, uint later = 0)
@@ -55,7 +46,7 @@ namespace Game.Tests
         [Fact]
         public void StartHangFromLua_WalksToTheMonster_KillsIt_PicksUpItsDrop_FiresTrue()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Global.luaEnv.DoString(@"
                     hangEvents = {}
@@ -87,7 +78,7 @@ namespace Game.Tests
         [Fact]
         public void StopHangFromLua_StopsTheAttacks_FiresFalse()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Global.luaEnv.DoString(@"
                     hangEvents = {}
@@ -107,7 +98,7 @@ namespace Game.Tests
         [Fact]
         public void WalkingOntoADrop_PicksItUp()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 ConfigUtil.Get<ConfigMapInfoStruct>(Global.mapID.ToString()).is_auto_pick = 0;
                 Master master = RoleManager.Instance.master;
@@ -124,7 +115,7 @@ namespace Game.Tests
         [Fact]
         public void Pickup_LeavesAnotherPlayersDrop_AndSendsARequestedDropOnce()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Vector3 spot = master.position + new Vector3(4, 0, 0);
@@ -140,7 +131,7 @@ namespace Game.Tests
         [Fact]
         public void Hang_WithNoMonsterLeft_PatrolsTheMonsterPoints()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 UserProto002010 removal = new UserProto002010();
                 removal.removeObjectGuids.Add(900001);
@@ -159,7 +150,7 @@ namespace Game.Tests
         [Fact]
         public void AutoPick_OnAMapThatHasIt_PicksUpWithoutWalking()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 PushDrop(host, 800001, master.position + new Vector3(3, 0, 0), master.uuid);

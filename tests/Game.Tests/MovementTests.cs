@@ -11,17 +11,6 @@ namespace Game.Tests
     /// (J11: jump points, roll jump, story glide), from EntranceScene on, against the gateway stand-in.
     public class MovementTests
     {
-        /// Boots into map 1001 and waits until the drop-down entry has ended (input unlocked, ENTER_SCENE).
-        static GameHost Enter()
-        {
-            GameHost host = WorldTests.BootToWorld();
-            bool entered = false;
-            EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
-            if (host.RunUntil(() => entered && !Global.disableManual)) return host;
-            host.Dispose();     // the next test boots a cold game
-            throw new InvalidOperationException(string.Join("\n", host.Log));
-        }
-
         /// A left click (one frame down) at the screen point where the main camera sees the world point.
         static void Click(Vector3 world)
         {
@@ -41,7 +30,7 @@ namespace Game.Tests
         [Fact]
         public void ClickOnGround_WalksThere_SyncsWithServer_EndsIdle()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Vector3 target = master.position + new Vector3(4, 0, 3);
@@ -61,7 +50,7 @@ namespace Game.Tests
         [Fact]
         public void ClickOnNpc_WalksToIt_RequestsNpcOnArrival()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Npc npc = (Npc)RoleManager.Instance.GetRole(900002);
                 object requested = null;
@@ -76,7 +65,7 @@ namespace Game.Tests
         [Fact]
         public void Joystick_MoveManualFromLua_MovesRelativeToCamera_SyncsEveryQuarterSecond()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Vector3 start = master.position;
@@ -98,7 +87,7 @@ namespace Game.Tests
         [Fact]
         public void AutoPath_GlobalAutoDataFromLua_WalksToThePoint_DispatchesReach()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 object reached = null;
                 EventManager.Instance.AddEventListener(GlobalEvent.Get("REACH"), p => reached = p);
@@ -115,7 +104,7 @@ namespace Game.Tests
         [Fact]
         public void WalkingIntoJumpPoint_LeapsToItsEnd_SyncsTheLeap_ThenTheAutoPathGoesOn()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 LeapStruct leap = GraphUtil.leapdic["1"];
@@ -137,7 +126,7 @@ namespace Game.Tests
         [Fact]
         public void WalkingIntoStoryGlide_LooksThroughTheActorsCamera_LandsTheMaster_SendsGlideId()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 StoryJumpInfoStruct glide = ConfigUtil.Get<StoryJumpInfoStruct>("1");
@@ -158,7 +147,7 @@ namespace Game.Tests
         [Fact]
         public void RollJumpFromLua_AsksTheServer_RollsForwardToTheAnsweredPoint()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Vector3 expected = master.position + master.body.forward.normalized * 6f;
@@ -198,7 +187,7 @@ namespace Game.Tests
         [Fact]
         public void Refused_ClickOnUi_ClickWhileUnclickable_MovesOfADeadMaster()
         {
-            using (GameHost host = Enter())
+            using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
                 Vector3 start = master.position, target = start + new Vector3(4, 0, 3);

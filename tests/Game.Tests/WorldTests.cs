@@ -37,6 +37,17 @@ namespace Game.Tests
             }
         }
 
+        /// Boots into the world and runs until the drop-down entry has ended (input unlocked, ENTER_SCENE).
+        internal static GameHost EnterWorld()
+        {
+            GameHost host = BootToWorld();
+            bool entered = false;
+            EventManager.Instance.AddEventListener(GlobalEvent.Get("ENTER_SCENE"), p => entered = true);
+            if (host.RunUntil(() => entered && !Global.disableManual)) return host;
+            host.Dispose();     // the next test boots a cold game
+            throw new InvalidOperationException(string.Join("\n", host.Log));
+        }
+
         internal static string Toast()
         {
             UIPanel toast = UIManager.Instance.GetPanel("ToastPanel");
