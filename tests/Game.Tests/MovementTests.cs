@@ -157,6 +157,12 @@ namespace Game.Tests
                 UserProto002037 asked = host.Server.Received.Select(m => m.Message).OfType<UserProto002037>().Single();
                 Assert.True(Near(new Vector3(asked.destPosX, 1, asked.destPosY), expected));
                 Assert.True(host.RunUntil(() => Near(master.position, expected), 1), master.position.ToString());
+
+                // The jump action's end idles the master; a click walks again.
+                Vector3 next = expected + new Vector3(3, 0, 2);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE, 2), master.behaviour.ToString());
+                Click(next);
+                Assert.True(host.RunUntil(() => master.behaviour == BehaviourType.IDLE && Near(master.position, next), 5), master.position.ToString());
             }
         }
 
