@@ -28,9 +28,6 @@ namespace Game.Tests
             using (GameHost host = WorldTests.EnterWorld())
             {
                 Master master = RoleManager.Instance.master;
-                Animator animator = master.body.GetComponent<Animator>();
-                animator.runtimeAnimatorController = new RuntimeAnimatorController();     // the model's controller (no art)
-                animator.avatar = new Avatar();
                 Props(host, master.uuid, (PlayerPropertyType.MOUNT, 1));
                 Assert.True(host.RunUntil(() => master.hasMount && master.realBody != master.body && master.body.parent == master.realBody.Find("guadian_zq")
                     && ((MountLogic)master.GetLogic(LogicType.Mount)).mountActionType == MountActionType.Ride, 10), string.Join("\n", host.Log));

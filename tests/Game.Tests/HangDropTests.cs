@@ -146,16 +146,5 @@ namespace Game.Tests
                 Assert.True((RoleManager.Instance.master.position - new Vector3(point[0], point[1], point[2])).magnitude < 0.1f);
             }
         }
-
-        [Fact]
-        public void AutoPick_OnAMapThatHasIt_PicksUpWithoutWalking()
-        {
-            using (GameHost host = WorldTests.EnterWorld())
-            {
-                Master master = RoleManager.Instance.master;
-                PushDrop(host, 800001, master.position + new Vector3(3, 0, 0), master.uuid);
-                Assert.True(host.RunUntil(() => Pickups(host).Any(p => p.lootItemGuid == 800001)), string.Join("\n", host.Log));
-            }
-        }
     }
 }

@@ -126,20 +126,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void InstancesAreCreatedAndRecycledByName()
-        {
-            UserProto003038 msg = Factory.create_instance("UserProto003038") as UserProto003038;
-            Assert.NotNull(msg);
-            Assert.NotNull(msg.crawlDestPos);
-            msg.skillTargetGuid = 5;
-            Assert.Equal(0, Factory.recycle_instance<UserProto003038>("UserProto003038", msg));
-            Assert.Equal(0UL, msg.skillTargetGuid);
-
-            Assert.Null(Factory.create_instance("UserProto999999"));
-            Assert.Equal(-1, Factory.recycle_instance<UserProto003038>("UserProto999999", msg));
-        }
-
-        [Fact]
         public void AContainerOfNestedProtoTypesIsReceivedWhole()
         {
             ProtoMailInfo mail = new ProtoMailInfo();

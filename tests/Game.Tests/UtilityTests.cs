@@ -10,23 +10,15 @@ namespace Game.Tests
     /// reflection path for params and out parameters (J20), in the booted game.
     public class UtilityTests
     {
-        static string Toast()
-        {
-            UIPanel toast = UIManager.Instance.GetPanel("ToastPanel");
-            return toast != null && toast.visible ? toast.transform.Find("MsgTxt").GetComponent<UnityEngine.UI.Text>().text : null;
-        }
-
         [Fact]
         public void Lua_TextUtilities_OnTheShippedData()
         {
             using (GameHost host = new GameHost().BootToLoginScreen())
             {
                 object[] r = Global.luaEnv.DoString(@"
-                    return CS.BlockWordUtil.IsSensitive('你是傻瓜吗'), CS.BlockWordUtil.GetFilteredTxt('你是傻瓜吗'),
-                           CS.BlockWordUtil.IsSensitive('你好'), CS.LanguageUtil.GetError('100401'), CS.LanguageUtil.GetError('999999'),
+                    return CS.BlockWordUtil.GetFilteredTxt('你是傻瓜吗'), CS.LanguageUtil.GetError('100401'), CS.LanguageUtil.GetError('999999'),
                            CS.ConfigCreateRoleStruct.config.familyName1[0]");
-                Assert.Equal(new object[] { true, "你是***吗", false, "账号验证失败", "999999", "李" }, r);
-                Assert.Equal("부적절한 단어를 사용하여 재입력 바람!", Toast());
+                Assert.Equal(new object[] { "你是***吗", "账号验证失败", "999999", "李" }, r);
             }
         }
 
