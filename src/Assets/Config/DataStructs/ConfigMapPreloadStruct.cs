@@ -52,7 +52,9 @@ public class ConfigStruct<T> where T : ConfigStruct<T>, new()
             try
             {
                 //猜他达目前的实现是为了解析字典,必须用json工具来做一次序列化.
-                String jsonR = JsonUtility.ToJson(new DataWrapper(jsonData));
+                DataWrapper wrapper = new DataWrapper(jsonData);
+                wrapper.config = JsonUtility.FromJson<T>(jsonData);
+                String jsonR = JsonUtility.ToJson(wrapper);
                 mConfig = JsonUtility.FromJson<DataWrapper>(jsonR).config;
             }
             catch (System.Exception)
