@@ -10,7 +10,11 @@ public class EngineAndroidPlugin
 {
     public static bool IsAssetExists(string path)
     {
+#if UNITY_ANDROID && !UNITY_EDITOR
+        return GetAssetBytes(path) != null;
+#else
         return File.Exists(Path.Combine(Application.streamingAssetsPath, path));
+#endif
     }
 
     public static string GetAssetString(string path)
