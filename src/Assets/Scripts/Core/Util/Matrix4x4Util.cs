@@ -46,11 +46,10 @@ public class Matrix4x4Util {
 			matrix.m11 = Mathf.Cos(angle * Mathf.Deg2Rad);
 		}
 
-		float w = Mathf.Sqrt(1.0f + matrix.m00 + matrix.m11 + matrix.m22) / 2.0f;
-		float w4 = 4 * w;
-		float x = (matrix.m21 - matrix.m12) / w4;
-		float y = (matrix.m02 - matrix.m20) / w4;
-		float z = (matrix.m10 - matrix.m01) / w4;
+		float w = Mathf.Sqrt(Mathf.Max(0.0f, 1.0f + matrix.m00 + matrix.m11 + matrix.m22)) / 2.0f;
+		float x = Mathf.Sqrt(Mathf.Max(0.0f, 1.0f + matrix.m00 - matrix.m11 - matrix.m22)) / 2.0f * Mathf.Sign(matrix.m21 - matrix.m12);
+		float y = Mathf.Sqrt(Mathf.Max(0.0f, 1.0f - matrix.m00 + matrix.m11 - matrix.m22)) / 2.0f * Mathf.Sign(matrix.m02 - matrix.m20);
+		float z = Mathf.Sqrt(Mathf.Max(0.0f, 1.0f - matrix.m00 - matrix.m11 + matrix.m22)) / 2.0f * Mathf.Sign(matrix.m10 - matrix.m01);
 		return new Quaternion(x, y, z, w);
 	}
 
