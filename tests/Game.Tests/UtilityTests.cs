@@ -95,6 +95,12 @@ namespace Game.Tests
                 Assert.Equal(5, parent.childCount);
                 Assert.Equal("Item5", parent.GetChild(4).name);
                 Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Array.ConvertAll(Global.luaEnv.DoString("return table.unpack(created)"), Convert.ToInt32));
+
+                // a group of no items creates none and still calls back
+                Global.luaEnv.DoString(@"local grid = CS.UnityEngine.GameObject.Find('Grid').transform
+                    CS.ObjectUtil.CreateItemGroup(grid:GetChild(0), grid, true, 'None{0}', 1, 0, 2, function() done = done + 1 end, nil)");
+                Assert.True(host.RunUntil(() => Global.luaEnv.Global.Get<int>("done") == 2, 1));
+                Assert.Equal(5, parent.childCount);
             }
         }
 

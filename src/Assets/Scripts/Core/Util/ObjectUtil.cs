@@ -108,7 +108,7 @@ public class ObjectUtil {
 			Log.Error("创建格子时出错");
 			return;
 		}
-		createEveryFrame = Mathf.Min(end - start + 1, createEveryFrame);
+		createEveryFrame = Mathf.Max(1, Mathf.Min(end - start + 1, createEveryFrame));
 		int index = start;
 		int times = (end - start + 1) / createEveryFrame;
 		int left = end - start + 1 - times * createEveryFrame;
