@@ -227,6 +227,8 @@ public class LoginModule : Module, ILifeUpdate
 
     private void OnEnterScene(Message bc)
     {
+        if (bc.code != 0)
+            return;
         Proto.UserProto001010 msg = ProtocolUtil.Deserialize<Proto.UserProto001010>(bc);
         if (bc.code == 0)
         {
