@@ -246,10 +246,11 @@ public class CameraManager : Singleton<CameraManager>
 
                 // 开始控制角色移动
                 RoleManager.Instance.master.MoveTo(hero.transform.position);
-
-                // 监听动画播放结束
-                TimeManager.Instance.AddDelayOnce("CameraManager.CheckSceneCamera", animatorCam.runtimeAnimatorController.animationClips[0].length, ResetCamera, new object[] { callBack });
             }
+
+            // 监听动画播放结束
+            float animLength = animatorCam != null ? animatorCam.runtimeAnimatorController.animationClips[0].length : 0f;
+            TimeManager.Instance.AddDelayOnce("CameraManager.CheckSceneCamera", animLength, ResetCamera, new object[] { callBack });
             return true;
         }
         else if (curMapInfo.scene_camera_type == 2 && cameraAnimGo != null)
