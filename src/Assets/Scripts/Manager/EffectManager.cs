@@ -148,6 +148,16 @@ public class EffectManager : SingletonMono<EffectManager>
             if (callback != null)
                 callback();
         }
+
+        private void LateUpdate()
+        {
+            if (!lookAtCamera)
+                return;
+
+            Camera cam = Camera.main;
+            if (cam != null)
+                transform.rotation = cam.transform.rotation;
+        }
     }
 
     // 已经缓存常驻内存的特效资源
