@@ -104,11 +104,11 @@ public class PhotoUtil
     {
         Texture2D texture;
 
-        string path = "file://" + filePath + photoFile + Singleton<DataCenter>.Instance.playerData.uuid.ToString() + ".png";
+        string path = filePath + photoFile + Singleton<DataCenter>.Instance.playerData.uuid.ToString() + ".png";
 
-        WWW www = new WWW(path);
+        texture = new Texture2D(2, 2);
 
-        texture = www.texture;
+        texture.LoadImage(File.ReadAllBytes(path));
 
         Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
 
