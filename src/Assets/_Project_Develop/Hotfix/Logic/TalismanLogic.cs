@@ -163,14 +163,13 @@ public class TalismanLogic : RoleLogic
 
     private object UseSkill(params object[] args)
     {
-        attacking = true;
-
         List<Vector3> targetPosList = args[0] as List<Vector3>;
 
         bool canShow = player.roleType == RoleType.MY && Singleton<RoleManager>.Instance.myEffectDisable == 0 || player.roleType != RoleType.MY && Singleton<RoleManager>.Instance.effectDisable == 0 && !player.isDisabled;
 
-        if (canShow)
+        if (canShow && this.body != null)
         {
+            attacking = true;
             PlayEffect(targetPosList);
         }
 
