@@ -27,6 +27,7 @@ public class AssetBundleLoader : AbstractResourceLoader
         {
             AssetBundle bundle = AssetBundle.LoadFromFile(path);
             _manifest = bundle.LoadAsset<AssetBundleManifest>("AssetBundleManifest");
+            bundle.Unload(false);
         }
     }
 
