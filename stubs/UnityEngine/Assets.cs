@@ -63,6 +63,7 @@ namespace UnityEngine
         internal readonly Dictionary<string, string[]> dependencies = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
 
         public static AssetBundle LoadFromFile(string path) { return FromBytes(File.Exists(path) ? File.ReadAllBytes(path) : null, path); }
+        public static AssetBundle LoadFromMemory(byte[] binary) { return FromBytes(binary, null); }
         internal static AssetBundle FromBytes(byte[] data, string path)
         {
             var b = new AssetBundle { name = Path.GetFileName(path) };

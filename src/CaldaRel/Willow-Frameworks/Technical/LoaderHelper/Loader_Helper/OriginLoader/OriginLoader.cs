@@ -110,10 +110,53 @@ public class OriginLoader : AbstractResourceLoader
         object result = null;
         try
         {
+            Object[] objs;
+            AssetBundle bundle;
             switch (_fileType)
             {
                 case LoadFileType.TEXT:
                     result = System.Text.Encoding.UTF8.GetString(bytes);
+                    break;
+
+                case LoadFileType.IMAGE:
+                    var texture2D = new Texture2D(2, 2);
+                    texture2D.LoadImage(bytes);
+                    texture2D.Compress(false);
+                    result = texture2D;
+                    break;
+
+                case LoadFileType.UNITY3D:
+                    result = AssetBundle.LoadFromMemory(bytes);
+                    break;
+
+                case LoadFileType.AUDIO:
+                    bundle = AssetBundle.LoadFromMemory(bytes);
+                    objs = bundle.LoadAllAssets();
+                    for (var i = 0; i < objs.Length; i++)
+                    {
+                        if (objs[i] is AudioClip)
+                        {
+                            result = objs[i] as AudioClip;
+                            break;
+                        }
+                    }
+                    //卸载它自己
+                    bundle.Unload(false);
+                    break;
+
+                case LoadFileType.FONT:
+                    bundle = AssetBundle.LoadFromMemory(bytes);
+                    objs = bundle.LoadAllAssets();
+                    for (int i = 0; i < objs.Length; i++)
+                    {
+                        if (objs[i] is Transform)
+                        {
+                            result = (objs[i] as Transform).GetComponent<Font>();
+                            break;
+                        }
+                    }
+                    //卸载它自己
+                    bundle.Unload(false);
                     break;
 
                 case LoadFileType.BINARY:
