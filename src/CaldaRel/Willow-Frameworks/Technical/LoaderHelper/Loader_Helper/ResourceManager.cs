@@ -250,7 +250,9 @@ public class ResourceManager : SingletonMono<ResourceManager>
         }
         else
         {
-            asset = AssetBundle.LoadFromFile(path).LoadAsset(Path.GetFileName(StripQuery(url)), type);
+            AssetBundle bundle = AssetBundle.LoadFromFile(path);
+            asset = bundle.LoadAsset(Path.GetFileName(StripQuery(url)), type);
+            bundle.Unload(false);
         }
         if (asset != null)
         {
