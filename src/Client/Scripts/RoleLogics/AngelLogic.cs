@@ -75,7 +75,7 @@ public class AngelLogic : RoleLogic
             body.Translate(toTarget.normalized * 4 * deltaTime * rate, Space.World);
             PlayAction("run");
         }
-        else if (dis <= 0.1f)
+        else
         {
             PlayAction("idle");
         }
