@@ -107,6 +107,8 @@ namespace Game.Tests
                 Assert.Equal(2, Count<UserProto001001>(host));
                 Assert.Equal(0u, host.Server.Received.Select(m => m.Message).OfType<UserProto001003>().Last().loginType);
                 Assert.False(Global.isReconnect);
+                // the new Lua player data has the master's values again, though they are the ones it had before
+                Assert.Equal((RoleManager.Instance.master.roleData as PlayerStruct).maxHp, DataCenter.Instance.Get<ulong>("playerData.maxHp"));
             }
         }
     }

@@ -178,5 +178,14 @@ public class DataCenter : Singleton<DataCenter>
         lua_dataCenter = null;
         lua_playerData = null;
         playerData_hp = 0;
+        playerData_maxHp = 0;
+        playerData_shield = 0;
+        playerData_maxShield = 0;
+        playerData_moveSpeed = 0;
+        playerData_modelId = 0;
+        playerData_weapon = 0;
+        playerData_fashion = 0;
+        playerData_wing = 0;
+        playerData_mount = 0;
     }
 }
