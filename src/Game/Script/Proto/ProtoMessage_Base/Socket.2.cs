@@ -99,7 +99,7 @@ public class SocketConnection
         isIP = StringUtil.isIp(ips);
         if (isIP)
         {
-            ipAddress = System.Net.IPAddress.Parse(server);
+            ipAddress = System.Net.IPAddress.Parse(Global.phoneInfo.isIpv4 ? server : FromIPv4ToIPv6(server));
         }
         else
         {
