@@ -59,7 +59,7 @@ public class ProtocolUtil
     public static void Unregister(Dictionary<string,MessageDelegate> events)  
     {
         foreach(KeyValuePair<string,MessageDelegate> pair in events){
-            Unregister(pair.Key);
+            Unregister(pair.Key, pair.Value);
         }
     }
 
@@ -75,6 +75,7 @@ public class ProtocolUtil
         if(list == null){
             return;
         }
+        list = new List<MessageDelegate>(list);
         int length = list.Count;
         for (int i = 0; i < length; i++)
         {
