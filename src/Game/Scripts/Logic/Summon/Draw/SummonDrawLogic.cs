@@ -31,7 +31,7 @@ public class SummonDrawLogic : MonoBehaviour {
       if (!CheckInRange(Input.mousePosition.x, Input.mousePosition.y)) {
         return;
       }
-      position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 1f));
+      position = transform.InverseTransformPoint(drawCamera.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 1f)));
       LengthOfLineRenderer++;
       lineRenderer.numCornerVertices = LengthOfLineRenderer;
       lineRenderer.positionCount = LengthOfLineRenderer;
