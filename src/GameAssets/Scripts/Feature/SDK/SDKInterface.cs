@@ -102,6 +102,7 @@ public class SDKInterface : MonoBehaviour
         if (!SDKPlatform.UseSdk)
         {
             EventManager.Instance.DispatchEvent(GlobalEvent.Get("SDK_LOGIN_SUCCESS"));
+            return;
         }
         else
         {
