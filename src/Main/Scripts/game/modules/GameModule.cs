@@ -522,6 +522,10 @@ public class GameModule : Module, ILifeUpdate
                 {
                     _bossTransform = EffectManager.Instance.PlayEffect(stConfig.file_name, tmpR.body, durationTime, false); 
                 }
+                else
+                {
+                    return;
+                }
             }
             else
             {
