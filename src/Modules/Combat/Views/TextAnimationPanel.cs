@@ -457,6 +457,8 @@ public class TextAnimationPanel : UIPanel
 
     void TweenForWindSoulAnimation(int type, uint value, int direction, Vector3 position, string uuid, int addtion)
     {
+        if (value == 0)
+            return;
         RectTransform rectTransform = SingletonMono<PoolManager>.Instance.Create("TextAnimationPanel", WindSoulSkin) as RectTransform;
         rectTransform.SetParent(m_Canvas_WindSoul, false);
         rectTransform.gameObject.SetActive(true);
