@@ -163,7 +163,7 @@ public class VoiceManager : SingletonMono<VoiceManager>
 			Debug.Log("OnDownloadRecordFileComplete succ, filepath:" + filepath + " fileid:" + fileid);
             if (filepath == curPlayRecordFilePath)
             {
-                PlayReocrdFile(fileid, true);
+                PlayReocrdFileImpl(fileid, curPlayRecordFilePath);
             }
         }
         else
