@@ -458,8 +458,8 @@ public class CameraController : MonoBehaviour {
 
             offsetObj.position = Singleton<RoleManager>.Instance.master.realBody.position;
             offsetObj.rotation = Singleton<RoleManager>.Instance.master.realBody.rotation;
-            offsetObj.Translate(offsetObj.forward * -12);
-            offsetObj.Translate(offsetObj.up * 7);
+            offsetObj.Translate(offsetObj.forward * -12, Space.World);
+            offsetObj.Translate(offsetObj.up * 7, Space.World);
             offsetObj.LookAt(Singleton<RoleManager>.Instance.master.realBody.position);
             Global.offset = offsetObj.position - Singleton<RoleManager>.Instance.master.realBody.position;
 
