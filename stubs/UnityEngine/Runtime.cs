@@ -60,6 +60,7 @@ namespace UnityEngine
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
+        public int fingerId { get; set; }
     }
     public enum KeyCode
     {

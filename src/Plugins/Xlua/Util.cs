@@ -53,6 +53,6 @@ public class Util
 
     public static bool IsPointerOverGameObject(Touch touch)
     {
-        return EventSystem.current != null && EventSystem.current.IsPointerOverGameObject();
+        return EventSystem.current != null && EventSystem.current.IsPointerOverGameObject(touch.fingerId);
     }
 }
