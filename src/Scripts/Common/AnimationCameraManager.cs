@@ -42,6 +42,8 @@ public class AnimationCameraManager : SingletonMono<AnimationCameraManager>
         //播过的就不播了
         if (Global.playedBossStoryRoleDic.ContainsKey(targetRole.uuid))
         {
+            if (callback != null)
+                callback();
             return;
         }
 
