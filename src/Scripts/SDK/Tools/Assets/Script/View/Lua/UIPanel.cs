@@ -202,6 +202,9 @@ public class UIPanel : UIBase
     //你的游戏如果使用了对象池或者需要把UI放到特定的地方，则需要特定单独处理，不能直接调用Destroy来销毁
     public virtual void Destroy()
     {
+        UIPanel parentPanel = isSubpanel && transform.parent != null ? transform.parent.GetComponent<UIPanel>() : null;
+        if (parentPanel != null)
+            parentPanel.subpanels.Remove(this);
         Destroy(gameObject);
         Singleton<UIManager>.Instance.Release(name);
         DestroyAllSubpanel();
