@@ -195,6 +195,7 @@ public class LeapLogic : RoleLogic
 
     protected override void OnExit()
     {
+        SingletonMono<TimeManager>.Instance.RemoveDelay(ContinuousLeap);
         moveLogic = null;
         leapTween = null;
         curLeapCfg = null;
