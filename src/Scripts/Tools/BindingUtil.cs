@@ -9,19 +9,18 @@ using XLua;
 public class BindingUtil
 {
     /// <summary>
-    /// 绑定表
+    /// 绑定表（按宿主、属性、处理函数区分）
     /// </summary>
-    private static Dictionary<EventHandlerDelegate, bool> bindingDict = new Dictionary<EventHandlerDelegate, bool>();
+    private static HashSet<(BindingData, string, EventHandlerDelegate)> bindingSet = new HashSet<(BindingData, string, EventHandlerDelegate)>();
     /// <summary>
     /// 添加绑定
     /// </summary>
     public static void Add(BindingData host, string property, EventHandlerDelegate handler)
     {
         //由于事件可能会重复绑定，所以这里做一哈过滤
-        if (!bindingDict.ContainsKey(handler))
+        if (bindingSet.Add((host, property, handler)))
         {
             host.AddBinding(property, handler);
-            bindingDict.Add(handler, true);
         }
     }
     /// <summary>
@@ -30,10 +29,9 @@ public class BindingUtil
     public static void Remove(BindingData host, string property, EventHandlerDelegate handler)
     {
         //由于事件可能会重复绑定移除，所以这里做一哈过滤
-        if (bindingDict.ContainsKey(handler))
+        if (bindingSet.Remove((host, property, handler)))
         {
             host.RemoveBinding(property, handler);
-            bindingDict.Remove(handler);
         }
     }
 }
