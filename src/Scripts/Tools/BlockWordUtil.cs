@@ -111,7 +111,7 @@ public class BlockWordUtil
 
         for (int index = 0; index < blockList.Count; index++)
         {
-            text = Regex.Replace(text, blockList[index], "***");
+            text = Regex.Replace(text, Regex.Escape(blockList[index]), "***");
         }
         return text;
     }
