@@ -113,9 +113,10 @@ public class PartnerWeaponLogic : RoleLogic
 
     private void Down()
     {
-        if (guadianTransformR != null && guadianTransformR.childCount > 0)
+        if (body != null)
         {
-            Object.Destroy(guadianTransformR.GetChild(0).gameObject);
+            Object.Destroy(body.gameObject);
+            body = null;
         }
     }
 
