@@ -1098,13 +1098,13 @@ namespace Proto {
 			this.bind = field.int32_value;
 			// equipement
 			field = this.m_field_list[4];
-			if (this.equipment != null)
+			if (this.equipment != null && this.equipment != field.object_value)
 				this.equipment.Dispose();
 			this.equipment = field.object_value as ProtoEquip;
 			field.object_value = null;
 			// treausre
 			field = this.m_field_list[5];
-			if (this.treausure != null)
+			if (this.treausure != null && this.treausure != field.object_value)
 				this.treausure.Dispose();
 			this.treausure = field.object_value as ProtoTreasure;
 			field.object_value = null;
