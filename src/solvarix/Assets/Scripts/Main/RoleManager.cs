@@ -828,7 +828,7 @@ public class RoleManager : Singleton<RoleManager>
         foreach (KeyValuePair<UInt64, Role> item in roleDict)
         {
             // 宠物还在时，因为画面会不显示就销毁了
-            if (item.Key != master.uuid)
+            if (master == null || item.Key != master.uuid)
             {
                 if (item.Value.roleType == 10 && ((item.Value as Partner).roleData.customData as Role).roleType == 11)
                 {
@@ -855,8 +855,11 @@ public class RoleManager : Singleton<RoleManager>
         {
             nearbyPartners.Add(rolePartnerSaveRole);
         }
-        master.selectedTarget = null;
-        master.selectedDrop = null;
+        if (master != null)
+        {
+            master.selectedTarget = null;
+            master.selectedDrop = null;
+        }
     }
 
     public void ChangeLine()
