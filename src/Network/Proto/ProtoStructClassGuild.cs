@@ -458,7 +458,7 @@ public class tagSingleGuildLogData : ProtoMessage, System.IDisposable, IObjectIn
         this.opType = field.uint32_value;
 
         field = m_field_list[4];
-        if(this.equipDonateLog != null)        {
+        if(this.equipDonateLog != null && this.equipDonateLog != field.object_value)        {
             this.equipDonateLog.Dispose();
         }
         this.equipDonateLog = field.object_value as tagGuildLogEquipDonateDetail;
@@ -466,7 +466,7 @@ public class tagSingleGuildLogData : ProtoMessage, System.IDisposable, IObjectIn
 
 
         field = m_field_list[5];
-        if(this.equipExchangeLog != null)        {
+        if(this.equipExchangeLog != null && this.equipExchangeLog != field.object_value)        {
             this.equipExchangeLog.Dispose();
         }
         this.equipExchangeLog = field.object_value as tagGuildLogEquipExchangeDetail;
@@ -862,7 +862,7 @@ public class UserProto013010 : ProtoMessage, System.IDisposable, IObjectInPool
         ProtoField field = null;
 
         field = m_field_list[0];
-        if(this.guildInfo != null)        {
+        if(this.guildInfo != null && this.guildInfo != field.object_value)        {
             this.guildInfo.Dispose();
         }
         this.guildInfo = field.object_value as tagSingleGuildBaseInfo;

@@ -80,7 +80,7 @@ namespace Proto {
 			field = m_field_list[5];
 			this.apply_id = field.int64_value;
 			field = m_field_list[6];
-			if (this.item != null) {
+			if (this.item != null && this.item != field.object_value) {
 				this.item.Dispose();
 			}
 			this.item = field.object_value as ProtoItem;

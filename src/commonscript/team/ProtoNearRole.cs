@@ -62,7 +62,7 @@ namespace Proto {
 			field = m_field_list[2];
 			this.level = field.int32_value;
 			field = m_field_list[3];
-			if (this.location != null) {
+			if (this.location != null && this.location != field.object_value) {
 				this.location.Dispose();
 			}
 			this.location = field.object_value as ProtoCoord;

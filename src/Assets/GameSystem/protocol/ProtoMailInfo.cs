@@ -225,7 +225,7 @@ public class ProtoMailInfo: ProtoMessage, IDisposable, IObjectInPool
 
         field = m_field_list[15];
 
-        if (this.attach_money != null)
+        if (this.attach_money != null && this.attach_money != field.object_value)
         {
             this.attach_money.Dispose();
         }

@@ -699,7 +699,7 @@ namespace Proto
         obj_list.Clear();
       }
       field = m_field_list[3];
-      if(null != this.expDungeonData)
+      if(null != this.expDungeonData && this.expDungeonData != field.object_value)
       {
         this.expDungeonData.Dispose();
       }
@@ -794,21 +794,21 @@ namespace Proto
         obj_list.Clear();
       }
       field = m_field_list[12];
-      if(null != this.teamSGHLDungeonData)
+      if(null != this.teamSGHLDungeonData && this.teamSGHLDungeonData != field.object_value)
       {
         this.teamSGHLDungeonData.Dispose();
       }
       this.teamSGHLDungeonData = field.object_value as tagSingleTeamDungeonData;
       field.object_value = null;
       field = m_field_list[13];
-      if(null != this.teamSGSLDungeonData)
+      if(null != this.teamSGSLDungeonData && this.teamSGSLDungeonData != field.object_value)
       {
         this.teamSGSLDungeonData.Dispose();
       }
       this.teamSGSLDungeonData = field.object_value as tagSingleTeamDungeonData;
       field.object_value = null;
       field = m_field_list[14];
-      if(null != this.teamBHNVDungeonData)
+      if(null != this.teamBHNVDungeonData && this.teamBHNVDungeonData != field.object_value)
       {
         this.teamBHNVDungeonData.Dispose();
       }
@@ -826,7 +826,7 @@ namespace Proto
         obj_list.Clear();
       }
       field = m_field_list[16];
-      if(null != this.teamEQUIPDungeonData)
+      if(null != this.teamEQUIPDungeonData && this.teamEQUIPDungeonData != field.object_value)
       {
         this.teamEQUIPDungeonData.Dispose();
       }
@@ -844,7 +844,7 @@ namespace Proto
         obj_list.Clear();
       }
       field = m_field_list[18];
-      if(null != this.teamEXPDungeonData)
+      if(null != this.teamEXPDungeonData && this.teamEXPDungeonData != field.object_value)
       {
         this.teamEXPDungeonData.Dispose();
       }
@@ -972,14 +972,14 @@ namespace Proto
         obj_list.Clear();
       }
       field = m_field_list[30];
-      if(null != this.personalJMDLDungeonData)
+      if(null != this.personalJMDLDungeonData && this.personalJMDLDungeonData != field.object_value)
       {
         this.personalJMDLDungeonData.Dispose();
       }
       this.personalJMDLDungeonData = field.object_value as tagSinglePersonalDungeonRegularData;
       field.object_value = null;
       field = m_field_list[31];
-      if(null != this.teamCoupleDungeonData)
+      if(null != this.teamCoupleDungeonData && this.teamCoupleDungeonData != field.object_value)
       {
         this.teamCoupleDungeonData.Dispose();
       }

@@ -40,7 +40,7 @@ namespace Proto {
             field = m_field_list[0];
             this.panelIndex = field.uint32_value;
             field = m_field_list[1];
-            if (this.roundData != null) {
+            if (this.roundData != null && this.roundData != field.object_value) {
                 this.roundData.Dispose();
             }
             this.roundData = field.object_value as tagYungouCurRoundData;

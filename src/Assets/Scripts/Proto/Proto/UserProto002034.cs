@@ -88,13 +88,13 @@ public class UserProto002034 : ProtoMessage, System.IDisposable, IObjectInPool {
         field = m_field_list[1];
         castType = field.uint32_value;
         field = m_field_list[2];
-        if (this.startPos != null) {
+        if (this.startPos != null && this.startPos != field.object_value) {
             this.startPos.Dispose();
         }
         this.startPos = field.object_value as tagPositionData;
         field.object_value = null;
         field = m_field_list[3];
-        if (this.directionPos != null) {
+        if (this.directionPos != null && this.directionPos != field.object_value) {
             this.directionPos.Dispose();
         }
         this.directionPos = field.object_value as tagPositionData;

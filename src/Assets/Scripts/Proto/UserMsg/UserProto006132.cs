@@ -74,7 +74,7 @@ namespace Proto
 
 			field = m_field_list[ 0 ];
 			
-			if (this.newEquip != null)
+			if (this.newEquip != null && this.newEquip != field.object_value)
 			{
 				this.newEquip.Dispose();
 			}

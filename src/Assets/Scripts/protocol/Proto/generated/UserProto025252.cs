@@ -59,7 +59,7 @@ namespace Proto
             unserialize_stream(stream);
             ProtoField field = null;
             field = m_field_list[0];
-            if (this.baseInfo != null)
+            if (this.baseInfo != null && this.baseInfo != field.object_value)
             {
                 this.baseInfo.Dispose();
             }

@@ -102,7 +102,7 @@ namespace Proto
             ProtoField field = null;
             IList objList = null;
             field = m_field_list[0];
-            if (this.baseInfo != null)
+            if (this.baseInfo != null && this.baseInfo != field.object_value)
             {
                 this.baseInfo.Dispose();
             }

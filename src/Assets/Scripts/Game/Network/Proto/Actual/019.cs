@@ -47,7 +47,7 @@ namespace Proto
             this.unserialize_stream(stream);
             ProtoField field = null;
             field = this.m_field_list[0];
-            if (this.infoData != null)
+            if (this.infoData != null && this.infoData != field.object_value)
             {
                 this.infoData.Dispose();
             }
