@@ -65,7 +65,7 @@ namespace GameServer
         private readonly Dictionary<ulong, int> patrolSteps = new Dictionary<ulong, int>();       // patrolling role → legs walked
         private readonly Dictionary<ulong, DateTime> patrolDue = new Dictionary<ulong, DateTime>(); // → when it walks the next leg
         private volatile bool stopped;
-        // Issue 12: a killed monster goes after REMOVE_DELAY_MS leaving one drop, and comes back after RESPAWN_DELAY_MS.
+        // A killed monster goes after REMOVE_DELAY_MS leaving one drop, and comes back after RESPAWN_DELAY_MS.
         public const int REMOVE_DELAY_MS = 1000, RESPAWN_DELAY_MS = 6000;
         public const uint DROP_TYPE = 6, DROP_ITEM = 300300001;      // RoleManager.CreateRole: objectType 6; the coin row of item_proto
         private readonly Dictionary<ulong, World.Role> drops = new Dictionary<ulong, World.Role>();   // drops lying in the world

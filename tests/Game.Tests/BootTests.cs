@@ -2,8 +2,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 5: after the hotfix, MainModule boots Lua, the config tables and the managers, loads the login scene, and
-    /// LoginModule shows RegisterPanel (J3).
+    /// After the hotfix, MainModule boots Lua, the config tables and the managers, loads the login scene, and
+    /// LoginModule shows RegisterPanel.
     public class BootTests
     {
         [Fact]

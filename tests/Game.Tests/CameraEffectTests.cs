@@ -6,8 +6,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 15: the follow camera, its shake, the scene and boss intros, the culling bits (J15); effects and their pool,
-    /// the quality rule (J17); in the game booted from EntranceScene into the map the server stand-in names.
+    /// The follow camera, its shake, the scene and boss intros, the culling bits; effects and their pool,
+    /// the quality rule; in the game booted from EntranceScene into the map the server stand-in names.
     public class CameraEffectTests
     {
         static void RunFor(GameHost host, float seconds)

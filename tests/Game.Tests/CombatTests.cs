@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 11: combat in the started game. The master attacks and casts from Lua; the gateway stand-in answers by its
+    /// Combat in the started game. The master attacks and casts from Lua; the gateway stand-in answers by its
     /// combat rule (003002, hits 003006 with the new hp 002012, the monster fighting back with 003004/003006, the relive
     /// 003008); the roles play their actions on the engine's animator, with effects and floating text.
     public class CombatTests

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 13: exteriors (mount, wing, weapon, cloak), the partner that follows and assists, display toggles, and 3D models
+    /// Exteriors (mount, wing, weapon, cloak), the partner that follows and assists, display toggles, and 3D models
     /// in the UI (RenderTextureUtil), in the game booted into map 1001 against the gateway stand-in.
     public class ExteriorTests
     {

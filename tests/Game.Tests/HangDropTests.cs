@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 12: auto-fight (J9, HangLogic through RoleUtil from Lua) and drops with their pickup (J12),
+    /// Auto-fight (HangLogic through RoleUtil from Lua) and drops with their pickup,
     /// from EntranceScene on, against the gateway stand-in.
     public class HangDropTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// J20, the Lua bridge, in the booted game's LuaEnv: Lua reaches game types through their generated wrappers (or by
+    /// The Lua bridge, in the booted game's LuaEnv: Lua reaches game types through their generated wrappers (or by
     /// reflection where a type has none), C# calls Lua functions.
     public class LuaBridgeTests
     {

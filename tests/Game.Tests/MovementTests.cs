@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 9: the master's movement (J7: click, joystick, auto path, 002003 sync) and what a walking master sets off
-    /// (J11: jump points, roll jump, story glide), from EntranceScene on, against the gateway stand-in.
+    /// The master's movement (click, joystick, auto path, 002003 sync) and what a walking master sets off
+    /// (jump points, roll jump, story glide), from EntranceScene on, against the gateway stand-in.
     public class MovementTests
     {
         /// A left click (one frame down) at the screen point where the main camera sees the world point.

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 14: network loss and reconnect (J14): the loss shows ReloginPanel; it reconnects with the relogin key or
+    /// Network loss and reconnect: the loss shows ReloginPanel; it reconnects with the relogin key or
     /// goes back through the login screen.
     public class ReconnectTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 17, J18: the SDK bridge without an SDK (the shipped pf.sy), payment, the web center's rebate and avatars,
+    /// The SDK bridge without an SDK (the shipped pf.sy), payment, the web center's rebate and avatars,
     /// called from the booted game's Lua.
     public class SdkTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 4: the start (J1) and the version check with resource update (J2), through EntranceScene on the engine stand-in.
+    /// The start and the version check with resource update, through EntranceScene on the engine stand-in.
     public class StartTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 16: the UI framework (UIManager/UIPanel), its widgets and the chat bubbles, in the game booted into map 1001.
+    /// The UI framework (UIManager/UIPanel), its widgets and the chat bubbles, in the game booted into map 1001.
     public class UITests
     {
         static object[] Lua(string code) { return Global.luaEnv.DoString(code); }

@@ -6,8 +6,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 18: the utilities and data Lua and the game call (J22), the summon drawing (J23), and the Lua bridge's
-    /// reflection path for params and out parameters (J20), in the booted game.
+    /// The utilities and data Lua and the game call, the summon drawing, and the Lua bridge's
+    /// reflection path for params and out parameters, in the booted game.
     public class UtilityTests
     {
         [Fact]

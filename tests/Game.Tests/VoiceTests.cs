@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 17, J19: voice chat (VoiceManager, started by MainModule) driven from the booted game's Lua, through the
+    /// Voice chat (VoiceManager, started by MainModule) driven from the booted game's Lua, through the
     /// GCloud voice replacement.
     public class VoiceTests
     {

@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 10: the gateway's messages about other roles (J6, pushed through SendToClients unless the stand-in's own
-    /// rules send them) and the teleport that moves the master within the map or to another map (J12).
+    /// The gateway's messages about other roles (pushed through SendToClients unless the stand-in's own
+    /// rules send them) and the teleport that moves the master within the map or to another map.
     public class WorldSyncTests
     {
         const ulong MONSTER = 900001, PATROL = 900004, OTHER_PLAYER = 900050;

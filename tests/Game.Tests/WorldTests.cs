@@ -10,8 +10,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Issue 6: login through the login server and the gateway (J4), entering the scene (J5), heartbeat, ping and
-    /// server time (J13), against the login/gateway stand-in, from EntranceScene on.
+    /// Login through the login server and the gateway, entering the scene, heartbeat, ping and
+    /// server time, against the login/gateway stand-in, from EntranceScene on.
     public class WorldTests
     {
         static T Received<T>(GameHost host, string port) where T : ProtoMessage
