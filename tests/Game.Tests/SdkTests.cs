@@ -68,16 +68,20 @@ namespace Game.Tests
                     Lua(@"for _, t in ipairs({ 'SELECT_SERVER', 'CREATE_ROLE', 'ENTER_GAME', 'LEVEL_UP' }) do
                               CS.SDKInterface.SubmitRole(CS.SDKSubmitRoleType[t]) end
                           CS.SDKInterface.Exit()");
+                    Host.Platform = RuntimePlatform.IPhonePlayer;   // an iOS build hands the role to the iOS plugin, not to Java
+                    Lua("CS.SDKInterface.SubmitRole(CS.SDKSubmitRoleType.ENTER_GAME)");
                 }
                 finally
                 {
                     SDKPlatform.UseSdk = false;
+                    Host.Platform = RuntimePlatform.Android;
                 }
                 string[] infos;
                 lock (host.Log) infos = host.Log.Where(l => l.StartsWith("android updatePlayerInfo")).ToArray();
                 Assert.Equal(5, infos.Length);
                 for (int type = 1; type <= 5; type++) Assert.Contains("\"submitType\":\"" + type + "\"", infos[type - 1]);
                 Assert.Contains("\"roleName\":\"" + host.Account + "\"", infos[2]);
+                lock (host.Log) Assert.Single(host.Log, l => l.StartsWith("[ios] submitRoleInfo 3~") && l.Contains("~" + host.Account + "~"));
                 Assert.False(Host.QuitRequested);
 
                 Lua("CS.SDKInterface.Exit()");          // no SDK: the game's own quit alert

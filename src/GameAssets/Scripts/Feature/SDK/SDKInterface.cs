@@ -589,6 +589,15 @@ public class SDKInterface : MonoBehaviour
                 }
             }
         }
+        else if (Application.platform == RuntimePlatform.IPhonePlayer)
+        {
+            var info = GetIOSPlayerInfo(submitType);
+            if (string.IsNullOrEmpty(info))
+            {
+                return;
+            }
+            IOSInterface.SubmitRoleInfo(info);
+        }
         else
         {
             var info = GetAndroidPlayerInfo(submitType);
